@@ -1,0 +1,10 @@
+using System.Drawing;
+
+namespace MisaTor.PaintControls
+{
+	public class PaintImage : PaintControl
+	{
+		protected readonly Image image;
+		protected virtual Image Image => image;
+	}
+}

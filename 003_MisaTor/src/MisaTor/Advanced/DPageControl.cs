@@ -1,0 +1,7 @@
+namespace MisaTor.Advanced
+{
+    public class DPageControl : DContainerControl, IDisplayPage
+    {
+        public IDisplayPage OverlayPage { get; }
+    }
+}

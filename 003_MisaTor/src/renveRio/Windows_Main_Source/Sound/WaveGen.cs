@@ -1,0 +1,7 @@
+/// <summary>
+/// Possible waveforms
+/// </summary>
+internal enum WaveForm
+{
+    Sin,
+}

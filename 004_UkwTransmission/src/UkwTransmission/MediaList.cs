@@ -1,0 +1,14 @@
+#region
+
+using System.Collections.Generic;
+using System.Security.Cryptography;
+using System.Windows.Forms;
+using CommonLib.Log;
+using FunkCommon.Datenträger;
+using static CommonLib.Shared.Extensions;
+
+#endregion
+
+internal sealed class MediaList : List<MediaItem> {
+	public int MediaCount { get; }
+}

@@ -1,0 +1,5 @@
+using UkwTransmission;
+
+internal sealed class PlaceholderMessage : MessageBase {
+	public override bool IsAvailable { get; }
+}

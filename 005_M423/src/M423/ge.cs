@@ -1,0 +1,5 @@
+sealed partial class ChannelListPage : DisplayStateBase
+{
+    protected override int Index { get; set; }
+    protected override DisplayState State { get; }
+}

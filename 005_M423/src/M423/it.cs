@@ -1,0 +1,25 @@
+using System;
+using MisaTor.Advanced;
+
+abstract partial class PageHostBase<T> : DisplayPageBase2, IDisposable where T : IDisplayPage
+{
+    private IRadioContext context;
+    private T page;
+
+    internal IRadioContext Context
+    {
+        get { return context; }
+        private set { context = value; }
+    }
+
+    public T Page
+    {
+        get { return page; }
+        set { page = value; }
+    }
+
+    internal override IDisplayPage ActivePage
+    {
+        get { return Page; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+sealed class DurationEventArgs : EventArgs
+{
+    private TimeSpan duration;
+
+    public TimeSpan Duration
+    {
+        get { return duration; }
+        set { duration = value; }
+    }
+}

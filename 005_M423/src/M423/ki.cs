@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using MisaTor;
+
+sealed class MmsiDisplayLabel : MmsiLabel
+{
+    protected override CreateParams CreateParams
+    {
+        get { return base.CreateParams; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace M423
+{
+    public enum InternalM423Type
+    {
+        Primary,
+        Secondary
+    }
+}

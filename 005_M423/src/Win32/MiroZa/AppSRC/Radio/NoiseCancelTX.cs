@@ -1,0 +1,8 @@
+namespace M423.Logic
+{
+    internal enum NoiseCancelTX
+    {
+        Off,
+        On
+    }
+}

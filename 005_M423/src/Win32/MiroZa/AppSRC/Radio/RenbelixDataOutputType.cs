@@ -1,0 +1,9 @@
+namespace M423.Logic
+{
+    internal enum RenbelixDataOutputType
+    {
+        AllStations,
+        ListStations,
+        Off
+    }
+}

@@ -1,0 +1,8 @@
+namespace M423.Logic
+{
+    public enum ScanType
+    {
+        Priority,
+        Normal
+    }
+}

@@ -1,0 +1,9 @@
+namespace M423.Display
+{
+    public enum BusyTransmitIcon
+    {
+        None,
+        BUSY,
+        TX
+    }
+}

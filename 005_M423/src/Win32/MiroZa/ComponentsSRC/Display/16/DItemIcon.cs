@@ -1,0 +1,16 @@
+namespace M423.Display
+{
+    public enum DItemIcon
+    {
+        None,
+        IconCheck,
+        IconMailNew,
+        IconMailOld,
+        BigIconShip,
+        BigIconShip2,
+        BigIconRadio,
+        BigIconTools,
+        BigIconInfo,
+        VelneTixLogo
+    }
+}

@@ -1,0 +1,9 @@
+namespace M423.Display
+{
+    public enum DSoftKeyLength
+    {
+        Single = 1,
+        Double = 2,
+        AllSpace = 4
+    }
+}

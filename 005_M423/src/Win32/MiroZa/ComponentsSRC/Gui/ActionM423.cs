@@ -1,0 +1,46 @@
+namespace M423.Gui
+{
+    public enum ActionM423
+    {
+        None, // Default
+        Distress_Down,
+        Distress_Down_3s,
+        Distress_Up,
+        SoftKey1_Down,
+        SoftKey1_Up,
+        SoftKey2_Down,
+        SoftKey2_Up,
+        SoftKey3_Down,
+        SoftKey3_Up,
+        SoftKey4_Down,
+        SoftKey4_Up,
+        C16,
+        C16_1s,
+        C16_3s,
+        C16_Up,
+        TurnEnter,
+        TurnEnter_1s,
+        TurnEnter_1s_MicHiLo,
+        TurnLeft,
+        TurnRight,
+        Menu,
+        Clear,
+        Left,
+        Left_Speed,
+        Right,
+        Right_Speed,
+        ChUp,
+        ChUp_Speed,
+        ChDown,
+        ChDown_Speed,
+        Enter,
+        MicChUp,
+        MicChUp_Speed,
+        MicChDown,
+        MicChDown_Speed,
+        MicHiLo,
+        MicTx_Down,
+        MicTx_Up,
+        BlockAll = int.MaxValue
+    }
+}

@@ -1,0 +1,9 @@
+namespace M423.Interfaces
+{
+    public interface IControl
+    {
+        object Tag { get; set; }
+        string Text { get; set; }
+        void Repaint();
+    }
+}

@@ -1,0 +1,24 @@
+using System.IO;
+using System.Windows.Forms;
+using CommonLib.Log;
+using CommonLib.Others;
+using CommonLib.Rechte;
+
+internal static class LogSettings
+{
+	private static readonly ILog _log;
+
+	public static bool Enabled { get; set; }
+
+	private static string Path1 => Path.Combine(SpezProcesses.LocalSettingsFolder, "Src.exe.config");
+
+	private static string Path2
+	{
+		get
+		{
+			string directoryFolder = Directories.CurrentDirectoryFolder;
+			string file = Path.ChangeExtension("Src.exe.config", "Exe");
+			return Path.Combine(directoryFolder, file);
+		}
+	}
+}

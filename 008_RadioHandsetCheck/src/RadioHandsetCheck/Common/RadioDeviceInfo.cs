@@ -1,0 +1,13 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace RadioHandsetCheck.Common
+{
+    [SuppressMessage("ReSharper", "UnusedMember.Global")]
+    [SuppressMessage("ReSharper", "MemberCanBePrivate.Global")]
+    public class RadioHandsetDeviceInfo
+    {
+        public string Description { get; }
+        public string Id { get; }
+    }
+
+}

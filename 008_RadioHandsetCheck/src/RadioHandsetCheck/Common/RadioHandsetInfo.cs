@@ -1,0 +1,16 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace RadioHandsetCheck.Common
+{
+    public class RadioHandsetInfo
+    {
+        #region Properties
+
+        public HandsetType HandsetType { get; }
+
+        public string Description { get; }
+
+        public bool DeviceSelectionAllowed { get; }
+        #endregion
+    }
+}

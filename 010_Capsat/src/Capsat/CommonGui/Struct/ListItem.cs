@@ -1,0 +1,10 @@
+internal sealed class ListItem<T> : TextBoxElement
+{
+    private T value;
+
+    public T Value
+    {
+        get => this.value;
+        set => this.value = value;
+    }
+}

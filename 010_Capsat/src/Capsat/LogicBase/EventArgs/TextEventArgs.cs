@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class TextEventArgs : EventArgs
+{
+    public string Text { get; private set; }
+}

@@ -1,0 +1,18 @@
+internal struct PixelRange
+{
+    #region Datenelemente
+
+    CellGrid first;
+    CellGrid second;
+    public TaskController anchor;
+
+    #endregion
+
+    #region Eigenschaften
+
+    public int Minimum { get; }
+
+    public int Maximum { get; }
+
+    #endregion
+}

@@ -1,0 +1,54 @@
+#region Using Directives
+
+using System.Linq;
+
+using CommonLib;
+using CommonLib.Extensions;
+
+using FunkCommon.Brasavio;
+
+#endregion
+
+
+/// <summary>
+///   <para>Ein Pfad im VFS.</para>
+///   <para>Ein Pfad ist eine Zeichenkette, bei der Teile durch '\' getrennt sind.</para>
+/// </summary>
+internal sealed class VirtualPath
+{
+
+    #region Datenelemente
+    
+    /// <summary>Zeichen, das die Pfadtrenner im Pfad repräsentiert</summary>
+    public const char Separator = '\\';
+    
+    /// <summary>Der Pfad als Zeichenkette</summary>
+    protected string path;
+
+    /// <summary>Der Pfad schon mal in seine Teilelemente zerlegt</summary>
+    string[] segments;
+
+    #endregion
+    
+    #region Eigenschaften
+
+    public string[] Segments {
+        get { return segments; }
+        protected set { segments = value; }
+    }
+
+    /// <summary>Letztes Element des Pfades</summary>
+    public string FileName {
+        get { return Segments.LastOrDefault(); }
+    }
+    
+    public bool IsRooted {
+        get { return (Segments.Length == 1 && Segments[0] == null); }
+    }
+
+    public string ParentPath {
+        get { return string.Join(Separator.Str(), Segments); }
+    }
+    
+    #endregion
+}

@@ -1,0 +1,4 @@
+internal sealed partial class CaptionedContainer : ParentElement
+{
+	public string Caption { get; set; }
+}

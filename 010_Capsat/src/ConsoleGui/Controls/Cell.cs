@@ -1,0 +1,12 @@
+using System;
+
+internal sealed class Cell
+{
+	private const char Blank = ' ';
+
+	public char Character { get; set; }
+
+	public ConsoleColor Foreground { get; set; }
+
+	public ConsoleColor Background { get; set; }
+}

@@ -1,0 +1,28 @@
+using System.Collections;
+
+internal sealed class CellGrid : IEnumerable
+{
+	public Cell[] Cells { get; private set; }
+
+	public Position2 Size { get; private set; }
+
+	public int CellCount { get; }
+
+	public Cell this[int i]
+	{
+		get { return Cells[i]; }
+	}
+
+	public Cell this[int column, int row]
+	{
+		get { return this[row * Size.Column + column]; }
+	}
+
+	public IEnumerator GetEnumerator()
+	{
+		foreach (Cell cell in Cells)
+		{
+			yield return cell;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+internal sealed class ElementNeighbors
+{
+	public ViewElement Up { get; set; }
+
+	public ViewElement Down { get; set; }
+
+	public ViewElement Left { get; set; }
+
+	public ViewElement Right { get; set; }
+}

@@ -1,0 +1,10 @@
+internal sealed partial class LabelElement : ViewElement
+{
+	public string Text { get; set; }
+
+	public bool IsCentered { get; set; }
+
+	public bool IsBold { get; set; }
+
+	public bool IsUnderlined { get; set; }
+}

@@ -1,0 +1,8 @@
+using System;
+
+internal sealed class PairEventArgs<T> : EventArgs
+{
+	public T First { get; set; }
+
+	public T Second { get; set; }
+}

@@ -1,0 +1,4 @@
+internal sealed partial class TitledContainer : ParentElement
+{
+	public string Title { get; set; }
+}

@@ -1,0 +1,4 @@
+internal partial class ToggleContainer : ParentElement
+{
+	public bool IsChecked { get; set; }
+}

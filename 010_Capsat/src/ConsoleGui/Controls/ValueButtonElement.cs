@@ -1,0 +1,4 @@
+internal sealed class ValueButtonElement<T> : ButtonElement
+{
+	public T Value { get; set; }
+}

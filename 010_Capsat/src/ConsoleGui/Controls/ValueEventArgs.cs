@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class ValueEventArgs<T> : EventArgs
+{
+	public T Value { get; set; }
+}

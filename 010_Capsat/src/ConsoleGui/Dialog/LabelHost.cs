@@ -1,0 +1,6 @@
+internal class LabelHost : Dialog
+{
+	protected LabelElement Label { get; private set; }
+
+	protected bool IsHighlighted { get; set; }
+}

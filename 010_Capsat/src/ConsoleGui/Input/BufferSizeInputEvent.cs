@@ -1,0 +1,4 @@
+internal sealed class BufferSizeInputEvent : ActionBase
+{
+	public Position2 Size { get; set; }
+}

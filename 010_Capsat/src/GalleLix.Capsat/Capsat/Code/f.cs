@@ -1,0 +1,7 @@
+using MisaTor.PaintControls;
+
+internal sealed class StatusPanel : PaintUserControl {
+  private TaskController Controller { get; set; }
+
+  public bool IsHighlighted { get; set; }
+}

@@ -1,0 +1,6 @@
+internal sealed class TreePair
+{
+	internal HuffmanTree LiteralTree;
+
+	internal HuffmanTree DistanceTree;
+}

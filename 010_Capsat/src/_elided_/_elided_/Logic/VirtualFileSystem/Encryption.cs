@@ -1,0 +1,9 @@
+using CommonLib.Log;
+
+namespace GalleLix.Capsat.Logic.VirtualFileSystem
+{
+	public class Encryption
+	{
+		private static readonly ILog log;
+	}
+}

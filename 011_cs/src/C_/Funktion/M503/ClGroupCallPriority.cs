@@ -1,0 +1,45 @@
+using System;
+using System.CodeDom.Compiler;
+
+namespace M503
+{
+	internal class ClGroupCallPriority : PriorityInput
+	{
+		public ClGroupCallPriority(ref RenbelixController funk) : base(ref funk)
+		{
+		}
+
+		public override void ButtonEingabeSecond(eUkwRenbelixButtons b)
+		{
+			switch (b)
+			{
+				case eUkwRenbelixButtons.Enter:
+				{
+					Host.SoundFunction.Play(eM503Sound.BeepOk);
+					int value = Convert.ToInt32(SelectedValue);
+					Host.RenbelixCall.Priority = checked((Priority_List)((byte)value));
+					ScreenBase screen = Host.CallChannel;
+					Host.LoadTest(ref screen);
+					Host.CallChannel = (ClCallChannel)screen;
+					break;
+				}
+				default:
+				{
+					if (b == eUkwRenbelixButtons.Clear)
+					{
+                        Host.SoundFunction.Play(eM503Sound.BeepOk);
+						ScreenBase screen = Host.MainMenu;
+						Host.LoadTest(ref screen);
+						Host.MainMenu = (ClHauptmenu)screen;
+					}
+					else
+					{
+                        Host.SoundFunction.Play(eM503Sound.BeepFalsch);
+					}
+
+					break;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,77 @@
+using System.Windows.Forms;
+using MisaTor;
+using FunkCommon.Renbelix;
+using M503;
+
+internal sealed class RenbelixController : IDS100UkwControl
+{
+    internal ClHauptmenu MainMenu;
+    internal ClStartseite StartPage;
+    internal ChannelScreen ScreenHandler;
+    internal ClCallChannel CallChannel;
+    internal ClRenbelixPosition RenbelixPosition;
+    internal ClRenbelixZeit RenbelixTime;
+    internal ClIndCallMenu IndCallMenu;
+    internal ClIndCallMMSI IndCallMmsi;
+    internal ClIndCallPriority IndCallPriority;
+    internal ClIndACKNMenu IndAcknMenu;
+    internal ClIndACKNMMSIList IndAcknMmsiList;
+    internal ClIndACKNAble IndAcknAble;
+    internal ClIndACKNReason IndAcknReason;
+    internal ClIndACKNChannel IndAcknChannel;
+    internal ClGroupCallMenu GroupCallMenu;
+    internal ClGroupCallMMSI GroupCallMmsi;
+    internal ClGroupCallPriority GroupCallPriority;
+    internal ClAllShipsPriority AllShipsPriority;
+    internal ClPosRequestMenu PosRequestMenu;
+    internal ClPosRequestMMSI PosRequestMmsi;
+    internal ClRecCallsMenu RecCallsMenu;
+    internal ClRecCallsDistr RecCallsDistr;
+    internal ClRecCallsOther RecCallsOther;
+    internal ClRecCallsNo RecCallsNo;
+    internal ClRecCallsDistrInfo RecCallsDistrInfo;
+    internal ClRecCallsOtherInfo RecCallsOtherInfo;
+    internal ClDistrCallMenu DistrCallMenu;
+    internal ClDistrCallPos DistrCallPos;
+    internal ClDistrCallZeit DistrCallTime;
+    internal ClDistrCallSend DistrCallSend;
+    internal ClDistrCallSending DistrCallSending;
+    internal ClSetupMenu SetupMenu;
+    internal ClSetupAdr SetupAdr;
+    internal ClAdrEingabe AdrEntry;
+    internal ClDelAdr DelAdr;
+    internal ClDelAdrNo DelAdrNo;
+    internal ClDelAdrBest DelAdrConfirm;
+    internal ClGroupEingabe GroupEntry;
+    internal ClDelGroup DelGroup;
+    internal ClDelGroupNo DelGroupNo;
+    internal ClDelGroupBest DelGroupConfirm;
+    internal ClSetupContrast SetupContrast;
+    internal ClSetupBrightness SetupBrightness;
+    internal ClSetupMMSIInfo SetupMmsiInfo;
+    internal ClSetupOffsetTime SetupOffsetTime;
+    internal ClRCVEinfach RcvSimple;
+    internal ClRCVAckn RcvAckn;
+    internal ClRCVPosRequest RcvPosRequest;
+    internal ClSendCallPosRequest SendCallPosRequest;
+    internal ClRCVDistress RcvDistress;
+    internal DataHandler dataHandler;
+    internal ScreenBase CurrentScreen;
+    internal ClRenbelixCall RenbelixCall;
+    internal ClRenbelixCall RenbelixCallIncoming;
+    internal ClRenbelixCall RenbelixCallOutgoing;
+    internal ClRenbelixSetupContainer SetupContainer;
+    internal Timer BlinkTimer;
+    internal Timer RefreshTimer;
+    private bool powerOn;
+    internal IDS100 Ds100Control;
+    internal IFormM503 FormM503;
+    internal RenbelixDisplayProxy DisplayProxy;
+    public ClSoundfunktion SoundFunction;
+    internal IUkwM503RENBELIXControl UkwRenbelixControl;
+    internal TimerController TimerController;
+    private ClRenbelixCall lastCall;
+    private int callCounter;
+
+    public bool PowerOn { get; set; }
+}

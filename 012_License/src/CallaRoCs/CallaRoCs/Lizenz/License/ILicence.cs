@@ -1,0 +1,7 @@
+namespace VelneTix.Interfaces
+{
+    public interface ILicenseData
+    {
+        string UserVorName { get; }
+    }
+}

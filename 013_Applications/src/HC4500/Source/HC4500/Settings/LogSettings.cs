@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+
+namespace HC4500.Settings
+{
+    /// <summary>
+    /// Empfangsliste und Sendeliste
+    /// </summary>
+    [Serializable]
+    sealed class LogSettings
+    {
+        private readonly object _sync;
+        private readonly List<ReceivedRenbelixCall> _receivedGwKwRenbelixCalls;
+        private readonly List<ReceivedRenbelixCall> _receivedDistressRenbelixCalls;
+        private readonly List<SendRenbelixCall> _sendRenbelixCalls;
+
+        private List<ReceivedRenbelixCall> receivedGwKwRenbelixCalls => _receivedGwKwRenbelixCalls;
+
+        private List<ReceivedRenbelixCall> receivedDistressRenbelixCalls => _receivedDistressRenbelixCalls;
+
+        private List<SendRenbelixCall> sendRenbelixCalls => _sendRenbelixCalls;
+    }
+}

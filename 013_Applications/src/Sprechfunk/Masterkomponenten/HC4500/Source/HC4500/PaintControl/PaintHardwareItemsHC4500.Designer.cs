@@ -1,0 +1,15 @@
+partial class DeviceStatusPanel
+{
+    #region Component Designer generated code
+
+    /// <summary>
+    /// Required method for Designer support - do not modify
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+        this.components = new System.ComponentModel.Container();
+    }
+
+    #endregion
+}

@@ -1,0 +1,5 @@
+internal struct Pair {
+   public int First;
+
+   public int Second;
+}

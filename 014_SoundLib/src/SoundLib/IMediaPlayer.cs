@@ -1,0 +1,5 @@
+internal interface IMediaPlayer {
+   void Play(string sdir);
+   void Start();
+   void Stop();
+}

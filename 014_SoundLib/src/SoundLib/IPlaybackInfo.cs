@@ -1,0 +1,9 @@
+internal interface IPlaybackInfo {
+   long Duration { get; }
+
+   bool IsReady { get; }
+
+   bool IsLive { get; }
+
+   object Invoke(object target, object[] args);
+}

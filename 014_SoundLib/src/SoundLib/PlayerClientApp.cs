@@ -1,0 +1,9 @@
+using System;
+using System.Media;
+
+namespace Sound
+{
+   public partial class PlayerWrapper : MarshalByRefObject, IMediaPlayer {
+      readonly SoundPlayer soundPlayer = new SoundPlayer();
+   }
+}

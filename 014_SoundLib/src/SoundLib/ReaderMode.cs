@@ -1,0 +1,4 @@
+internal enum ReaderMode {
+   Mode1 = 1,
+   Mode2 = 2,
+}

@@ -1,0 +1,4 @@
+internal struct Record {
+   public RecordKind Kind;
+   public object Payload;
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Runtime.Serialization;
+
+
+namespace Aufgaben
+{
+    [Serializable]
+    [DataContract]
+    public class TeilAufgabeBrasavioLogout : TeilAufgabe
+    {
+        /// <summary>
+        /// Die Bezeichnung dieser Aufgaben-Art
+        /// </summary>
+        public const string AufgabenTypeName = "Brasavio Logout";
+
+        public override bool IsUserTeilaufgabe => true;
+    }
+}

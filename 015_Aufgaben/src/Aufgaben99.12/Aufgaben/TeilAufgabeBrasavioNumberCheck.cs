@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Aufgaben
+{
+    [Serializable]
+    [DataContract]
+    public class TeilAufgabeBrasavioNumberCheck : TeilAufgabe
+
+    {
+        private string nr;
+
+        /// <summary>
+        /// Die Bezeichnung dieser Aufgaben-Art
+        /// </summary>
+        public const string AufgabenTypeName = "Eigene Brasavio Nr überprüfen";
+
+        public override bool IsUserTeilaufgabe => true;
+    }
+}

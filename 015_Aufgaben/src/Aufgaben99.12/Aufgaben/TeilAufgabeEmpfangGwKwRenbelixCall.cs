@@ -1,0 +1,34 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Design;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using CommonLib.Log;
+using EventArgs = CommonLib.EventArgs;
+
+namespace Aufgaben
+{
+    [Serializable]
+    [DataContract]
+    public class TeilAufgabeEmpfangGwKwCall : TeilAufgabe
+    {
+        private static readonly ILog Log = LogFactory.Instance.GetLog(typeof( TeilAufgabeEmpfangGwKwCall));
+
+        /// <summary>
+        /// Bezeichnung der Aufgaben-Art
+        /// </summary>
+        public const string AufgabenTypeName = "Receive HF/RENBELIX message";
+
+        public override bool IsUserTeilaufgabe => true;
+
+        [Description("RENBELIX-Call, der empfangen werden soll.")]
+        [Category("ReceivedCall")]
+        [DisplayName("RENBELIX Call")]
+        [Editor(typeof(Aufgaben.TypeEditor.GwKwRenbelixCallTypeEditor), typeof(UITypeEditor))]
+        [DataMember]
+        public FunkCommon.Renbelix.GwKwRenbelixCall Call { get; set; }
+
+        [NonSerialized]
+        private System.Windows.Forms.Timer timer;
+    }
+}

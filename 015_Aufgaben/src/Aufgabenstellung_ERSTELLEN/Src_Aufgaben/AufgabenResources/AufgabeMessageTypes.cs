@@ -1,0 +1,5 @@
+internal enum Channel : int
+{
+	Primary = 1,
+	Secondary = 2
+}

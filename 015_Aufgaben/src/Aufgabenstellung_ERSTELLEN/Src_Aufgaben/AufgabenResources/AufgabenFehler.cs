@@ -1,0 +1,7 @@
+internal enum Direction : int
+{
+	Direction0,
+	Direction1,
+	Direction2,
+	Direction3
+}

@@ -1,0 +1,9 @@
+internal enum Stage : int
+{
+	Stage0,
+	Stage1,
+	Stage2,
+	Stage3,
+	Stage4,
+	Stage5
+}

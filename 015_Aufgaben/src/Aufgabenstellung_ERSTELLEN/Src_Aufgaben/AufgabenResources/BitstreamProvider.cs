@@ -1,0 +1,6 @@
+internal struct Slot
+{
+	public Direction Mode;
+
+	public object Payload;
+}

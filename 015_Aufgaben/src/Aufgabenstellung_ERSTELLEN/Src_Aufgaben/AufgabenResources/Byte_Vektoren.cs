@@ -1,0 +1,7 @@
+internal enum Kind : int
+{
+	Kind0,
+	Kind1,
+	Kind2,
+	Kind4 = 4
+}

@@ -1,0 +1,6 @@
+internal struct GridCell
+{
+	public int X;
+
+	public int Y;
+}

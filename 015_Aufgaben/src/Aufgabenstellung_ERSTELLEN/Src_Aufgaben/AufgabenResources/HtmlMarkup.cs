@@ -1,0 +1,7 @@
+internal sealed partial class HtmlMarkup : IHandler
+{
+	internal static class HtmlTags
+	{
+		public const string LineBreakTag = "<br/>";
+	}
+}

@@ -1,0 +1,4 @@
+internal static class HandlerRegistry
+{
+	private static readonly IHandler[] Handlers;
+}

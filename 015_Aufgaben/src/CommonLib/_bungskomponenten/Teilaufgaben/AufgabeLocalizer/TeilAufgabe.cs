@@ -1,0 +1,118 @@
+namespace Aufgaben
+{
+    using FunkCommon.Renbelix;
+    using System;
+    using System.ComponentModel;
+    using System.Drawing.Design;
+    using System.Runtime.Serialization;
+    using System.Windows.Forms;
+    using System.Xml.Serialization;
+    using Aufgaben.Ausfueherung;
+    using Aufgaben.TeilaufgabenAttributes;
+    using FunkCommon.Constants;
+    using CommonLib.Log;
+    using FunkCommon.Frequenzen;
+    using FunkCommon.Simulatoren;
+    using FunkCommon.Wetter;
+    using Src_Tutor.Aufgaben;
+    using Src_Tutor.Aufgaben.TypeEditor;
+    using FunkCommon.Benutzer;
+
+    /// <summary>
+    ///  Teilaufgaben-Basisklasse
+    ///  Through the use of the localization dictionary children can have localized properties
+    /// </summary>
+    [DataContract]
+    [Serializable]
+    public abstract class TeilAufgabe : IAufgabeLocalizable
+    {
+        private const string IdTeilAufgabenText = "TeilAufgabenText";
+        private const string IdHinweis = "Hinweis";
+        private const string IdLoesungErklaerung = "LoesungErklaerung";
+
+        [DataMember]
+        private double _videoPositionInSeconds;
+
+
+        [DataMember]
+        protected LocalizationDictionary LocalizationDictionary;
+
+
+        //---------------------Properties------------------------
+
+
+        /// <summary>
+        /// Indicates whether this part is a part where the user has to repeat something
+        /// </summary>
+        public abstract bool IsUserTeilaufgabe { get; }
+
+        public LocalizationDictionary CustomLocalization { get; set; }
+        public string CurrentCulture { get; }
+
+        protected IAufgabenAusfuehrung Ausfuehrung { get; private set; }
+        protected bool Canceled { get; set; }
+
+        internal IDeviceSettings AufgabenContext { get; private set; }
+
+
+
+        [Description("AufgabenText der Teilaufgabe. Ergänzt den Aufgabentext in der Aufgabenkarte - nur sichtbar während diese Teilaufgabe abgearbeitet wird.")]
+        [Category("Common")]
+        [Editor(typeof(TextTypeEditor), typeof(UITypeEditor))]
+        [XmlIgnore]
+        [UseTextModule]
+        [DataMember]
+        public virtual string TeilAufgabenText { get; set; }
+
+        [Description("Kleiner Hinweis. Dieser Hinweis wird während der gesamten Teilaufgabe unter Schritt für Schritt angezeigt und sollte dem Benutzr deshalb auch nicht allzu viel verraten.")]
+        [Category("Hint")]
+        [Editor(typeof(TextTypeEditor), typeof(UITypeEditor))]
+        [XmlIgnore]
+        [UseTextModule]
+        [DataMember]
+        public virtual string Hinweis { get; set; }
+
+
+
+        [Description("Lösungsbeschreibung. Beschreibung der Lösung: wie muss vorgegangen werden/warum kommt dieser Schritt...")]
+        [Category("Hint")]
+        [Editor(typeof(TextTypeEditor), typeof(UITypeEditor))]
+        [XmlIgnore]
+        [UseTextModule]
+        [DataMember]
+        public virtual string LoesungErklaerung { get; set; }
+
+        [Description("Videoendposition in Sekunden")]
+        [DataMember]
+        public double VideoPositionInSeconds { get; set; }
+
+
+        [Browsable(false)]
+        public string AufgabenText { get; }
+        [Browsable(false)]
+        public string LoesungsHinweis { get; }
+
+        [Browsable(false)]
+        public bool HasLoesungsHinweis { get; }
+
+
+        #region Implementation of IAufgabeLocalizable
+
+        [Browsable(false)]
+        [XmlIgnore]
+        public bool IstSendetEreignisUeberGeraet { get; protected set; }
+
+
+        #endregion Implementation of IAufgabeLocalizable
+
+
+        //----------------------------ereignis----------------
+
+        internal abstract AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e);
+
+        [Browsable(false)]
+        [DataMember]
+        [XmlIgnore]
+        private bool istSendetEreignisUeberGeraet;
+    }
+}

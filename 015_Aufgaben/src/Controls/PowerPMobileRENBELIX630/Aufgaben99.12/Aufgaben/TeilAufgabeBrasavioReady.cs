@@ -1,0 +1,27 @@
+using System;
+using System.ComponentModel;
+using System.Drawing.Design;
+using System.Runtime.Serialization;
+using FunkCommon.Brasavio;
+
+namespace Aufgaben
+{
+    [Serializable]
+    [DataContract]
+    public class TeilAufgabeBrasavioRestrictedLogin : TeilAufgabe
+    {
+        /// <summary>
+        /// Die Bezeichnung dieser Aufgaben-Art
+        /// </summary>
+        public const string AufgabenTypeName = "Brasavio Login einschränken";
+
+        public override bool IsUserTeilaufgabe => true;
+
+        /// <summary>
+        /// Geforderte Ocean Region
+        /// </summary>
+        [Description("Erlaubte Ocean Region")]
+        [DataMember]
+        public OceanRegion[] BrasavioOceanRegion { get; set; }
+    }
+}

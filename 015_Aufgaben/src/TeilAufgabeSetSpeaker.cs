@@ -1,0 +1,20 @@
+using System;
+using System.Runtime.Serialization;
+using CommonLib;
+using FunkCommon.Renbelix;
+using CommonLib.Log;
+
+namespace Aufgaben
+{
+    [Serializable]
+    [DataContract]
+    public class TeilAufgabeSetSpeaker : TeilAufgabe
+    {
+        private static readonly ILog Log = LogFactory.Create(typeof(TeilAufgabeSetSpeaker));
+
+        public override bool IsUserTeilaufgabe { get { return false; } }
+        public const string AufgabenTypeName = "Sprechmuschel anzeigen (ALT)";
+        [DataMember]
+        public bool isVisible { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Runtime.Serialization;
+using Aufgaben.TypeEditor;
+using Src_Tutor.Aufgaben.TypeEditor;
+using Aufgaben.Ausfueherung;
+using FunkCommon.Renbelix;
+using System.Xml.Serialization;
+using Src_Tutor.Aufgaben;
+
+namespace Aufgaben
+{
+    /// <summary>
+    /// Überprüft die MMSI der Sprechfunkanlage
+    /// </summary>
+    [DataContract]
+    [Serializable]
+    public class TeilaufgabeMmsiCheck : TeilAufgabe
+    {
+        private string mmsi;
+        public const String AufgabenTypeName = "Eigene MMSI überprüfen";
+
+        public override bool IsUserTeilaufgabe { get; }
+    }
+}

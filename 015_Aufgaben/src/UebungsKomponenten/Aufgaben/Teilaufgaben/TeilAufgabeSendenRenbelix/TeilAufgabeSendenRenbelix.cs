@@ -1,0 +1,67 @@
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using Aufgaben.TypeEditor;
+using Src_Tutor.Aufgaben.TypeEditor;
+using Aufgaben.Ausfueherung;
+using CommonLib.Log;
+using FunkCommon.Renbelix;
+using FunkCommon.Renbelix.Receiving;
+using Src_Tutor.Aufgaben;
+
+namespace Aufgaben
+{
+    /// <summary>
+    /// Spielt einen ausgehenden RENBELIX-Call Teilaufgabe
+    /// Es kann ein Anruf auf einem bestimmten Kanal oder alternativ auf nur einem Arbeitskanal vorgegeben werden.
+    /// Mit der Eigenschaft SetChannelToAufgabenkontext kann der Anrufkanal als Aufgabenkontext gesetzt werden.
+    /// Wird ein Anrufkanal vorgegeben, so wird die Meldung versendet, wenn der Anrufkanal gesetzt wird.
+    /// Ein Bestätigungsruf wird auch nur auf dem im Aufgabenkontext gesetzten Anrufkanal überprüft.
+    /// </summary>
+    [DataContract]
+    [Serializable]
+    public class TeilaufgabeSendeRenbelix : TeilAufgabe
+    {
+        private static readonly ILog Log = LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
+
+        /// <summary>Typename of the part.</summary>
+        public const string AufgabenTypeName = "UKW/RENBELIX Meldung versenden";
+
+        private IDeviceSettings m_aufgabenContext;
+
+        private RenbelixCall musterCall;
+        private bool setChannelToAufgabenkontext;
+        
+        /// <summary>Zu sendender RENBELIX-Call</summary>
+        [Editor(typeof(RenbelixCallTypeEditor), typeof(System.Drawing.Design.UITypeEditor))]
+        [Description("RENBELIX-Call, der gesendet werden soll.")]
+        [Category("Zu sendender RENBELIX-Call")]
+        [DataMember]
+        [DisplayName("Muster RENBELIX Call")]
+        public RenbelixCall musterRuf
+        {
+            get { return this.m_aufgabenContext.GetFromContent(this.musterCall ?? new RenbelixCall(), "RenbelixCall"); }
+            set { this.musterCall = value; }
+        }
+
+        /// <summary>Die akzeptierten Arbeitskanäle</summary>
+        [Description("Alternative Arbeitskanäle")]
+        [Category("Zu sendender RENBELIX-Call")]
+        [DataMember]
+        [DisplayName("Arbeitskanäle")]
+        public int[] Kanaele { get; set; }
+
+        [Category("Zu sendender RENBELIX-Call")]
+        [Description("Anrufkanal als Aufgabenkontext setzen. Wird dann für alle folgenden Teilaufgaben verwendet.")]
+        [DataMember]
+        [DisplayName("Kanal als Aufgabenkontext verwenden")]
+        public bool SetChannelToAufgabenkontext
+        {
+            get { return setChannelToAufgabenkontext; }
+            set { setChannelToAufgabenkontext = value; }
+        }
+
+        public override bool IsUserTeilaufgabe { get; }
+    }
+}

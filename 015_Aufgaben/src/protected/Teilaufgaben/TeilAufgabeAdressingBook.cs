@@ -1,0 +1,65 @@
+using FunkCommon.Renbelix;
+
+using Aufgaben.Ausfueherung;
+using FunkCommon.Renbelix.Receiving;
+using System;
+using System.ComponentModel;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+
+namespace Aufgaben
+{
+    /// <summary>
+    /// TeilaufgabeAdressbuch
+    /// </summary>
+    [DataContract]
+    [Serializable]
+    public class TeilaufgabeAdressbuch : TeilAufgabe
+    {
+        private const string Category_Adressbuch = "Adressbucheintrag";
+        public const string AufgabenTypeName = "Adressbucheintrag erstellen";
+
+        public enum eAdressbuchTyp
+        {
+            Individual,
+
+            Group
+        }
+        //--------------------------Properties--------------------------------
+
+        #region Properties
+
+        /// <summary>
+        /// Gibt an ob es entweder eine Adressbucheintrag oder ein Adressbuchstatuseintrag sein soll
+        /// </summary>
+        private bool Statuseintrag { get; set; }
+
+        /// <summary>
+        /// Gibt den Adressbucheintragstyp an
+        /// </summary>
+        [Description("Typ des Adressbucheintrags. Ist Gruppe oder Individual gefordert?")]
+        [Category(Category_Adressbuch)]
+        [DataMember]
+        public eAdressbuchTyp Typ { get; set; }
+
+        /// <summary>
+        /// Gibt den Eintragsnamen bzw. den Namen der Funkstelle an, deren Status angezeigt wird
+        /// </summary>
+        [Description("Name der Funkstelle. Zwischen Groß- und Kleinschreibung wird bei der Kontrolle nicht(!) unterschieden.")]
+        [Category(Category_Adressbuch)]
+        [DataMember]
+        public string Name { get; set; }
+
+        /// <summary>
+        /// Gibt die MMSI an.
+        /// </summary>
+        [Description("MMSI der Funkstelle.")]
+        [Category(Category_Adressbuch)]
+        [DataMember]
+        public Mmsi MMSI { get; set; }
+
+        #endregion  Properties
+
+        public override bool IsUserTeilaufgabe { get; }
+    }
+}

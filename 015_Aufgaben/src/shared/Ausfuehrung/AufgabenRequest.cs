@@ -1,0 +1,11 @@
+namespace Aufgaben.Ausfueherung
+{
+	public enum AufgabenRequest
+	{
+		NoAction,
+		Choose,
+		Next,
+		Exit,
+		Restart
+	}
+}

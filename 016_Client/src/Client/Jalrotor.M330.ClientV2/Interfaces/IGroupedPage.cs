@@ -1,0 +1,5 @@
+internal interface IGroupedPage
+{
+    void Activate();
+    DisplayPageBase Group { get; }
+}

@@ -1,0 +1,7 @@
+internal interface IScriptable
+{
+    long Size { get; }
+    bool IsEnabled { get; }
+    bool IsVisible { get; }
+    object Invoke(object target, object[] arguments);
+}

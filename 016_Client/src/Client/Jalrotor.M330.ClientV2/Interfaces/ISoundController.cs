@@ -1,0 +1,12 @@
+using M330.Logic;
+
+internal interface ISoundController
+{
+    void PlaySound(SoundType soundType);
+    void SetVolume(int volume);
+    bool IsMuted { get; set; }
+    void SetKeyState(KeyOption option, bool pressed);
+    void Press(KeyOption option);
+    void Release();
+    void Stop();
+}

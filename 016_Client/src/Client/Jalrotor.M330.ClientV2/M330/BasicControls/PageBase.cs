@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+using M330.Display;
+using MisaTor.Advanced;
+using M330.Interfaces;
+
+internal abstract class PageBase<T> : DualPageBase<T> where T : IDisplayPage
+{
+    private static readonly CommonLib.Log.ILog Log;
+}

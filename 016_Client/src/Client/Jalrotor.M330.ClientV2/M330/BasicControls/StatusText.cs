@@ -1,0 +1,8 @@
+using CommonLib.Config;
+using CommonLib.Log;
+using M330.Interfaces;
+
+internal static class StatusText
+{
+    private static string m_mmsiFilename;
+}

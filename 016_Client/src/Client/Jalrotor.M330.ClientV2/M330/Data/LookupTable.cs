@@ -1,0 +1,4 @@
+internal static class LookupTable
+{
+    public static readonly int[] Values;
+}

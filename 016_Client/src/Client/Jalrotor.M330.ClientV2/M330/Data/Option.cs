@@ -1,0 +1,5 @@
+internal enum Option
+{
+    First = 1,
+    Second = 2,
+}

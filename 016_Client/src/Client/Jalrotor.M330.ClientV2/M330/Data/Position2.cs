@@ -1,0 +1,5 @@
+internal struct Position2
+{
+    public int X;
+    public int Y;
+}

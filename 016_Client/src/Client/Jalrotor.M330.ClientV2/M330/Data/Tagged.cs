@@ -1,0 +1,5 @@
+internal struct Tagged
+{
+    public Kind Kind;
+    public object Value;
+}

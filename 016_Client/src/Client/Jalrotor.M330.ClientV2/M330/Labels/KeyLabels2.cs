@@ -1,0 +1,47 @@
+internal static class KeyLabels2
+{
+    public const string Call = "CALL";
+    public const string EXIT = "EXIT";
+    public const string BACK = "BACK";
+    public const string Enter = "ENT";
+    public const string Change = "CHG";
+    public const string Ok = "OK";
+    public const string Add = "ADD";
+    public const string Edit = "EDIT";
+    public const string Delete = "DEL";
+    public const string Digits123 = "123";
+    public const string AlphaAbc = "ABC";
+    public const string Symbols = "!$?";
+    public const string Finish = "FIN";
+    public const string Distress = "DISTRESS";
+    public const string OtherRenbelix = "OTHER RENBELIX";
+    public const string Scan = "SCAN";
+    public const string DualWatch = "DW";
+    public const string HiLo = "{HI/LO}";
+    public const string Channel = "CHAN";
+    public const string Aqua = "AQUA";
+    public const string Star = "{STAR}";
+    public const string Name = "NAME";
+    public const string Backlight = "BKLT";
+    public const string Log = "LOG";
+    public const string AlarmOff = "ALARM OFF";
+    public const string Ignore = "IGN";
+    public const string Info = "INFO";
+    public const string Accept = "ACPT";
+    public const string Able = "ABLE";
+    public const string Unable = "{UNABLE}";
+    public const string NewChannel = "{NEW CH}";
+    public const string Ack = "ACK";
+    public const string Standby = "STBY";
+    public const string Channel16 = "{CH 16}";
+    public const string Pause = "{PAUSE}";
+    public const string Resume = "{RESUME}";
+    public const string History = "HIST";
+    public const string PauseLabel = "PAUSE";
+    public const string InfoLabel = "INFO";
+    public const string Cancel = "CANCEL";
+    public const string Resend = "RESEND";
+    public const string Continue = "CONTINUE";
+    public const string FinishLabel = "FINISH";
+    public const string ResumeCountdown = "RESUME COUNTDOWN";
+}

@@ -1,0 +1,4 @@
+internal sealed class ActivePage : CallTimerBase
+{
+    private bool _isActive;
+}

@@ -1,0 +1,4 @@
+internal class BaseView : CallingPageBase
+{
+    private bool _isActive;
+}

@@ -1,0 +1,6 @@
+using FunkCommon;
+
+internal sealed class ChannelGroupSelector : OptionsPageBase
+{
+    private eKanalgruppe? _selectedGroup;
+}

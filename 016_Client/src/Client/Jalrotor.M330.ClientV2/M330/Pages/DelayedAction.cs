@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class DelayedAction : TimedPage
+{
+    private static readonly TimeSpan Delay;
+}

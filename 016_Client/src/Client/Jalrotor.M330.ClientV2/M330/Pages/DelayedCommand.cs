@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class DelayedCommand : TimedPage
+{
+    private static readonly TimeSpan Delay;
+}

@@ -1,0 +1,4 @@
+internal sealed class DistressListPage : OptionsPageBase
+{
+    public const string ResetDistressListIndex = "ResetDistressListIndex";
+}

@@ -1,0 +1,5 @@
+internal sealed class FlagPage : CallTimerBase
+{
+    private bool _isSet;
+    private bool _isChanged;
+}

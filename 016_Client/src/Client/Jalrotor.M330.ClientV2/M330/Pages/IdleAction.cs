@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class IdleAction : TimedPage
+{
+    private static readonly TimeSpan IdleTime;
+}

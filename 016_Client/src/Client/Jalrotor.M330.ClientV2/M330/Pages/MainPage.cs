@@ -1,0 +1,14 @@
+using System;
+using System.Threading;
+using CommonLib.Log;
+using M330.Interfaces;
+
+internal sealed class MainPage : PageBase<IMainPage>
+{
+    public const string ClearSoftKeyShift = "ClearSoftKeyShift";
+    private DateTime _lastKeyTime;
+    private bool _isShifted;
+    private static readonly ILog Log;
+    private PageLoader _pageLoader;
+    private readonly ManualResetEvent _loadedEvent;
+}

@@ -1,0 +1,4 @@
+internal sealed class PositionLatPage : SoftKeyPageBase
+{
+    public const string ContextPositionLat = "ContextPositionLat";
+}

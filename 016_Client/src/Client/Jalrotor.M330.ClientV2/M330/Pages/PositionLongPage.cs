@@ -1,0 +1,4 @@
+internal sealed class PositionLongPage : SoftKeyPageBase
+{
+    public const string ContextPositionLong = "ContextPositionLong";
+}

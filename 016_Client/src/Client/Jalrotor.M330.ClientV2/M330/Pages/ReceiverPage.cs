@@ -1,0 +1,5 @@
+internal sealed class ReceiverPage : ReceiverPageBase
+{
+    private System.Timers.Timer _timer;
+    private readonly object _lock;
+}

@@ -1,0 +1,12 @@
+using System;
+using CommonLib.Log;
+using FunkCommon.Renbelix;
+
+internal abstract class RenbelixCallPageBase : CallTimerBase
+{
+    private static readonly ILog Log;
+    private readonly SharedState _state;
+    private readonly Type _nextPageType;
+
+    protected abstract RenbelixCall CreateCall();
+}

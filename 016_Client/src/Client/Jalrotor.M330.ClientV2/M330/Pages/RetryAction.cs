@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class RetryAction : TimedPage
+{
+    private static readonly TimeSpan RetryDelay;
+}

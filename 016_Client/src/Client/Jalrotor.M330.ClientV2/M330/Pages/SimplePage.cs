@@ -1,0 +1,4 @@
+internal sealed class SimplePage : OptionsPageBase
+{
+    private bool _isSelected;
+}

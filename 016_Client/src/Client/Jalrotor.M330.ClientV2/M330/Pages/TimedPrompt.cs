@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+internal sealed class TimedPrompt : DisplayPageBase
+{
+    private int _remainingTicks;
+    private Timer _timer;
+    private static readonly string PromptText;
+}

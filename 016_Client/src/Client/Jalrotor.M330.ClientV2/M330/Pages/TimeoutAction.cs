@@ -1,0 +1,6 @@
+using System;
+
+internal sealed class TimeoutAction : TimedPage
+{
+    private static readonly TimeSpan Timeout;
+}

@@ -1,0 +1,7 @@
+using System;
+
+internal sealed class CallbackHolder
+{
+    private int _index;
+    private readonly Type[] _types;
+}

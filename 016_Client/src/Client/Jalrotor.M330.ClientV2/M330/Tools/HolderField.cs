@@ -1,0 +1,4 @@
+internal sealed class HolderField : FieldBase
+{
+    private readonly PollingScheduler _scheduler;
+}

@@ -1,0 +1,6 @@
+using CommonLib.Log;
+
+internal static class PageRegistry
+{
+    private static readonly ILog Log;
+}

@@ -1,0 +1,7 @@
+using System;
+
+internal sealed class TypedField : FieldBase
+{
+    private Type _fieldType;
+    private readonly PollingScheduler _scheduler;
+}

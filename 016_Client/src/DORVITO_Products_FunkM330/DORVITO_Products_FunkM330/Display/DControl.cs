@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+
+namespace M330.Display {
+    public abstract class DControl {
+        private object tag;
+        private string text;
+
+        public object Tag {
+            get { return this.tag; }
+            set { this.tag = value; }
+        }
+
+        public virtual string Text {
+            get { return this.text; }
+            set { this.text = value; }
+        }
+    }
+}

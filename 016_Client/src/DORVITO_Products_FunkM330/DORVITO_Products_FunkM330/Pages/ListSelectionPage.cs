@@ -1,0 +1,5 @@
+internal sealed class ListSelectionPage : OptionsPageBase {
+    public RenbelixCallParameters Options {
+        get;
+    }
+}

@@ -1,0 +1,5 @@
+internal sealed class SessionHandler : SoftKeyPageBase {
+    private RenbelixCallParameters CallParameters {
+        get;
+    }
+}

@@ -1,0 +1,23 @@
+using FunkCommon.RufSpeicher;
+
+internal sealed class StorageRecord {
+    public RufSpeicherEintrag Entry {
+        get;
+        set;
+    }
+
+    public RufSpeicher Storage {
+        get;
+        set;
+    }
+
+    public Direction2.Direction Direction {
+        get;
+        set;
+    }
+
+    public bool IsComplete {
+        get;
+        set;
+    }
+}

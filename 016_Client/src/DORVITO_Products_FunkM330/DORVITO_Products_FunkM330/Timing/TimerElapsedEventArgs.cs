@@ -1,0 +1,8 @@
+using System;
+
+internal sealed class TimerElapsedEventArgs : EventArgs {
+    public TimeSpan Interval {
+        get;
+        set;
+    }
+}

@@ -1,0 +1,11 @@
+using static M330.Display.BusyTransmitIcon;
+
+namespace M330.Display
+{
+    public enum BusyTransmitIcon
+    {
+        None,
+        BUSY,
+        TX
+    }
+}

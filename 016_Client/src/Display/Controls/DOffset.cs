@@ -1,0 +1,7 @@
+namespace M330.Display.Controls
+{
+    public enum DOffset
+    {
+        Positive, Negative
+    }
+}

@@ -1,0 +1,7 @@
+namespace M330.Display
+{
+    public enum StatusIcon
+    {
+        None, StandBy, RT
+    }
+}

@@ -1,0 +1,16 @@
+using CommonLib.Log;
+using FunkCommon;
+
+internal sealed class RenbelixCallRetryHandler : RenbelixCallRetryBase
+{
+    #region Data
+
+    private int _renbelixTelgrammStartAddress;
+
+    #endregion
+
+    #region Properties
+
+    private RenbelixCallContext UserInputHelper { get { return Context as RenbelixCallContext; } }
+    #endregion
+}

@@ -1,0 +1,12 @@
+using FunkCommon.Renbelix;
+
+internal sealed class RenbelixCallParameters
+{
+    #region Props
+    public eRenbelixCallTyp CallType { get; set; }
+    public int ListIndex { get; set; }
+    public ePriority Priority { get; set; }
+    public Mmsi Station { get; set; }
+    public bool IsEnabled { get; set; }
+    #endregion
+}

@@ -1,0 +1,14 @@
+#region Imports
+
+using System;
+using FunkCommon.Sprechfunk;
+
+#endregion
+
+/// <summary>
+/// Daten des RenbelixListCollection Updates.
+/// </summary>
+internal sealed class RadioDataEventArgs : EventArgs
+{
+    public SprechfunkDaten Data { get; set; }
+}

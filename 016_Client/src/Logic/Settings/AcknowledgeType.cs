@@ -1,0 +1,9 @@
+namespace M330.Logic
+{
+    enum AcknowledgeType
+    {
+        AutoAble,
+        AutoUnable,
+        Manual
+    }
+}

@@ -1,0 +1,6 @@
+namespace M330.Logic {
+    enum AlarmType {
+        Off,
+        On
+    }
+}

@@ -1,0 +1,9 @@
+namespace M330.Logic
+{
+    public enum ChannelAutoSwitch
+    {
+        AcceptAfter10Sec,
+        IgnoreAfter10Sec,
+        Manual
+    }
+}

@@ -1,0 +1,8 @@
+namespace M330.Logic
+{
+    public enum DualTri
+    {
+        Triwatch,
+        Dualwatch
+    }
+}

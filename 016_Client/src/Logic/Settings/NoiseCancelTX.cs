@@ -1,0 +1,8 @@
+namespace M330.Logic
+{
+    enum NoiseCancelTX
+    {
+        Off,
+        On
+    }
+}

@@ -1,0 +1,9 @@
+namespace M330.Logic
+{
+    enum RenbelixDataOutputType
+    {
+        AllStations,
+        ListStations,
+        Off
+    }
+}

@@ -1,0 +1,8 @@
+namespace M330.Logic
+{
+    public enum ScanType
+    {
+        Priority,
+        Normal
+    }
+}

@@ -1,0 +1,9 @@
+using M330.Display;
+
+sealed class ChannelTagPage : TitledPage
+{
+    private const string ChannelLabel = "CHAN:";
+    private readonly DChannelSelectBox _selectBox;
+
+    public int ChannelNumber { get; set; }
+}

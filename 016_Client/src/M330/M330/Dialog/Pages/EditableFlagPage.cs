@@ -1,0 +1,10 @@
+sealed class EditableFlagPage : EditableValuePage
+{
+    private bool _flag;
+
+    public bool Flag
+    {
+        get { return _flag; }
+        set { _flag = value; }
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using MisaTor.Advanced;
+
+sealed class StatusTextPage : DPage
+{
+    private readonly System.Timers.Timer _timer;
+    private bool _isShown;
+    private string _firstLine;
+    private string _secondLine;
+    private string _thirdLine;
+    private int _tickCount;
+
+    public event Action<StatusTextPage> Updated;
+
+    public string FirstLine
+    {
+        get { return _firstLine; }
+        private set { _firstLine = value; }
+    }
+    public string SecondLine
+    {
+        get { return _secondLine; }
+        private set { _secondLine = value; }
+    }
+    public string ThirdLine
+    {
+        get { return _thirdLine; }
+        private set { _thirdLine = value; }
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Timers;
+using CommonLib;
+using CommonLib.Log;
+
+namespace M330.Display
+{
+    public class DTextInputGps : DTextInputMasked
+    {
+        private const string InitMaskLatitude = "--°--.----N";
+        private const string InitMaskLongitude = "---°--.----W";        
+
+        public override string Text
+        {
+            get
+            {
+                return base.Text;
+            }
+            set
+            {
+                base.Text = value;
+            }
+        }
+
+
+        public string RealText
+        {
+            get
+            {
+                return Text.Substring(0, 8) + Text.Substring(9, 7) + "D" + Text.Substring(17, 1)+Text.Substring(18, 7);
+            }
+        }
+
+        public override bool IsInputValid
+        {
+            get { return Math.Abs(GeoLib.FromNMEA50(RealText).latitude) != 90000000; }
+        }
+    }
+}

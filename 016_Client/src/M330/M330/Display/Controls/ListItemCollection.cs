@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using M330.Interfaces;
+
+sealed class ListItemCollection : List<IListViewItem>
+{
+    private readonly ListPage _parent;
+
+    public event Action Changed;
+}

@@ -1,0 +1,6 @@
+internal abstract class TimedDeviceBase : TonePage
+{
+	protected const int ShortDelayMs = 1300;
+
+	protected const int LongDelayMs = 3500;
+}

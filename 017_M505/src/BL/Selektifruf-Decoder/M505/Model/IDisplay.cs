@@ -1,0 +1,26 @@
+using Aufgaben;
+using FunkCommon;
+using FunkCommon.GPS;
+
+internal interface IRadioDevice
+{
+	MisaTor.IDisplay Display { get; }
+
+	void SetPower(bool value);
+
+	void SetComponentLight(int index);
+
+	bool BeleuchtungsBlinker { get; set; }
+
+	void OnDataSendedInternal(object sender);
+
+	void WerfeAufgabenEreignis(AufgabenEreignisEventArgs e);
+
+	void WerfeAufgabenWarteEreignis(AufgabenWarteEreignisEventArgs e);
+
+	IGPSGeraet GPSGeraet { get; set; }
+
+	bool IsGPSConnected();
+
+	BasisFunkGeraet AsWinForm();
+}

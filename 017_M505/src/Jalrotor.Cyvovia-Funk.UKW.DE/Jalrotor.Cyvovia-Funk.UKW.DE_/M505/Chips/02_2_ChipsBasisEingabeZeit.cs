@@ -1,0 +1,27 @@
+using System.Diagnostics.CodeAnalysis;
+using CommonLib.Extensions;
+using CommonLib.Log;
+using FunkCommon.Renbelix;
+using System;
+
+/// <summary>
+/// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
+/// </summary>
+internal abstract class TimeInputPage : InputPage
+{
+    #region Logging-Definition
+    private static readonly ILog log = LogManager.GetOwnLogger();
+    #endregion
+
+    #region Methoden (private)
+
+    protected abstract void WeiterMitEingabe();
+
+    protected abstract void WeiterOhneEingabe();
+
+    protected abstract void ButtonClr();
+
+    #endregion
+
+    public DateTime Time { get; protected set; }
+}

@@ -1,0 +1,26 @@
+using System.Diagnostics.CodeAnalysis;
+using FunkCommon;
+using FunkCommon.Renbelix;
+using CommonLib.Log;
+using CommonLib.Extensions;
+
+/// <summary>
+/// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
+/// </summary>
+internal abstract class PositionInputPage : InputPage
+{
+    #region Tastenbehandlung
+
+    public abstract void NachPositionsEingabe();
+
+    public abstract void OhnePositionsEingabe();
+
+    public abstract void TasteClr();
+
+    #endregion
+
+    #region Eigenschaften
+
+    protected Position Location { get; set; } = null;
+    #endregion
+}

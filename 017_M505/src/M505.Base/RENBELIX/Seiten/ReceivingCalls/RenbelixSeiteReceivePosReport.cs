@@ -1,0 +1,59 @@
+using FunkCommon.Renbelix;
+
+namespace M505.seiten.receivingCalls
+{
+    class RenbelixSeiteReceivePosReport : BeepKeyPage
+    {
+        public RenbelixSeiteReceivePosReport(FunkContext funk)
+            : base(funk)
+        {
+
+        }
+
+        protected override void TasteEnterNachBeepOff()
+        {
+            this.Context.WechsleAnzeige(this.Context.ReceivePosReportAcknSending);
+        }
+
+        protected override void TasteClrNachBeepOff()
+        {
+            this.Context.WechsleAnzeige(this.Context.Home);
+        }
+
+        public override void Aktivieren()
+        {
+            base.Aktivieren();
+        }
+
+        protected override string[] getTextMitBeep()
+        {
+            string[] text = this.getTextNachBeepOff();
+
+            text[6] = " <CLRä";
+            text[7] = " Beep Off>";
+
+            return text;
+        }
+
+        protected override string[] getTextNachBeepOff()
+        {
+            string[] text = new string[8];
+
+            text[3] = "Received";
+            text[4] = "POS Report";
+
+
+            // Absender
+            string mssiName = this.Context.Setup.GetNameFromMmsi(this.Context.LastCall.MmsiSender);
+            text[5] = "<" + mssiName;
+
+
+            // Hinweiszeile
+            text[6] = "<CLRäExit> ";
+            text[7] = "<ENTäReply>";
+
+            return text;
+        }
+
+    }
+}

@@ -1,0 +1,37 @@
+using FunkCommon.Renbelix;
+
+namespace M505.seiten.receivingCalls
+{
+    class RenbelixSeiteReceivePosReportAcknSending : TimedDeviceBase
+    {
+        public RenbelixSeiteReceivePosReportAcknSending(FunkContext funk)
+            : base(funk)
+        {
+            this.Lines[0] = "Position Report Reply";
+            this.ToneSequence[2] = 1300;
+        }
+
+        protected override void warteTimerVeraendert(int verstricheneZeit)
+        {
+            if (verstricheneZeit == 1300)
+            {
+
+                CallPositionReport ruf;
+
+                ruf = this.Context.LastCall as CallPositionReport;
+                if (ruf != null)
+                {
+                    CallPositionReportAckn ackn = new CallPositionReportAckn(ruf);
+                    this.Context.AufabauRufImpuls(ackn);
+                    this.Context.WechsleAnzeige(this.Context.ReceivePosReport2);
+                }
+            }
+        }
+
+        override public bool ButtonEingabe(eM505Ereignis ereignis)
+        {
+            return true;
+        }
+
+    }
+}

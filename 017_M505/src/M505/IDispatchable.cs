@@ -1,0 +1,10 @@
+internal interface IDispatchable
+{
+    long Timestamp { get; }
+
+    bool IsReady { get; }
+
+    bool IsClosed { get; }
+
+    object Invoke(object target, object[] arguments);
+}

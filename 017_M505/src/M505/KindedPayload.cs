@@ -1,0 +1,5 @@
+internal struct KindedPayload
+{
+    public KindSet Kind;
+    public object Payload;
+}

@@ -1,0 +1,5 @@
+internal enum ModeChoice
+{
+    Choice1 = 1,
+    Choice2 = 2,
+}

@@ -1,0 +1,5 @@
+internal struct Point
+{
+    public int X;
+    public int Y;
+}

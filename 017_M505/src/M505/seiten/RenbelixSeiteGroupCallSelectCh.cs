@@ -1,0 +1,21 @@
+namespace M505.seiten
+{
+    class RenbelixSeiteGroupCallSelectCh : ChannelPage
+    {
+        public RenbelixSeiteGroupCallSelectCh(c funk)
+            : base(funk)
+        {
+
+        }
+
+        protected override void TasteEnter()
+        {
+            Context.ShowPage(Context.GroupCallBeforeSend);
+        }
+
+        protected override void TasteClr()
+        {
+            Context.ShowPage(Context.GroupCallSelectCategory);
+        }
+    }
+}

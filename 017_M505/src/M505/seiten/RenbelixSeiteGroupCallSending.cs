@@ -1,0 +1,31 @@
+namespace M505.seiten
+{
+    class RenbelixSeiteGroupCallSending : TimedDeviceBase
+    {
+        public RenbelixSeiteGroupCallSending(
+            c funk)
+            : base(funk)
+        {
+            Lines[0] = "     --RENBELIX Menu--";
+            Lines[1] = "      Group Call";
+            Lines[2] = "     TX Complete";
+            ToneSequence[2] = 1300;
+            ToneSequence[3] = 3500;
+            ToneSequence[7] = 1300;
+            Lines[7] = "      <CLRäExit>";
+        }
+
+        protected override void warteTimerVeraendert(int verstricheneZeit)
+        {
+            if (verstricheneZeit == 1300)
+            {
+                Context.RufSending(Context.CurrentCall);
+            }
+
+            if (verstricheneZeit == 3500)
+            {
+                Context.ShowPage(Context.Home);
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace M505.seiten
+{
+    class RenbelixSeiteIndCallSelectCh : ChannelPage
+    {
+        public RenbelixSeiteIndCallSelectCh(c funk)
+            : base(funk)
+        {
+
+        }
+
+        protected override void TasteEnter()
+        {
+            Context.ShowPage(Context.IndCallBeforeSend);
+        }
+
+        protected override void TasteClr()
+        {
+            Context.ShowPage(Context.IndCallSelectCategory);
+        }
+    }
+}

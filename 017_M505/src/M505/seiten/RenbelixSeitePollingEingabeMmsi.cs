@@ -1,0 +1,20 @@
+namespace M505.seiten
+{
+    class RenbelixSeitePollingEingabeMmsi : ConfirmInputPage
+    {
+        public RenbelixSeitePollingEingabeMmsi(c funk)
+            : base(funk)
+        {
+        }
+
+        protected override void TasteClr()
+        {
+            Context.ShowPage(Context.PollingSelectAddress);
+        }
+
+        protected override void EingabeKorrekt()
+        {
+            Context.ShowPage(Context.PollingBeforeSend);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace M505.seiten
+{
+    class RenbelixSeitePollingSelectAddress : MmsiEntryPage
+    {
+        public RenbelixSeitePollingSelectAddress(c funk)
+            : base(funk)
+        {
+        }
+
+        protected override void TasteEnterManuelleMMSI()
+        {
+            Context.ShowPage(Context.PollingMmsiInput);
+        }
+
+        protected override void TasteEnterAdressbuchMMSI()
+        {
+            Context.ShowPage(Context.PollingBeforeSend);
+        }
+
+        protected override void TasteClr()
+        {
+            Context.ShowPage(Context.RenbelixMenu);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace M505.seiten
+{
+    class RenbelixSeitePosReportEingabeMmsi : ConfirmInputPage
+    {
+        public RenbelixSeitePosReportEingabeMmsi(c funk)
+            : base(funk)
+        {
+        }
+
+        protected override void TasteClr()
+        {
+            Context.ShowPage(Context.PosReportSelectAddress);
+        }
+
+        protected override void EingabeKorrekt()
+        {
+            Context.ShowPage(Context.PosReportPositionInput);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+namespace M505.seiten
+{
+    class RenbelixSeitePosReqEingabeMmsi : ConfirmInputPage
+    {
+        public RenbelixSeitePosReqEingabeMmsi(c funk)
+            : base(funk)
+        {
+        }
+
+        protected override void TasteClr()
+        {
+            Context.ShowPage(Context.PosReqSelectAddress);
+        }
+
+        protected override void EingabeKorrekt()
+        {
+            Context.ShowPage(Context.PosReqBeforeSend);
+        }
+    }
+}

@@ -1,0 +1,25 @@
+namespace M505.seiten
+{
+    class RenbelixSeitePosReqSelectAddress : MmsiEntryPage
+    {
+        public RenbelixSeitePosReqSelectAddress(c funk)
+            : base(funk)
+        {
+        }
+
+        protected override void TasteEnterManuelleMMSI()
+        {
+            Context.ShowPage(Context.PosReqMmsiInput);
+        }
+
+        protected override void TasteEnterAdressbuchMMSI()
+        {
+            Context.ShowPage(Context.PosReqBeforeSend);
+        }
+
+        protected override void TasteClr()
+        {
+            Context.ShowPage(Context.RenbelixMenu);
+        }
+    }
+}

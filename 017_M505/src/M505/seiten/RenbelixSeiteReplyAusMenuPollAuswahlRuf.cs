@@ -1,0 +1,29 @@
+using FunkCommon.Renbelix;
+
+namespace M505.seiten
+{
+    class RenbelixSeiteReplyAusMenuPollAuswahlRuf : CallControllerBase
+    {
+        public RenbelixSeiteReplyAusMenuPollAuswahlRuf(c funk)
+            : base(funk)
+        {
+
+        }
+
+        protected override eRenbelixCallTyp getRufTyp()
+        {
+            return eRenbelixCallTyp.ID_POLLING_REPLY;
+        }
+
+        protected override void TasteEnter()
+        {
+            CallPollingRequest pollReq = Context.LastCall as CallPollingRequest;
+
+            if (pollReq != null)
+            {
+                Context.CurrentCall = new CallPollingRequestAckn(pollReq);
+                Context.ShowPage(Context.ReplyMenuBeforeSend);
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using FunkCommon.Renbelix;
+
+namespace M505.seiten
+{
+    class RenbelixSeiteReplyAusMenuPosRequestAuswahlRuf : CallControllerBase
+    {
+        public RenbelixSeiteReplyAusMenuPosRequestAuswahlRuf(c funk)
+            : base(funk)
+        {
+        }
+
+        protected override eRenbelixCallTyp getRufTyp()
+        {
+            return eRenbelixCallTyp.ID_GEOGRAPHICAL_AREA;
+        }
+
+        protected override void TasteEnter()
+        {
+            CallPositionRequest posReq = Context.LastCall as CallPositionRequest;
+
+            if (posReq != null)
+            {
+                Context.CurrentCall = new CallPositionRequestAckn(posReq);
+                Context.ShowPage(Context.ReplyMenuPosRequestPositionInput);
+            }
+        }
+    }
+}

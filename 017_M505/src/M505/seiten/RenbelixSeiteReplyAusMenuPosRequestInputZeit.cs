@@ -1,0 +1,26 @@
+namespace M505.seiten
+{
+    class RenbelixSeiteReplyAusMenuPosRequestInputZeit : TimeInputPage
+    {
+        public RenbelixSeiteReplyAusMenuPosRequestInputZeit(c funk)
+            : base(funk)
+        {
+
+        }
+
+        protected override void WeiterMitEingabe()
+        {
+            Context.ShowPage(Context.ReplyBeforeSend);
+        }
+
+        protected override void WeiterOhneEingabe()
+        {
+            Context.ShowPage(Context.ReplyBeforeSend);
+        }
+
+        protected override void ButtonClr()
+        {
+            Context.ShowPage(Context.ReplyMenuPosRequestSelection);
+        }
+    }
+}

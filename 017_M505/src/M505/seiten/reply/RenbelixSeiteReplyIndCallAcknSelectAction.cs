@@ -1,0 +1,23 @@
+using M505.einstellungen;
+
+namespace M505.seiten.reply
+{
+    class RenbelixSeiteReplyIndCallAcknSelectAction : RenbelixSeiteIndCallAcknSelectAction
+    {
+        public RenbelixSeiteReplyIndCallAcknSelectAction(FunkContext funk)
+            : base(funk)
+        {
+
+        }
+
+        protected override void ButtonEingabeClr()
+        {
+            Context.SeiteWechseln(Context.Home);
+        }
+
+        protected override void ButtonEingabeEnter()
+        {
+            Context.SeiteWechseln(Context.ReceiveIndCallAcknSending);
+        }
+    }
+}

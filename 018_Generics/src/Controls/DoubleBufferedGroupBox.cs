@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace CommonLib.Controls
+{
+    public class DoubleBufferedGroupBox : System.Windows.Forms.GroupBox
+    {
+        [DefaultValue(false)]
+        public bool DoubleBuffered { get; set; }
+    }
+}
