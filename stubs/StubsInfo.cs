@@ -1,0 +1,7 @@
+// Stand-ins for outside code: the assembly that holds them (see README).
+namespace Stubs
+{
+    internal static class StubsInfo
+    {
+    }
+}
