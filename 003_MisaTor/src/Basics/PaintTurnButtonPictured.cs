@@ -22,5 +22,34 @@ namespace MisaTor.PaintControls.Basics
         private DateTime timeLastTurn;
         private int tremsen;
         private int turnAnlauf;
+        private int xPics;
+
+        public PaintTurnButtonPictured(List<Image> drehersUp, List<Image> drehersDown, Point location)
+        {
+            DrehersUp = drehersUp;
+            DrehersDown = drehersDown;
+            Rect = new Rectangle(location, drehersUp[0].Size);
+        }
+
+        private int clamp(int index)
+        {
+            return (index % DrehersUp.Count + DrehersUp.Count) % DrehersUp.Count;
+        }
+
+        /// <summary>
+        /// jeder Schritt zeigt das nächste (rechts) bzw. vorige (links) Bild des Drehers
+        /// </summary>
+        public override void PerformTurn(Turn turn, int delta)
+        {
+            xPics += turn == Turn.Right ? delta : -delta;
+            base.PerformTurn(turn, delta);
+            Invalidate();
+        }
+
+        public override void OnPaint(Graphics g)
+        {
+            if (Visible)
+                g.DrawImage(IsPushed && DrehersDown != null && DrehersDown.Count > 0 ? dreherDown : dreherUp, Rect);
+        }
     }
 }

@@ -1,4 +1,3 @@
-using CommonLib.Extensions;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

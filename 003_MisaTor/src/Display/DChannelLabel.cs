@@ -1,4 +1,3 @@
-using CommonLib.Extensions;
 using System.Windows.Forms;
 
 namespace MisaTor.PaintControls.Display

@@ -1,9 +1,6 @@
-using CommonLib.Controls;
 using CommonLib.Log;
 using System.Drawing;
 using System.Windows.Forms;
-using MisaTor.PaintControls.Extensions;
-using CommonLib.Extensions;
 using MisaTor.Advanced;
 
 namespace MisaTor.PaintControls.Display
@@ -26,5 +23,47 @@ namespace MisaTor.PaintControls.Display
         private SolidBrush brushOff     { get { return new SolidBrush(BackColorOff); } }
         #endregion
 
+        /// <summary>
+        /// zeigt die Seite an: ihr Raster wird bei jedem Neuzeichnen der Seite übernommen
+        /// </summary>
+        public void ShowPage(IDisplayPage page)
+        {
+            if (CurrentPage != null)
+            {
+                CurrentPage.Paint -= Page_Paint;
+                CurrentPage.AllowRepaint = false;
+            }
+            CurrentPage = page;
+            if (page != null)
+            {
+                page.Paint += Page_Paint;
+                page.AllowRepaint = true;
+                page.Invalidate();
+            }
+        }
+
+        private void Page_Paint(MisaTor.Advanced.Raster raster)
+        {
+            Raster.Clear();
+            Raster.DrawRaster(raster, Point.Empty);
+            Invalidate();
+        }
+
+        /// <summary>
+        /// ausgeschaltet: Hintergrund "aus"; eingeschaltet: beleuchteter Hintergrund und das Raster
+        /// </summary>
+        public override void OnPaint(Graphics g)
+        {
+            if (!Visible)
+                return;
+            if (!IsPowerOn)
+            {
+                g.FillRectangle(brushOff, Rect);
+                return;
+            }
+            using (SolidBrush brushOn = new SolidBrush(BackColorOn))
+                g.FillRectangle(brushOn, Rect);
+            Raster?.Draw(g, new Point(Location.X + RasterOffset.X, Location.Y + RasterOffset.Y));
+        }
     }
 }

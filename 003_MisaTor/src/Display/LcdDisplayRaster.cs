@@ -18,14 +18,33 @@ namespace MisaTor.PaintControls.Display
 
         #region properties
 
-        public SizeF PixelSize { get; set; }
-        public float PixelAbstand { get; set; }
-        public int Width { get; }
-        public int Height { get; }
-        public Color PixelColor { get; set; }
-        public Color Kontrast { get; set; }
+        public SizeF PixelSize { get { return pixeSize; } set { pixeSize = value; } }
+        public float PixelAbstand { get { return pixAbstand; } set { pixAbstand = value; } }
+        public int Width => (int)(width * pixeSize.Width);
+        public int Height => (int)(height * pixeSize.Height);
+        public Color PixelColor { get { return PixelBrush.Color; } set { PixelBrush.Color = value; } }
+        public Color Kontrast { get { return backBrushAnPixel.Color; } set { backBrushAnPixel.Color = value; } }
 
         #endregion
 
+        public LcdDisplayRaster(int width, int height, SizeF pixelSize) : base(width, height)
+        {
+            this.width = width;
+            this.height = height;
+            pixeSize = pixelSize;
+            PixelBrush = new SolidBrush(Color.Black);
+            backBrushAnPixel = new SolidBrush(Color.Transparent);
+        }
+
+        /// <summary>
+        /// zeichnet die gesetzten Punkte mit der Pixelfarbe, die übrigen mit der Kontrastfarbe
+        /// </summary>
+        public void Draw(Graphics g, Point offset)
+        {
+            float w = pixeSize.Width * (1 - pixAbstand), h = pixeSize.Height * (1 - pixAbstand);
+            for (int y = 0; y < PixelCountHeight; y++)
+                for (int x = 0; x < PixelCountWidth; x++)
+                    g.FillRectangle(this[x, y] ? PixelBrush : backBrushAnPixel, offset.X + x * pixeSize.Width, offset.Y + y * pixeSize.Height, w, h);
+        }
     }
 }

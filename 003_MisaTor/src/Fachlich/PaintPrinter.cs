@@ -1,5 +1,4 @@
 using CommonLib.Controls;
-using CommonLib.Extensions;
 using CommonLib.Log;
 using System;
 using System.Collections.Concurrent;

@@ -1,5 +1,4 @@
 using MisaTor.PaintControls;
-using CommonLib.Extensions;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -15,12 +15,86 @@ namespace MisaTor.PaintControls
         protected static extern bool MoveWindow(IntPtr hWnd, int X, int Y, int nWidth, int nHeight, bool bRepaint);
 
         public StageData Stage { get; protected set; }
-        protected PaintDeviceBase PaintGeraet { get; set; }
+        private PaintDeviceBase paintGeraet;
+        protected PaintDeviceBase PaintGeraet
+        {
+            get { return paintGeraet; }
+            set
+            {
+                paintGeraet = value;
+                if (paintGeraet != null)
+                    paintGeraet.Stage = Stage;
+                Invalidate();
+            }
+        }
         private PaintBtnMarker paintRechts { get; set; }
+
+        public PaintUserControl()
+        {
+            Stage = new StageData(this) { ScaleFaktor = 1f, PerfScaleFaktor = 1f };
+            DoubleBuffered = true;
+        }
+
+        public virtual void OnScreenDpiChanged(int dpi)
+        {
+            Stage.ScaleFaktor = dpi / 96f;
+            Invalidate();
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            PaintGeraet?.OnPaint(e.Graphics);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            PaintGeraet?.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            PaintGeraet?.OnMouseUp(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            PaintGeraet?.OnMouseMove(e);
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            PaintGeraet?.OnMouseLeave(new MouseEventArgs(MouseButtons.None, 0, -1, -1, 0));
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            PaintGeraet?.OnMouseWheal(e);
+        }
+    }
+
+    /// <summary>
+    /// Markierung neben einer Taste
+    /// </summary>
+    public class PaintBtnMarker : PaintImage
+    {
+        public PaintBtnMarker(System.Drawing.Image image, System.Drawing.Point location) : base(image, location)
+        {
+        }
     }
 
     public class StageData
     {
+        public StageData(Control control)
+        {
+            Control = control;
+        }
+
         public float ScaleFaktor { get; set; }
         public float PerfScaleFaktor { get; set; }
         public Control Control { get; private set; }

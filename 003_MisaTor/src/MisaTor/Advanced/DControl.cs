@@ -27,6 +27,23 @@ namespace MisaTor.Advanced
 
         public abstract Raster Raster { get; }
 
+        protected DControl()
+        {
+            this.allowRepaint = true;
+            this.visible = true;
+            this.enabled = true;
+        }
+
+        /// <summary>
+        /// meldet das neue Raster über <see cref="Paint"/> und lässt den Parent neu zusammensetzen
+        /// </summary>
+        public virtual void Invalidate()
+        {
+            if (this.allowRepaint)
+                this.Paint?.Invoke(this.Raster);
+            this.parent?.Invalidate();
+        }
+
         public virtual bool AllowRepaint
         {
             get

@@ -17,6 +17,20 @@ namespace MisaTor.Advanced
 
         protected abstract Raster GetRasterForDisplay();
 
+        protected DPage()
+        {
+            this.visible = true;
+        }
+
+        /// <summary>
+        /// meldet das Raster der Seite über <see cref="Paint"/>, wenn sie neu gezeichnet werden darf
+        /// </summary>
+        public void Invalidate()
+        {
+            if (this.allowRepaint)
+                this.Paint?.Invoke(this.GetRasterForDisplay());
+        }
+
         public object Tag
         {
             get

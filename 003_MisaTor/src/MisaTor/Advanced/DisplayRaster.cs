@@ -41,9 +41,29 @@ namespace MisaTor.Advanced
             }
         }
 
-        public int Width { get; }
+        public DisplayRaster(int pixelCountWidth, int pixelCountHeight, float pixelSize, float pixelAbstand)
+            : base(pixelCountWidth, pixelCountHeight)
+        {
+            this.pixelSize = pixelSize;
+            this.pixelAbstand = pixelAbstand;
+            this.pixelBrush = new SolidBrush(Color.Black);
+            this.kontrastBrush = new SolidBrush(Color.Transparent);
+        }
 
-        public int Height { get; }
+        public int Width => (int)(this.PixelCountWidth * this.pixelSize);
+
+        public int Height => (int)(this.PixelCountHeight * this.pixelSize);
+
+        /// <summary>
+        /// zeichnet die gesetzten Punkte mit der Pixelfarbe, die übrigen mit der Kontrastfarbe
+        /// </summary>
+        public void Draw(Graphics g, Point offset)
+        {
+            float kante = this.pixelSize * (1 - this.pixelAbstand);
+            for (int y = 0; y < this.PixelCountHeight; y++)
+                for (int x = 0; x < this.PixelCountWidth; x++)
+                    g.FillRectangle(this[x, y] ? this.pixelBrush : this.kontrastBrush, offset.X + x * this.pixelSize, offset.Y + y * this.pixelSize, kante, kante);
+        }
 
         public Color PixelColor
         {

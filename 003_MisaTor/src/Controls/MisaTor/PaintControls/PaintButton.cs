@@ -12,5 +12,21 @@ namespace MisaTor.PaintControls
 		/// </summary>
 		protected bool UseSectorForBacklight { get; set; } = false;
 		private bool ShowUp;
+
+		public PaintButton(Image imageUp, Image imageDown, Point location)
+		{
+			this.imageUp = imageUp;
+			this.imageDown = imageDown;
+			Rect = new Rectangle(location, imageUp?.Size ?? Size.Empty);
+		}
+
+		public override void OnPaint(Graphics g)
+		{
+			if (!Visible)
+				return;
+			Image image = (IsPushed || IsSelected) && imageDown != null ? imageDown : imageUp;
+			if (image != null)
+				g.DrawImage(image, Rect);
+		}
 	}
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommonLib.Helper;
 
 namespace MisaTor.PaintControls
 {
@@ -21,17 +20,42 @@ namespace MisaTor.PaintControls
 
     public abstract void OnPaint(Graphics g);
 
-    public abstract void OnMouseEnter(MouseEventArgs e);
-    public abstract void OnMouseLeave(MouseEventArgs e);
+    public virtual void OnMouseEnter(MouseEventArgs e) { }
+    public virtual void OnMouseLeave(MouseEventArgs e) { }
 
-    public abstract void OnMouseDown(MouseEventArgs e);
-    public abstract void OnMouseMove(MouseEventArgs e);
-    public abstract void OnMouseUp(MouseEventArgs e);
-    public abstract void OnMouseWheal(MouseEventArgs e);
+    public virtual void OnMouseDown(MouseEventArgs e) { }
+    public virtual void OnMouseMove(MouseEventArgs e) { }
+    public virtual void OnMouseUp(MouseEventArgs e) { }
+    public virtual void OnMouseWheal(MouseEventArgs e) { }
+
+    /// <summary>
+    /// liegt der Punkt (in Koordinaten des Parents) im Sektor bzw. im Rechteck des Controls?
+    /// </summary>
+    public virtual bool Contains(Point p)
+    {
+      Rectangle r = Sektor.Width > 0 && Sektor.Height > 0 ? new Rectangle(Location.X + Sektor.X, Location.Y + Sektor.Y, Sektor.Width, Sektor.Height) : Rect;
+      return r.Contains(p);
+    }
+
+    /// <summary>
+    /// zeichnet das Control neu (über das Gerät bzw. das Steuerelement, in dem es steht)
+    /// </summary>
+    public virtual void Invalidate()
+    {
+      if (Parent != null)
+        Parent.Invalidate();
+      else
+        Stage?.Control?.Invalidate();
+    }
+
+    /// <summary>
+    /// Länge in Bildpunkten, mit dem Skalierungsfaktor umgerechnet
+    /// </summary>
+    protected int cW(int wert) => (int)(wert * ScaleFactor);
 
     #region properties
 
-    public StageData Stage { get; private set; }
+    public StageData Stage { get { return Parent != null ? Parent.Stage : setStage; } set { setStage = value; } }
     
     public Rectangle Rect { get; protected set; }
     /// <summary>
@@ -39,19 +63,19 @@ namespace MisaTor.PaintControls
     /// </summary>
     public Rectangle Sektor { get; set; }
 
-    public int Width { get; }
+    public int Width => Rect.Width;
 
-    public int Height { get; }
+    public int Height => Rect.Height;
 
-    public Point Location { get; set; }
+    public Point Location { get { return Rect.Location; } set { Rect = new Rectangle(value, Rect.Size); } }
 
-    public Point LocationAbsolute { get; }
+    public Point LocationAbsolute => Parent == null ? Location : new Point(Parent.LocationAbsolute.X + Location.X, Parent.LocationAbsolute.Y + Location.Y);
 
-    public Size Size { get; }
+    public Size Size => Rect.Size;
 
     public Cursor Cursor { get; set; }
 
-    public bool Visible { get; set; }
+    public bool Visible { get; set; } = true;
 
     public object Tag { get; set; }
 

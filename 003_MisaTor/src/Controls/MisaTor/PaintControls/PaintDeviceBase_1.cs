@@ -22,5 +22,15 @@ namespace MisaTor.PaintControls
     }
 
     #endregion Event
+
+    protected void OnFunkAction(T action)
+    {
+      funkHandler?.Invoke(action);
+    }
+
+    protected void OnTurnAction(T action, TurnEventArgs e)
+    {
+      turnHandler?.Invoke(action, e);
+    }
   }
 }

@@ -28,6 +28,10 @@ namespace MisaTor.PaintControls
 
 		protected Rectangle InnerSektor { get; set; }
 
-		private bool IsOpen { get; }
+		private bool IsOpen => sprangOpen;
+
+		public PaintDistressButton(Image imageUp, Image imageDown, Point location) : base(imageUp, imageDown, location)
+		{
+		}
 	}
 }

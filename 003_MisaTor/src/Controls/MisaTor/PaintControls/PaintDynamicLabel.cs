@@ -5,7 +5,7 @@ namespace MisaTor.PaintControls
 {
 	public class PaintDynamicLabel : PaintImage
 	{
-		private static readonly ILog logger = new Log4NetAdapter(typeof(PaintDynamicLabel));
+		private static readonly ILog logger = LogManager.GetLogger(typeof(PaintDynamicLabel));
 		private readonly Font font;
 		private readonly int freqX;
 		private readonly int answX;
@@ -13,6 +13,18 @@ namespace MisaTor.PaintControls
 		private Image imgText;
 		public int SeitenAbstand = 5;
 		private string text;
+		public PaintDynamicLabel(Image image, Point location, Font font) : base(image, location)
+		{
+			this.font = font;
+		}
+
+		public override void OnPaint(Graphics g)
+		{
+			base.OnPaint(g);
+			if (Visible && !string.IsNullOrEmpty(text))
+				g.DrawString(text, font, Brushes.Black, Location.X + SeitenAbstand, Location.Y);
+		}
+
 		public string Text
 		{
 			get { return text; }

@@ -20,5 +20,11 @@ namespace MisaTor.PaintControls
 			set { infoFont = value; }
 		}
 		private readonly Bitmap bmp;
+
+		public override void OnPaint(Graphics g)
+		{
+			if (Visible && infoText != null && infoFont != null)
+				g.DrawString(infoText, infoFont, Brushes.Black, Rect);
+		}
 	}
 }

@@ -15,6 +15,11 @@ namespace MisaTor.PaintControls
 				this.Visible = true;
 			}
 		}
+		public PaintNumLabel(Image image, Image secondary, Point location) : base(image, location)
+		{
+			this.secondary = secondary;
+		}
+
 		protected override Image Image
 		{
 			get { return isSecondary ? secondary : image; }

@@ -35,6 +35,7 @@ internal sealed class RasterControl : DControl
         set
         {
             this.title = value;
+            this.cachedRaster = RasterCache.Instance.GetText(value);
         }
     }
 
@@ -67,4 +68,9 @@ internal sealed class RasterControl : DControl
     public override Raster Raster => this.cachedRaster;
 
     public int RowCount { get; }
+
+    public RasterControl()
+    {
+        this.cachedRaster = Raster.Empty;
+    }
 }

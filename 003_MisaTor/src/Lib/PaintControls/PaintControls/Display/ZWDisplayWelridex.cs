@@ -11,4 +11,9 @@ sealed class DeviceStatus : MisaTor.PaintControls.Display.LcdDisplayIcomLegacy
     /// The list of all items to be displayed
     /// </summary>
     readonly List<RasterControl> TheList;
+
+    public DeviceStatus(System.Drawing.Point location, int zeilen, int spalten, System.Drawing.SizeF pixelSize) : base(location, zeilen, spalten, pixelSize)
+    {
+        TheList = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<RasterControl>(page.Controls));
+    }
 }

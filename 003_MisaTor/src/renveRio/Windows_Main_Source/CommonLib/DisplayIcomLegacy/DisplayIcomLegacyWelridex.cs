@@ -12,6 +12,11 @@ sealed class ButtonState : MisaTor.PaintControls.Display.LcdDisplayIcomLegacy
     /// </summary>
     readonly List<RasterControl> TheList;
 
+    public ButtonState(System.Drawing.Point location, int zeilen, int spalten, System.Drawing.SizeF pixelSize) : base(location, zeilen, spalten, pixelSize)
+    {
+        TheList = System.Linq.Enumerable.ToList(System.Linq.Enumerable.OfType<RasterControl>(page.Controls));
+    }
+
     #region Constants
 
     const float topmargin = 20.0f;

@@ -1,0 +1,9 @@
+namespace MisaTor
+{
+    /// <summary>
+    /// Beleuchtungseinstellung eines <see cref="CommonButton"/>.
+    /// </summary>
+    public struct LightSettings
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace MisaTor.PaintControls
+{
+    /// <summary>
+    /// Drehrichtung eines Drehknopfs.
+    /// </summary>
+    public enum Turn
+    {
+        None,
+        Left,
+        Right
+    }
+}
