@@ -1,6 +1,8 @@
 using MisaTor.PaintControls;
 using System;
 using System.ComponentModel;
+using System.Drawing;
+using MisaTor.Properties;
 using System.Windows.Forms;
 
 namespace MisaTor.M503DS100
@@ -33,13 +35,72 @@ namespace MisaTor.M503DS100
 
         private IContainer components;
 
+        private PaintDistressButton distress;
+
+        public CtrlDS100()
+        {
+            Input = new MmsiPaintDevice(new Size(300, 260));
+            Display = new ButtonState(new Point(20, 20), 4, 20, new SizeF(2f, 2f));
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            SuspendLayout();
+            Input.Controls.Add(new PaintImage(M503Res.IconBitmap15, Point.Empty));
+            Input.Controls.Add((PaintControl)Display);
+            Bitmap[] bilder = { MisaTorRes.Image010, MisaTorRes.Image011, MisaTorRes.Image012, MisaTorRes.Image013, MisaTorRes.Image014, MisaTorRes.Image015, MisaTorRes.Image016, MisaTorRes.Image017, MisaTorRes.Image018, MisaTorRes.Image019 };
+            for (int i = 0; i < 10; i++)
+            {
+                int ziffer = i;
+                Taste(20 + 44 * ((i + 9) % 10 % 3), 100 + 34 * (i == 0 ? 3 : (i - 1) / 3), bilder[i], e => ZifferGedrueckt(ziffer, e));
+            }
+            Taste(64, 202, MisaTorRes.Image004, e => Pushed_Aa?.Invoke(this, e));
+            Taste(108, 202, MisaTorRes.Image020, e => Pushed_BS?.Invoke(this, e));
+            Taste(160, 100, MisaTorRes.Image071, e => PushedCLR?.Invoke(this, e));
+            Taste(160, 134, MisaTorRes.Image105, e => PushedCALL?.Invoke(this, e));
+            Taste(160, 168, MisaTorRes.Image160, e => PushedENT?.Invoke(this, e));
+            Taste(204, 134, MisaTorRes.Image020, e => PushedLeft?.Invoke(this, e));
+            Taste(248, 134, MisaTorRes.Image023, e => PushedRight?.Invoke(this, e));
+            Taste(226, 100, MisaTorRes.Image023, e => PushedUp?.Invoke(this, e));
+            Taste(226, 168, MisaTorRes.Image020, e => PushedDown?.Invoke(this, e));
+            distress = new PaintDistressButton(MisaTorRes.Image125, MisaTorRes.Image126, new Point(226, 210));
+            distress.MouseDown += b => DistressDown?.Invoke(this, new TimedEventArgs(0));
+            distress.MouseUp += b => DistressUp?.Invoke(this, new TimedEventArgs(0));
+            distress.Pushed += ms => PushedDistress?.Invoke(this, new TimedEventArgs(ms));
+            Input.Controls.Add(distress);
+            PaintGeraet = Input;
+            Name = "CtrlDS100";
+            Size = new Size(300, 260);
+            ResumeLayout(false);
+        }
+
+        private void ZifferGedrueckt(int ziffer, TimedEventArgs e)
+        {
+            new EventHandler<TimedEventArgs>[] { Pushed_0, Pushed_1, Pushed_2, Pushed_3, Pushed_4, Pushed_5, Pushed_6, Pushed_7, Pushed_8, Pushed_9 }[ziffer]?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// Taste an (x, y): beim Loslassen wird <paramref name="raise"/> mit der Zeit ausgelöst, die sie gedrückt war
+        /// </summary>
+        private PaintButton Taste(int x, int y, Bitmap bild, Action<TimedEventArgs> raise)
+        {
+            PaintButton taste = new PaintButton(bild, null, new Point(x, y));
+            int downTicks = 0;
+            taste.MouseDown += b => downTicks = Environment.TickCount;
+            taste.MouseUp += b => raise(new TimedEventArgs(Environment.TickCount - downTicks));
+            Input.Controls.Add(taste);
+            return taste;
+        }
+
         #region properties
 
         internal MmsiPaintDevice Input { get; }
         public IDisplay Display { get; }
         public bool DoublePushReady { get; set; }
         public bool IsSecondary { get; set; }
-        public bool IsPowerON { get; }
+        public bool IsPowerON => ((ButtonState)Display).IsPowerOn;
 
         public bool AllowKeyboard { get; set; }
 

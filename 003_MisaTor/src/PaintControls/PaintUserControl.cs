@@ -29,6 +29,13 @@ namespace MisaTor.PaintControls
         }
         private PaintBtnMarker paintRechts { get; set; }
 
+        // Gestaltung: Text-Glättung, Farbverlauf der Frontplatte, Farbe und Schrift der Beschriftungen
+        public System.Drawing.Text.TextRenderingHint TextRenderHint { get; set; } = System.Drawing.Text.TextRenderingHint.SystemDefault;
+        public System.Drawing.Color FaceColorTop { get; set; } = System.Drawing.Color.Empty;
+        public System.Drawing.Color FaceColorBottom { get; set; } = System.Drawing.Color.Empty;
+        public System.Drawing.Color LblColor { get; set; } = System.Drawing.Color.Black;
+        public System.Drawing.Font LblFontDisplay { get; set; }
+
         public PaintUserControl()
         {
             Stage = new StageData(this) { ScaleFaktor = 1f, PerfScaleFaktor = 1f };
@@ -41,9 +48,21 @@ namespace MisaTor.PaintControls
             Invalidate();
         }
 
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            if (FaceColorTop.IsEmpty || FaceColorBottom.IsEmpty || ClientRectangle.Height == 0)
+            {
+                base.OnPaintBackground(e);
+                return;
+            }
+            using (var brush = new System.Drawing.Drawing2D.LinearGradientBrush(ClientRectangle, FaceColorTop, FaceColorBottom, 90f))
+                e.Graphics.FillRectangle(brush, ClientRectangle);
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.TextRenderingHint = TextRenderHint;
             PaintGeraet?.OnPaint(e.Graphics);
         }
 

@@ -11,6 +11,75 @@ namespace MisaTor.Advanced
 
         private Image imageOver;
 
+        private bool isOver;
+
+        private bool isDown;
+
+        private int brightness = 100;
+
+        /// <summary>
+        /// Helligkeit in Prozent (0 .. 100): darunter wird das Bild abgedunkelt
+        /// </summary>
+        public int Brightness
+        {
+            get
+            {
+                return this.brightness;
+            }
+
+            set
+            {
+                this.brightness = System.Math.Max(0, System.Math.Min(100, value));
+                this.Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// zeigt das Bild für gedrückt, Maus darüber oder oben
+        /// </summary>
+        private void ShowImage()
+        {
+            Image image = this.isDown && this.imageDown != null ? this.imageDown : (this.isOver || this.isDown) && this.imageOver != null ? this.imageOver : this.imageUp;
+            if (this.Image != image)
+                this.Image = image;
+        }
+
+        protected override void OnMouseEnter(System.EventArgs e)
+        {
+            this.isOver = true;
+            this.ShowImage();
+            base.OnMouseEnter(e);
+        }
+
+        protected override void OnMouseLeave(System.EventArgs e)
+        {
+            this.isOver = false;
+            this.ShowImage();
+            base.OnMouseLeave(e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            this.isDown = true;
+            this.ShowImage();
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            this.isDown = false;
+            this.ShowImage();
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnPaint(PaintEventArgs pe)
+        {
+            base.OnPaint(pe);
+            if (this.brightness < 100)
+                using (SolidBrush dunkel = new SolidBrush(Color.FromArgb(255 * (100 - this.brightness) / 100, Color.Black)))
+                    pe.Graphics.FillRectangle(dunkel, this.ClientRectangle);
+        }
+
         public virtual Image ImageUp
         {
             get
@@ -21,6 +90,7 @@ namespace MisaTor.Advanced
             set
             {
                 this.imageUp = value;
+                this.ShowImage();
             }
         }
 
@@ -34,6 +104,7 @@ namespace MisaTor.Advanced
             set
             {
                 this.imageDown = value;
+                this.ShowImage();
             }
         }
 
@@ -47,6 +118,7 @@ namespace MisaTor.Advanced
             set
             {
                 this.imageOver = value;
+                this.ShowImage();
             }
         }
     }

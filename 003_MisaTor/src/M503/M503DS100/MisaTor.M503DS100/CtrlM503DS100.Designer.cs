@@ -27,7 +27,28 @@ namespace MisaTor.M503DS100
 
         public bool IsCallSignVisible { get; }
 
-        public bool IsExchangedDevices { get; set; }
+        /// <summary>
+        /// getauscht steht das DS100 links, das M503 rechts
+        /// </summary>
+        public bool IsExchangedDevices
+        {
+            get
+            {
+                return this.isExchangedDevices;
+            }
+
+            set
+            {
+                if (this.isExchangedDevices == value)
+                    return;
+                this.isExchangedDevices = value;
+                this.ctrlDS100.Left = value ? 0 : this.ctrlM503.Width;
+                this.ctrlM503.Left = value ? this.ctrlDS100.Width : 0;
+                this.DevicesExchanged?.Invoke(value);
+            }
+        }
+
+        private bool isExchangedDevices;
 
         private CtrlDS100 ctrlDS100;
 

@@ -96,4 +96,9 @@ internal sealed class MmsiPaintDevice : PaintDeviceBase
     public bool IsFlashing { get; set; }
 
     public bool IsSelected { get; set; }
+
+    public MmsiPaintDevice(Size size)
+    {
+        this.Rect = new Rectangle(Point.Empty, size);
+    }
 }

@@ -62,4 +62,9 @@ internal sealed class EventPaintDevice : PaintDeviceBase
     public bool IsReady => this.isReady;
 
     private Bitmap Image => this.image;
+
+    public EventPaintDevice(Size size)
+    {
+        this.Rect = new Rectangle(Point.Empty, size);
+    }
 }
