@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 
 namespace CommonLib.Attributes
 {
@@ -6,6 +7,34 @@ namespace CommonLib.Attributes
     public sealed class FunkModel : Attribute
     {
         static readonly CommonLib.Log.ILog _log = CommonLib.Log.LogManager.MakeLogger();
+
+        public FunkModel(string modelName, Wave waveType, ModelLicence licence)
+            : this(modelName, waveType, licence, null, null)
+        {
+        }
+
+        /// <param name="resxType">Die Ressourcenklasse, die den vollen Namen des Geräts hält.</param>
+        /// <param name="fullNameKey">Der Name der Zeichenkette darin.</param>
+        public FunkModel(string modelName, Wave waveType, ModelLicence licence, Type resxType, string fullNameKey)
+        {
+            ModelName = modelName;
+            WaveType = waveType;
+            LicenceMask = (byte)licence;
+            FullModelName = modelName;
+            if (resxType != null && fullNameKey != null)
+            {
+                try
+                {
+                    var property = resxType.GetProperty(fullNameKey, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                    if (property?.GetValue(null) is string fullName)
+                        FullModelName = fullName;
+                }
+                catch (Exception ex)
+                {
+                    _log.Warn("FullModelName " + modelName, ex);
+                }
+            }
+        }
 
         //  Parameter Name
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using DesigingInfos = CommonLib.Design.DesigningInfos;
 
 namespace CommonLib.Design
 {

@@ -1,7 +1,5 @@
 using System.IO;
 using System.Windows.Forms;
-using _meltara.Dreipunkt.Common;
-using CommonLib.EinfacheTypen;
 using CommonLib.Shared;
 
 namespace CommonLib.Generics

@@ -21,5 +21,9 @@ namespace CommonLib.Generics
         // Auswertung FileName und LineNr.
         string _filename;
         object _output;
+
+        public void Dispose()
+        {
+        }
     }
 }

@@ -14,5 +14,10 @@ namespace CommonLib.Generics
         public static JallerixRegistry HKLM { get; }
 
         public static JallerixRegistry HKCU { get; }
+
+        public void Dispose()
+        {
+            _lowestRegistryKey?.Close();
+        }
     }
 }

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace CommonLib.Controls
+{
+    public class PictureBoxEx : PictureBox
+    {
+    }
+}
