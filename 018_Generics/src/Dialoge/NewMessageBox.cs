@@ -13,5 +13,22 @@ namespace CommonLib.Generics
         public static IBenutzerdaten Benutzer { get; set; }
 
         public static Bitmap SeparatorBlau { get; }
+
+        static NewMessageBox()
+        {
+            SeparatorBlau = new Bitmap(300, 2);
+            using (var g = Graphics.FromImage(SeparatorBlau))
+                g.Clear(Color.SteelBlue);
+        }
+
+        /// <summary>
+        /// Zeigt die Meldung und gibt den gedrückten Knopf zurück.
+        /// </summary>
+        /// <param name="diagnosticHash">Kennung der Meldung für den Log (darf null sein).</param>
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, string diagnosticHash)
+        {
+            using (var dialog = new MessageDialog(text, caption, buttons, icon, diagnosticHash))
+                return dialog.ShowDialog();
+        }
     }
 }

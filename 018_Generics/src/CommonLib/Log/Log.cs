@@ -139,6 +139,9 @@ namespace CommonLib.Log
     {
         /// <summary>Schreibt eine Zeile in den Log.</summary>
         public static void Write(ILog log, string text) => log.Info(text);
+
+        /// <summary>Der volle Name der Klasse des Aufrufers (als Name für einen Logger).</summary>
+        public static string ObjectFullName => Logger.CallerType();
     }
 
     public static class LogSetup
