@@ -37,16 +37,121 @@ namespace MisaTor.PaintControls.Fachlich
 
         #region properties
 
-        public bool IsPrinting { get; }
-        public bool Select { get; private set; }
+        public bool IsPrinting => bgwPrint.IsBusy;
+        public bool Select { get { return select; } private set { select = value; } }
         private bool isPower { get; set; }
-        public ePitch Pitch { get; private set; }
-        public eMode Mode { get; private set; }
+        public ePitch Pitch { get { return pitch; } private set { pitch = value; currentFont = null; } }
+        public eMode Mode { get { return mode; } private set { mode = value; currentFont = null; } }
 
-        public bool IsPower { get; set; }
+        /// <summary>
+        /// ausgeschaltet bricht der Drucker den laufenden Druck ab
+        /// </summary>
+        public bool IsPower
+        {
+            get { return isPower; }
+            set
+            {
+                isPower = value;
+                if (!value && bgwPrint.IsBusy)
+                    bgwPrint.Abort();
+                Invalidate();
+            }
+        }
         public bool IsSecondary { get; set; }
         public bool SoundEnabled { get; set; }
 
         #endregion
+
+        /// <summary>
+        /// die gedruckten Zeilen auf dem Papier
+        /// </summary>
+        private readonly System.Collections.Generic.List<string> papier = new System.Collections.Generic.List<string>();
+
+        /// <summary>
+        /// Anzahl der Zeilen einer Seite; eine Seite braucht PRINT_SPEED_MS
+        /// </summary>
+        private const int LinesPerPage = 66;
+
+        public PaintPrinter(Rectangle rect)
+        {
+            Rect = rect;
+            mainFont = new Font(FontFamily.GenericMonospace, 10f, GraphicsUnit.Point);
+            printQueue = new ConcurrentQueue<string>();
+            bgwPrint = new AbortableBgWorker();
+            bgwPrint.DoWork += (s, e) => druckeWarteschlange();
+            isPower = true;
+            select = true;
+        }
+
+        /// <summary>
+        /// reiht den Text zum Drucken ein: jede Zeile (getrennt durch Zeilenumbruch oder VReturn) wird eine Druckzeile
+        /// </summary>
+        public void Print(string text)
+        {
+            foreach (string zeile in (text ?? string.Empty).Replace("\r", string.Empty).Split('\n', VReturn))
+                printQueue.Enqueue(zeile);
+            if (isPower && select && !bgwPrint.IsBusy)
+                bgwPrint.RunWorkerAsync();
+        }
+
+        public void SetPitch(ePitch pitch)
+        {
+            Pitch = pitch;
+            Invalidate();
+        }
+
+        public void SetMode(eMode mode)
+        {
+            Mode = mode;
+            Invalidate();
+        }
+
+        private void druckeWarteschlange()
+        {
+            string zeile;
+            while (isPower && printQueue.TryDequeue(out zeile))
+            {
+                System.Threading.Thread.Sleep(PRINT_SPEED_MS / LinesPerPage);
+                lock (papier)
+                    papier.Add(zeile);
+                currentLine = papier.Count;
+                Invalidate();
+            }
+        }
+
+        /// <summary>
+        /// Schrift nach Zeichenabstand (10, 12 oder 17 Zeichen je Zoll) und Druckart (NLQ fett, Utility normal, HSD dünn)
+        /// </summary>
+        private Font schrift()
+        {
+            if (currentFont == null)
+            {
+                float cpi = pitch == ePitch.Pitch10 ? 10f : pitch == ePitch.Pitch12 ? 12f : 17f;
+                currentFont = new Font(mainFont.FontFamily, mainFont.Size * 10f / cpi, mode == eMode.NLQ ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Point);
+            }
+            return currentFont;
+        }
+
+        /// <summary>
+        /// zeichnet das Papier mit den zuletzt gedruckten Zeilen (die neueste unten)
+        /// </summary>
+        public override void OnPaint(Graphics g)
+        {
+            if (!Visible)
+                return;
+            g.FillRectangle(Brushes.White, Rect);
+            Font font = schrift();
+            int zeilenHoehe = font.Height;
+            int sichtbar = Math.Max(1, Height / zeilenHoehe);
+            Color farbe = mode == eMode.HSD ? Color.Gray : Color.Black;
+            using (SolidBrush brush = new SolidBrush(isPower ? farbe : Color.LightGray))
+            lock (papier)
+            {
+                firstLine = Math.Max(0, papier.Count - sichtbar);
+                for (int i = firstLine; i < papier.Count; i++)
+                    g.DrawString(papier[i], font, brush, Location.X + 2, Location.Y + (i - firstLine) * zeilenHoehe);
+            }
+            base.OnPaint(g);
+        }
     }
 }

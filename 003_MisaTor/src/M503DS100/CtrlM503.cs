@@ -40,7 +40,7 @@ namespace MisaTor.M503DS100
         public CtrlM503()
         {
             Input = new EventPaintDevice(new Size(380, 240));
-            Display = new DeviceStatus(new Point(20, 20), 3, 16, new SizeF(2f, 2f));
+            Display = new DeviceStatus(new Point(20, 20), 3, 16, new SizeF(2f, 2f)) { IsPowerOn = true };
             InitializeComponent();
         }
 
