@@ -1,5 +1,6 @@
 using System.Runtime.InteropServices;
 using System.Text;
+using Winmm;
 
 namespace Sound
 {
@@ -16,6 +17,22 @@ namespace Sound
     public static extern int PlaySound(string name, int mod, int flags);
     [DllImport("kernel32.dll")]
     public static extern int GetShortPathName(string longPath, StringBuilder shortPath, int cchBuffer);
-    public static bool IsSound { get; set; }
+    public static bool IsSound { get; set; } = true;
+
+    /// <summary>Spielt die WAV-Datei asynchron (bei loop in Schleife); false, wenn sie nicht gespielt werden kann</summary>
+    public static bool Play(string fileName, bool loop)
+    {
+      if (!IsSound)
+        return false;
+      int ok = WinmmDll.PlaySound(fileName, 0, FLAG_SND_FILENAME | FLAG_SND_ASYNC | FLAG_SND_NODEFAULT | (loop ? FLAG_SND_LOOP : 0));
+      if (_trace)
+        System.Diagnostics.Trace.WriteLine("WavePlayerAlt.Play " + fileName + " -> " + ok);
+      return ok != 0;
+    }
+
+    public static void Stop()
+    {
+      WinmmDll.PlaySound(null, 0, 0);
+    }
   }
 }

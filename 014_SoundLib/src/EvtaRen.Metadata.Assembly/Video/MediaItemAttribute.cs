@@ -7,9 +7,18 @@ namespace Video
   {
     private readonly IWMPMedia item;
     private int _index;
-    public int Index { get; private set; }
+    public int Index { get { return _index; } private set { _index = value; } }
     public string Name { get; }
     public bool IsReadOnly { get; }
     public string Value { get; }
+
+    public MediaItemAttribute(IWMPMedia item, int index)
+    {
+      this.item = item;
+      Index = index;
+      Name = item.getAttributeName(index);
+      IsReadOnly = item.isReadOnlyItem(Name);
+      Value = item.getItemInfo(Name);
+    }
   }
 }
