@@ -17,9 +17,9 @@ namespace ALRATO.Navigation
             double n2phi = positionB.Phi;
             double n2lambda = positionB.Lambda;
 
-            double deltaLambda = PositionHelper.GradToRad(GetDeltaGrad(n2phi, n1phi));
-            double c = PositionHelper.GradToRad(90 - n2lambda);
-            double b = PositionHelper.GradToRad(90 - n1lambda);
+            double deltaLambda = PositionHelper.GradToRad(GetDeltaGrad(n2lambda, n1lambda));
+            double c = PositionHelper.GradToRad(90 - n2phi);
+            double b = PositionHelper.GradToRad(90 - n1phi);
 
             double a = Math.Acos(Math.Cos(c) * Math.Cos(b) + Math.Sin(c) * Math.Sin(b) * Math.Cos(deltaLambda));
             double distance = PositionHelper.RadToGrad(a) * 60;

@@ -152,12 +152,12 @@ namespace ALRATO.Navigation
 
         private static Position ConvertPosition(FunkCommon.Renbelix.Position positionRenbelix)
         {
-            int breitegrad = positionRenbelix.BreiteRichtung == BreiteRichtung.Nord ? 1 : -1;
+            int breitegrad = positionRenbelix.BreiteRichtung == FunkCommon.Renbelix.Position.eBreiteRichtung.N ? 1 : -1;
             int phiG = positionRenbelix.BreiteGrad * breitegrad;
             int phiM = positionRenbelix.BreiteMin;
             decimal phiZ = positionRenbelix.BreiteDecimal;
 
-            int lambdagrad = positionRenbelix.LaengeRichtung == LaengeRichtung.Ost ? 1 : -1;
+            int lambdagrad = positionRenbelix.LaengeRichtung == FunkCommon.Renbelix.Position.eLaengeRichtung.E ? 1 : -1;
             int lambdaG = positionRenbelix.LaengeGrad * lambdagrad;
             int lambdaM = positionRenbelix.LaengeMin;
             decimal lambdaZ = positionRenbelix.LaengeDecimal;

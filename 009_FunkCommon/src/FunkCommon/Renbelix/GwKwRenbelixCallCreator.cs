@@ -1,6 +1,5 @@
 using CommonLib.Generics;
 using FunkCommon.Renbelix.Channels;
-using FunkCommon.Renbelix.RenbelixEnums;
 using System;
 using System.Collections.Generic;
 
@@ -199,11 +198,11 @@ namespace FunkCommon.Renbelix
             {
                 BreiteGrad = Zufall.Next(0, 90),
                 BreiteMin = Zufall.Next(0, 60),
-                BreiteDecimal = (decimal)Zufall.Next(0, 1000) / 10m,
+                BreiteDecimal = (decimal)Zufall.Next(0, 1000) / 1000m,
                 BreiteRichtung = GetZufallsEnum<Position.eBreiteRichtung>(),
                 LaengeGrad = Zufall.Next(0, 90),
                 LaengeMin = Zufall.Next(0, 60),
-                LaengeDecimal = (decimal)Zufall.Next(0, 1000) / 10m,
+                LaengeDecimal = (decimal)Zufall.Next(0, 1000) / 1000m,
                 LaengeRichtung = GetZufallsEnum<Position.eLaengeRichtung>(),
                 Zeit = DateTime.UtcNow
             };

@@ -151,11 +151,11 @@ namespace FunkCommon.Renbelix
             {
                 BreiteGrad = zufall.Next(0, 90),
                 BreiteMin = zufall.Next(0, 60),
-                BreiteDecimal = ((decimal)zufall.Next(0, 1000)) / 10,
+                BreiteDecimal = ((decimal)zufall.Next(0, 1000)) / 1000,
                 BreiteRichtung = GetZufallsEnum<Position.eBreiteRichtung>(),
                 LaengeGrad = zufall.Next(0, 90),
                 LaengeMin = zufall.Next(0, 60),
-                LaengeDecimal = ((decimal)zufall.Next(0, 1000)) / 10,
+                LaengeDecimal = ((decimal)zufall.Next(0, 1000)) / 1000,
                 LaengeRichtung = GetZufallsEnum<Position.eLaengeRichtung>(),
                 Zeit = DateTime.UtcNow
             };
