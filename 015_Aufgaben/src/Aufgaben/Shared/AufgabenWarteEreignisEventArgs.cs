@@ -21,4 +21,34 @@ namespace Aufgaben
 		WarteAufChannelGroupX = 13,
 		WarteAufVolume = 14,
 	}
+
+	/// <summary>
+	/// Meldet, worauf das Funkgeraet gerade wartet (Taste, Eingabe, Kanal, ...), damit die Aufgabe es hervorheben kann.
+	/// </summary>
+	public class AufgabenWarteEreignisEventArgs : System.EventArgs
+	{
+		public AufgabenWarteEreignisEventArgs(AufgabenWarteEreignisTyp typ, string daten)
+		{
+			Typ = typ;
+			Daten = daten;
+		}
+
+		public AufgabenWarteEreignisEventArgs(string daten, System.Drawing.Color hintergrund, string text, System.Drawing.Color vordergrund)
+			: this(AufgabenWarteEreignisTyp.KeinInhalt, daten)
+		{
+			Hintergrund = hintergrund;
+			Text = text;
+			Vordergrund = vordergrund;
+		}
+
+		public AufgabenWarteEreignisTyp Typ { get; }
+
+		public string Daten { get; }
+
+		public string Text { get; }
+
+		public System.Drawing.Color Hintergrund { get; }
+
+		public System.Drawing.Color Vordergrund { get; }
+	}
 }
