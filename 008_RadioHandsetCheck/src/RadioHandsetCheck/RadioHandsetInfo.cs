@@ -12,6 +12,9 @@ namespace RadioHandsetCheck
         InricoB01 = 10,
         AnysecuB01 = 11,
         ClassicUSB = 100,
+        SprechfunkTaschengeraet = InricoB01,
+        KenwoodDpl351 = AnysecuB01,
+        DailySprechstelle = ClassicUSB,
     }
 
     /// <summary>

@@ -8,6 +8,12 @@ namespace RadioHandsetCheck.Common
     {
         public string Description { get; }
         public string Id { get; }
+
+        public RadioHandsetDeviceInfo(string description, string id)
+        {
+            Description = description;
+            Id = id;
+        }
     }
 
 }

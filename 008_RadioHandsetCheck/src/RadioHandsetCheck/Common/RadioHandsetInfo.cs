@@ -12,5 +12,12 @@ namespace RadioHandsetCheck.Common
 
         public bool DeviceSelectionAllowed { get; }
         #endregion
+
+        public RadioHandsetInfo(HandsetType handsetType, string description, bool allowDeviceSelection = false)
+        {
+            HandsetType = handsetType;
+            Description = description;
+            DeviceSelectionAllowed = allowDeviceSelection;
+        }
     }
 }

@@ -37,4 +37,49 @@ internal sealed partial class RegistryAccessor : IDisposable
     #endregion
 
     #endregion
+
+    static RegistryAccessor()
+    {
+        InstanceLocalUserKey = @"Software\Jalrotor\RadioHandsetCheck";
+    }
+
+    private RegistryKey _key;
+
+    /// <summary>Reads a value of this program's key; defaultValue if it isn't there or of another type.</summary>
+    public T GetValue<T>(string name, T defaultValue)
+    {
+        var value = OpenKey(false)?.GetValue(name);
+        if (value is T typed)
+        {
+            return typed;
+        }
+        return defaultValue;
+    }
+
+    /// <summary>Writes a value into this program's key (created if missing).</summary>
+    public void SetValue<T>(string name, T value)
+    {
+        OpenKey(true).SetValue(name, value);
+        _key.Flush();
+    }
+
+    private RegistryKey OpenKey(bool writable)
+    {
+        if (_key != null && writable)
+        {
+            _key.Dispose();
+            _key = null;
+        }
+        if (_key == null)
+        {
+            _key = writable ? _baseKey.CreateSubKey(InstanceLocalUserKey) : _baseKey.OpenSubKey(InstanceLocalUserKey);
+        }
+        return _key;
+    }
+
+    public void Dispose()
+    {
+        _key?.Dispose();
+        _key = null;
+    }
 }
