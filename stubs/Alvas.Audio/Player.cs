@@ -85,7 +85,6 @@ namespace Alvas.Audio
             if (_state == DeviceState.Closed) return;
             _clock.Reset();
             _startMs = 0;
-            _bytes = 0;
             _state = DeviceState.Stopped;
         }
 

@@ -19,5 +19,26 @@ namespace SprechfunkAudioControls.Alvas
 
 		#endregion Data
 
+		public SoundLevelMeterEx()
+		{
+			InitializeComponent();
+		}
+
+		private void InitializeComponent()
+		{
+			components = new Container();
+			LevelMeter = new SoundLevelMeter { Dock = DockStyle.Fill, Name = "LevelMeter" };
+			Controls.Add(LevelMeter);
+			Name = "SoundLevelMeterEx";
+			Size = new System.Drawing.Size(120, 16);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+				components?.Dispose();
+			base.Dispose(disposing);
+		}
+
 	} // SoundLevelMeterEx
 }
