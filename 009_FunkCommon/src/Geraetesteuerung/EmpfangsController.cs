@@ -3,7 +3,6 @@ using CommonLib.Log;
 using System.Drawing;
 using CommonLib.Shared;
 using FunkCommon;
-using CommonLib.Interface;
 using System.Windows;
 using FunkCommon.Sprechfunk;
 using FunkCommon.RufSpeicher;

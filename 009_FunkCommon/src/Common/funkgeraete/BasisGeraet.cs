@@ -9,9 +9,7 @@ using CommonLib.Log;
 using MisaTor;
 using MisaTor.Advanced;
 using MisaTor.PaintControls.Basics;
-using FunkCommon.Allowables;
 using FunkCommon.Properties;
-using FunkCommon.Retter;
 
 namespace FunkCommon
 {

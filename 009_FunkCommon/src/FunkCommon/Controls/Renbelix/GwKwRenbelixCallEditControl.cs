@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonLib.Log;
-using Jalrotor.Framework.Devices.Renbelix;
-using RadioHandsetCheck.RENBELIX.KW;
 
 namespace FunkCommon.Renbelix
 {

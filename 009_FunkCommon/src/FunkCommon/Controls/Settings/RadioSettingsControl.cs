@@ -1,0 +1,11 @@
+using CommonLib.Interfaces;
+
+namespace FunkCommon
+{
+    /// <summary>
+    /// Basis der Einstellungsseiten der Funkgeräte (BasisFunkGeraet.GetSettingsPage).
+    /// </summary>
+    public class RadioSettingsControl : SettingsPageBase
+    {
+    }
+}
