@@ -24,6 +24,7 @@ namespace FunkCommon
 		,Ubi = 1
 		,Src = 2
 		,Lrc = 4
+		,DISTRESSONLY = 8
 	}
 
 	public delegate void SendDataEventHandler(object sender, object data);

@@ -47,6 +47,8 @@ namespace FunkCommon
         }
 
         protected ReSize resize = new ReSize();
+        public new int DeviceDpi { get { using (var g = Graphics.FromHwnd(IntPtr.Zero)) return (int)g.DpiX; } } // Mono hat Control.DeviceDpi nicht
+        public new int LogicalToDeviceUnits(int value) { return value * DeviceDpi / 96; }
 
         public BasisForm()
         {

@@ -55,6 +55,8 @@ namespace FunkCommon
         public virtual Size InitialSize { get; protected set; }
 
         protected ReSize resize = new ReSize();
+        public new int DeviceDpi { get { using (var g = Graphics.FromHwnd(IntPtr.Zero)) return (int)g.DpiX; } } // Mono hat Control.DeviceDpi nicht
+        public new int LogicalToDeviceUnits(int value) { return value * DeviceDpi / 96; }
 
         public BasisGeraet()
         {

@@ -20,7 +20,7 @@ namespace FunkCommon.Benutzer {
 
         private static FileInfo GetSavingFile()
         {
-            return new FileInfo(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Application.CompanyName + "\\" + Application.ProductName), "Default.user"));
+            return new FileInfo(Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.Combine(Application.CompanyName, Application.ProductName)), "Default.user"));
         }
 
 		private Benutzerdaten() {

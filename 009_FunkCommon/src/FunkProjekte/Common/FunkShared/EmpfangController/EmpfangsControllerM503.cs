@@ -8,7 +8,7 @@ namespace FunkCommon.FunkShared
     {
         public EmpfangsControllerM503(int a_SQL_GRENZE, Control owner) : base(a_SQL_GRENZE, 9)
         {
-            var datei = Path.Combine(Application.StartupPath, @"Sounds\M503\rauschen.wav");
+            var datei = Path.Combine(Application.StartupPath, "Sounds", "M503", "rauschen.wav");
             SqlRauschen = new SoundDatei(owner, datei, true);
         }
     }
