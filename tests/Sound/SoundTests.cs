@@ -15,8 +15,6 @@ namespace SrcTutor.Tests.Sound
 {
     public class SoundTests
     {
-        private static string Rauschen => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sounds", "M505", "rauschen.wav");
-
         /// <summary>SoundDatei with its MCI alias, to ask the device for its state</summary>
         private sealed class ProbedSoundDatei : SoundDatei
         {
@@ -58,15 +56,17 @@ namespace SrcTutor.Tests.Sound
         [InlineData(true, "playing")]
         public void SoundDatei_PlaysOnceOrLooped_AndStops(bool repeat, string modeAfterFileEnd)
         {
-            using (var sound = new ProbedSoundDatei(Rauschen, repeat))
+            string file = TempFile(".wav", Wav(8000, 200));
+            using (var sound = new ProbedSoundDatei(file, repeat))
             {
                 sound.Play();
                 Assert.Equal("playing", sound.Mode);
-                Thread.Sleep(400); // the file is 250 ms long
+                Thread.Sleep(400);
                 Assert.Equal(modeAfterFileEnd, sound.Mode);
                 sound.Stop();
                 Assert.Equal("stopped", sound.Mode);
             }
+            File.Delete(file);
         }
 
         [Fact]
