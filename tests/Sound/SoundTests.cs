@@ -111,6 +111,31 @@ namespace SrcTutor.Tests.Sound
             File.Delete(file);
         }
 
+        [Fact]
+        public void VideoPlayer_PlayToLimit_PausesAtTheLimit()
+        {
+            string file = TempFile(".wav", Wav(8000, 3000));
+            using (var form = new VideoPlayer(null))
+            {
+                form.Show();
+                IAufgabenPlayer player = form;
+                player.LoadMedia(file, "Aufgabe 2");
+                player.Play(0.3);
+                var until = DateTime.UtcNow.AddSeconds(1.5);
+                while (DateTime.UtcNow < until && form.State == WMPPlayState.wmppsPlaying)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.Equal(WMPPlayState.wmppsPaused, form.State);
+                Assert.InRange(form.Position, 0.3, 0.6);
+                player.Play(); // the limit is reached: stays
+                Assert.Equal(WMPPlayState.wmppsPaused, form.State);
+                form.Close();
+            }
+            File.Delete(file);
+        }
+
         /// <summary>MPEG-1 Layer III, 128 kbit/s, 44.1 kHz, mono: silent frames of 417 bytes, 1152 samples each</summary>
         private static byte[] Mp3(int frames)
         {
