@@ -2,13 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using CommonLib;
-using CommonLib.Config;
 using CommonLib.Log;
-using CommonLib.Logging.Files;
-using CommonLib.TypeManagement;
 
 
 namespace GalleLix.Capsat.Logic.VirtualFileSystem
@@ -24,8 +22,8 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
 
         private readonly IDirInfo _parent;
 
-        [DllImport( "kernel32.dll", CharSet = CharSet.Auto, SetLastError = true )]
-        private static extern int GetShortPathName(string path, StringBuilder shortPath, int shortPathLength );
+        // kernel32's GetShortPathName has no Linux counterpart: the short path is the path itself
+        private static int GetShortPathName(string path, StringBuilder shortPath, int shortPathLength ) { shortPath.Append(path); return path.Length; }
         
         
 
@@ -51,25 +49,131 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
             public string AlternateFileName;
         }
 
-        [DllImport( "kernel32.dll", CharSet = CharSet.Auto )]
-        private static extern IntPtr FindFirstFile( string lpFileName, out FindData lpFindFileData );
+        // kernel32's FindFirstFile/FindNextFile/FindClose, managed
+        private static IEnumerator<FileSystemInfo> FindFirstFile( string lpFileName, out FindData lpFindFileData )
+        {
+            var e = new DirectoryInfo( Path.GetDirectoryName( lpFileName ) ).EnumerateFileSystemInfos().GetEnumerator();
+            return FindNextFile( e, out lpFindFileData ) ? e : null;
+        }
 
-        [DllImport( "kernel32.dll", CharSet = CharSet.Auto )]
-        private static extern bool FindNextFile( IntPtr hFindFile, out FindData lpFindFileData );
+        private static bool FindNextFile( IEnumerator<FileSystemInfo> hFindFile, out FindData lpFindFileData )
+        {
+            lpFindFileData = new FindData();
+            if (!hFindFile.MoveNext()) return false;
+            lpFindFileData.FileAttributes = (uint) hFindFile.Current.Attributes;
+            lpFindFileData.FileName = hFindFile.Current.Name;
+            return true;
+        }
 
-        [DllImport( "kernel32.dll" )]
-        private static extern bool FindClose( IntPtr hFindFile );
+        private static bool FindClose( IEnumerator<FileSystemInfo> hFindFile ) { hFindFile.Dispose(); return true; }
 
-        private static readonly IntPtr InvalidHandleValue = new IntPtr( -1 );
+        private static readonly IEnumerator<FileSystemInfo> InvalidHandleValue = null;
 
         #endregion
 
 
         #region Construction
 
+        public DirInfoReadOnly( string path, IDirInfo parent = null )
+        {
+            _directory = new DirectoryInfo( path );
+            _parent = parent;
+            Attributes = _directory.Exists ? _directory.Attributes : FileAttributes.Directory;
+        }
+
         #endregion
 
         #region IDirInfo
+        public void Create()
+        {
+            throw new NotSupportedException();
+        }
+
+        public IDirInfo CreateSubdirectory( string path )
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Delete()
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Delete( bool recursive )
+        {
+            throw new NotSupportedException();
+        }
+
+        public void MoveTo( string destDirName )
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Refresh()
+        {
+            _directory.Refresh();
+        }
+
+        public IEnumerable<IDirInfo> EnumerateDirectories()
+        {
+            return EnumerateDirectories( "*" );
+        }
+
+        public IEnumerable<IFileInfo> EnumerateFiles()
+        {
+            return EnumerateFiles( "*" );
+        }
+
+        public IEnumerable<IFileSysInfo> EnumerateFileSystemInfos()
+        {
+            return EnumerateFileSystemInfos( "*" );
+        }
+
+        public IDirInfo[] GetDirectories()
+        {
+            return GetDirectories( "*" );
+        }
+
+        public IDirInfo[] GetDirectories( string searchPattern )
+        {
+            return GetDirectories( searchPattern, SearchOption.TopDirectoryOnly );
+        }
+
+        public IDirInfo[] GetDirectories( string searchPattern, SearchOption searchOption )
+        {
+            return _directory.GetDirectories( searchPattern, searchOption ).Select( d => (IDirInfo) new DirInfoReadOnly( d.FullName, this ) ).ToArray();
+        }
+
+        public IFileInfo[] GetFiles()
+        {
+            return GetFiles( "*" );
+        }
+
+        public IFileInfo[] GetFiles( string searchPattern )
+        {
+            return GetFiles( searchPattern, SearchOption.TopDirectoryOnly );
+        }
+
+        public IFileInfo[] GetFiles( string searchPattern, SearchOption searchOption )
+        {
+            return _directory.GetFiles( searchPattern, searchOption ).Select( f => (IFileInfo) new FileInfoReadOnly( f.FullName, this ) ).ToArray();
+        }
+
+        public IFileSysInfo[] GetFileSystemInfos()
+        {
+            return GetFileSystemInfos( "*" );
+        }
+
+        public IFileSysInfo[] GetFileSystemInfos( string searchPattern )
+        {
+            return GetFileSystemInfos( searchPattern, SearchOption.TopDirectoryOnly );
+        }
+
+        public IFileSysInfo[] GetFileSystemInfos( string searchPattern, SearchOption searchOption )
+        {
+            return EnumerateFileSystemInfos( searchPattern, searchOption ).ToArray();
+        }
+
         public IEnumerable<IDirInfo> EnumerateDirectories( string searchPattern )
         {
             return EnumerateDirectories( searchPattern, SearchOption.TopDirectoryOnly );
@@ -259,11 +363,11 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
         {
             get
             {
-                IntPtr handle = InvalidHandleValue;
+                IEnumerator<FileSystemInfo> handle = InvalidHandleValue;
                 try
                 {
                     FindData findData;
-                    handle = FindFirstFile((FullName + @"\*"), out findData);
+                    handle = FindFirstFile(Path.Combine(FullName, "*"), out findData);
                     if (handle != InvalidHandleValue)
                     {
                         do

@@ -2,12 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using Microsoft.Win32;
 
 using CommonLib.Log;
-using CommonLib.Logging.Files;
-using CommonLib.Config;
-using CommonLib.TypeManagement;
 
 namespace GalleLix.Capsat.Logic.VirtualFileSystem
 {
@@ -22,7 +21,132 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
 
         #region Construction
 
+        public DirInfoRegistry( string fullPath, RegistryKey baseKey, List<IFileSysInfo> additional )
+            : base( fullPath, fullPath.StartsWith( baseKey.Name + @"\" ) ? fullPath.Substring( baseKey.Name.Length + 1 ) : fullPath )
+        {
+            BaseKey = baseKey;
+            if( additional != null )
+            {
+                additionalSysFiles[ fullPath ] = additional;
+            }
+        }
+
         #endregion
+
+        public override bool Exists
+        {
+            get
+            {
+                using( var key = BaseKey.OpenSubKey( ShortPath ) )
+                {
+                    return key != null;
+                }
+            }
+        }
+
+        public override string Name
+        {
+            get { return FullPath.Substring( FullPath.LastIndexOf( '\\' ) + 1 ); }
+        }
+
+        public override XElement ToXml()
+        {
+            return new XElement( "Directory", new XAttribute( "FullName", FullName ), Values.Elements() );
+        }
+
+        public void Create()
+        {
+            BaseKey.CreateSubKey( ShortPath ).Close();
+        }
+
+        public IDirInfo CreateSubdirectory( string path )
+        {
+            var dir = new DirInfoRegistry( FullPath + @"\" + path, BaseKey, null );
+            dir.Create();
+            return dir;
+        }
+
+        public override void Delete()
+        {
+            Delete( false );
+        }
+
+        public void Delete( bool recursive )
+        {
+            if( recursive )
+            {
+                BaseKey.DeleteSubKeyTree( ShortPath );
+            }
+            else
+            {
+                BaseKey.DeleteSubKey( ShortPath );
+            }
+        }
+
+        public void MoveTo( string destDirName )
+        {
+            throw new NotSupportedException();
+        }
+
+        public IEnumerable<IDirInfo> EnumerateDirectories()
+        {
+            return EnumerateDirectories( "*" );
+        }
+
+        public IEnumerable<IFileInfo> EnumerateFiles()
+        {
+            return EnumerateFiles( "*" );
+        }
+
+        public IEnumerable<IFileSysInfo> EnumerateFileSystemInfos()
+        {
+            return EnumerateFileSystemInfos( "*" );
+        }
+
+        public IDirInfo[] GetDirectories()
+        {
+            return EnumerateDirectories().ToArray();
+        }
+
+        public IDirInfo[] GetDirectories( string searchPattern )
+        {
+            return EnumerateDirectories( searchPattern ).ToArray();
+        }
+
+        public IDirInfo[] GetDirectories( string searchPattern, SearchOption searchOption )
+        {
+            return EnumerateDirectories( searchPattern, searchOption ).ToArray();
+        }
+
+        public IFileInfo[] GetFiles()
+        {
+            return EnumerateFiles().ToArray();
+        }
+
+        public IFileInfo[] GetFiles( string searchPattern )
+        {
+            return EnumerateFiles( searchPattern ).ToArray();
+        }
+
+        public IFileInfo[] GetFiles( string searchPattern, SearchOption searchOption )
+        {
+            return EnumerateFiles( searchPattern, searchOption ).ToArray();
+        }
+
+        public IFileSysInfo[] GetFileSystemInfos()
+        {
+            return EnumerateFileSystemInfos().ToArray();
+        }
+
+        public IFileSysInfo[] GetFileSystemInfos( string searchPattern )
+        {
+            return EnumerateFileSystemInfos( searchPattern ).ToArray();
+        }
+
+        public IFileSysInfo[] GetFileSystemInfos( string searchPattern, SearchOption searchOption )
+        {
+            return EnumerateFileSystemInfos( searchPattern, searchOption ).ToArray();
+        }
 
 
         #region IDirInfo

@@ -2,8 +2,6 @@ using System;
 using Microsoft.Win32;
 using System.IO;
 using CommonLib;
-using CommonLib.Config;
-using CommonLib.TypeManagement;
 
 
 namespace GalleLix.Capsat.Logic.VirtualFileSystem
@@ -12,6 +10,11 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
     {
         private readonly IDirInfo _rootDirectory;
         private string volumeLabel;
+
+        public DriveInfoRegistry( IDirInfo rootDirectory )
+        {
+            _rootDirectory = rootDirectory;
+        }
 
         public long AvailableFreeSpace
         {
@@ -68,6 +71,10 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
 
     public class DriveInfoFlopy : DriveInfoRegistry
     {
+        public DriveInfoFlopy( IDirInfo rootDirectory ) : base( rootDirectory )
+        {
+        }
+
         public override System.IO.DriveType DriveType
         {
             get { return System.IO.DriveType.Removable; }

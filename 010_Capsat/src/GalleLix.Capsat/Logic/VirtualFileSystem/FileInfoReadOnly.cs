@@ -2,10 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 using CommonLib.Log;
-using CommonLib.Logging.Files;
 using System.IO;
-using CommonLib.Config;
-using CommonLib.TypeManagement;
 
 
 namespace GalleLix.Capsat.Logic.VirtualFileSystem
@@ -19,10 +16,31 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
 
         private readonly IDirInfo _directory;
 
-        [DllImport( "kernel32.dll", CharSet = CharSet.Auto, SetLastError = true )]
-        private static extern int GetShortPathName(string path, StringBuilder shortPath, int shortPathLength );
+        // kernel32's GetShortPathName has no Linux counterpart: the short path is the path itself
+        private static int GetShortPathName(string path, StringBuilder shortPath, int shortPathLength ) { shortPath.Append(path); return path.Length; }
 
         #region Construction
+        public FileInfoReadOnly( string path, IDirInfo directory )
+        {
+            _fileInfo = new FileInfo( path );
+            _directory = directory;
+            Attributes = _fileInfo.Exists ? _fileInfo.Attributes : FileAttributes.Normal;
+        }
+
+        public void Delete()
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Refresh()
+        {
+            _fileInfo.Refresh();
+        }
+
+        public int CompareTo( object obj )
+        {
+            return String.Compare( FullName, obj is IFileSysInfo info ? info.FullName : obj?.ToString(), true );
+        }
         #endregion
 
         #region String construction

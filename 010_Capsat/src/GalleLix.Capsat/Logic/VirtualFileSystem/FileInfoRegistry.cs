@@ -1,14 +1,11 @@
 using System;
 
-using CommonLib.Config;
-using CommonLib.Encoding;
-using CommonLib.Serialization;
 using CommonLib.TypeManagement;
 
 using CommonLib.Log;
-using CommonLib.Logging.Files;
 
 using System.IO;
+using System.Xml.Linq;
 
 namespace GalleLix.Capsat.Logic.VirtualFileSystem
 {
@@ -20,6 +17,37 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
         private readonly DirInfoRegistry _directory;
 
         private byte[] _content;
+
+        private FileInfoRegistry( string fullPath, DirInfoRegistry directory )
+            : base( fullPath, Path.Combine( directory.ShortPath, Path.GetFileName( fullPath ) ) )
+        {
+            _directory = directory;
+            ShortName = directory.ShortPath;
+        }
+
+        /// <summary>The file of a folder of the registry drive; its content is the registry value of its name</summary>
+        public static FileInfoRegistry GetFile( string path, DirInfoRegistry directory )
+        {
+            var file = new FileInfoRegistry( Path.Combine( directory.FullName, Path.GetFileName( path ) ), directory );
+            using( var key = directory.BaseKey.OpenSubKey( directory.ShortPath ) )
+            {
+                file._content = key?.GetValue( file.Name ) as byte[];
+            }
+            return file;
+        }
+
+        public override void Delete()
+        {
+            using( var key = _directory.BaseKey.OpenSubKey( _directory.ShortPath, true ) )
+            {
+                key?.DeleteValue( Name, false );
+            }
+        }
+
+        public override XElement ToXml()
+        {
+            return new XElement( "File", new XAttribute( "FullName", FullName ), new XElement( "Content", Convert.ToBase64String( Content ?? new byte[0] ) ), Values.Elements() );
+        }
 
         public byte[] Content
         {
@@ -39,6 +67,10 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
             set
             {
                 this._content = value;
+                using( var key = _directory.BaseKey.CreateSubKey( _directory.ShortPath ) )
+                {
+                    key.SetValue( Name, value ?? new byte[0], Microsoft.Win32.RegistryValueKind.Binary );
+                }
             }
         }
 

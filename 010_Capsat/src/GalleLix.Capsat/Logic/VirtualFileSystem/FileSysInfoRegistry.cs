@@ -1,12 +1,8 @@
 using System;
 using System.ComponentModel.Design.Serialization;
-using FunkCommon.Sprechfunk.IMarsat;
 using Microsoft.Win32;
 using System.IO;
 using CommonLib.Log;
-using CommonLib.Logging.Files;
-using CommonLib.Config;
-using CommonLib.TypeManagement;
 using System.Xml.Serialization;
 
 namespace GalleLix.Capsat.Logic.VirtualFileSystem
@@ -14,6 +10,44 @@ namespace GalleLix.Capsat.Logic.VirtualFileSystem
     public abstract class FileSysInfoRegistry : XmlSerializable, IFileSysInfo
     {
         protected readonly string FullPath;
+
+        protected FileSysInfoRegistry( string fullPath, string shortPath )
+        {
+            FullPath = fullPath;
+            shortName = shortPath;
+            ShortName = shortPath;
+        }
+
+        /// <summary>The folder for a path: a real folder read-only, else a folder of the registry drive</summary>
+        public static IDirInfo GetFolderForPath( string path )
+        {
+            if( System.IO.Directory.Exists( path ) )
+            {
+                return new DirInfoReadOnly( path );
+            }
+            return new DirInfoRegistry( path, Registry.CurrentUser, null );
+        }
+
+        /// <summary>The file for a path: a real file read-only, else a file of the registry drive</summary>
+        public static IFileInfo GetFileForPath( string path )
+        {
+            if( File.Exists( path ) )
+            {
+                return new FileInfoReadOnly( path, GetFolderForPath( Path.GetDirectoryName( path ) ) );
+            }
+            int separator = path.LastIndexOf( '\\' );
+            var folder = (DirInfoRegistry) GetFolderForPath( path.Substring( 0, Math.Max( separator, 0 ) ) );
+            return FileInfoRegistry.GetFile( path.Substring( separator + 1 ), folder );
+        }
+
+        public virtual void Refresh()
+        {
+        }
+
+        public int CompareTo( object obj )
+        {
+            return String.Compare( FullName, obj is IFileSysInfo info ? info.FullName : obj?.ToString(), true );
+        }
 
         private FileAttributes _attributes;
         private DateTime _creationTime;
