@@ -3,7 +3,7 @@ using System.ComponentModel;
 namespace CommonLib.Generics
 {
     /// <summary>
-    /// TypeConverter für Einstellungs- und Nachrichtenklassen: zeigt deren Eigenschaften im PropertyGrid aufklappbar an.
+    /// Zeigt ein Objekt vom Typ <typeparamref name="T"/> im PropertyGrid aufklappbar mit seinen Eigenschaften.
     /// </summary>
     public class GenericTypeConverter<T> : ExpandableObjectConverter
     {

@@ -1,21 +1,21 @@
 using System.IO;
-using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 
 namespace CommonLib.Generics
 {
-    /// <summary>
-    /// Tiefe Kopie eines [DataContract]/[Serializable]-Objekts über den DataContractSerializer.
-    /// </summary>
     public static class SerializeHelper
     {
+        /// <summary>Tiefe Kopie eines [Serializable]-Objekts über den BinaryFormatter.</summary>
         public static T CloneBySerializer<T>(T source)
         {
-            var serializer = new DataContractSerializer(typeof(T));
+            if (source == null)
+                return default(T);
+            var formatter = new BinaryFormatter();
             using (var stream = new MemoryStream())
             {
-                serializer.WriteObject(stream, source);
+                formatter.Serialize(stream, source);
                 stream.Position = 0;
-                return (T)serializer.ReadObject(stream);
+                return (T)formatter.Deserialize(stream);
             }
         }
     }

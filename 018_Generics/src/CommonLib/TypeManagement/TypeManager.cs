@@ -1,28 +1,31 @@
 using System;
 using System.IO;
-using System.Linq;
 
 namespace CommonLib.TypeManagement
 {
     public static class TypeManager
     {
         /// <summary>
-        /// Reads the bytes stored under a path as a manifest resource of an assembly of the domain
-        /// (path separators read as '.'); false when no assembly holds it.
+        /// Liest den Inhalt einer Datei, die eine Assembly der AppDomain als Ressource mitbringt
+        /// (<paramref name="name"/> als relativer Pfad, z.B. "Ordner\Datei.txt", Ressourcenname "….Ordner.Datei.txt").
         /// </summary>
-        public static bool ReadBytes( string path, AppDomain domain, ref byte[] bytes )
+        /// <returns>true, wenn die Ressource gefunden und gelesen wurde.</returns>
+        public static bool ReadBytes(string name, AppDomain domain, ref byte[] content)
         {
-            string name = "." + path.Replace( '\\', '.' ).Replace( '/', '.' );
-            foreach( var assembly in domain.GetAssemblies().Where( a => !a.IsDynamic ) )
+            var suffix = "." + name.Replace('\\', '.').Replace('/', '.').TrimStart('.');
+            foreach (var assembly in domain.GetAssemblies())
             {
-                string resource = assembly.GetManifestResourceNames().FirstOrDefault( r => ("." + r).EndsWith( name, StringComparison.OrdinalIgnoreCase ) );
-                if( resource != null )
+                if (assembly.IsDynamic)
+                    continue;
+                foreach (var resource in assembly.GetManifestResourceNames())
                 {
-                    using( var stream = assembly.GetManifestResourceStream( resource ) )
-                    using( var memory = new MemoryStream() )
+                    if (!resource.EndsWith(suffix, StringComparison.OrdinalIgnoreCase) && !string.Equals(resource, suffix.Substring(1), StringComparison.OrdinalIgnoreCase))
+                        continue;
+                    using (var stream = assembly.GetManifestResourceStream(resource))
+                    using (var memory = new MemoryStream())
                     {
-                        stream.CopyTo( memory );
-                        bytes = memory.ToArray();
+                        stream.CopyTo(memory);
+                        content = memory.ToArray();
                         return true;
                     }
                 }
