@@ -26,7 +26,7 @@ internal sealed class DeflateDecompressor
 
         private readonly OutputWindow _window = new OutputWindow(32769);
         private readonly BitReader _reader;
-        private HuffmanTables _tables;
+        private BlockTables _tables;
         private Int32 _blockType = -1;
         private Int32 _distance = -1;
         private Boolean _isLastBlock;
@@ -85,15 +85,15 @@ internal sealed class DeflateDecompressor
             else if (_blockType == FixedBlock)
             {
                 _storedRemaining = 0;
-                _tables = InflaterTables.FixedTables;
+                _tables = Deflater.FixedTrees;
                 _endOfBlock = false;
             }
             else if (_blockType == DynamicBlock)
             {
-                Pair[] literalPairs, distancePairs;
+                GridCell[] literalPairs, distancePairs;
                 ReadDynamicTables(_reader, out literalPairs, out distancePairs);
                 _storedRemaining = 0;
-                _tables = InflaterTables.CreateTables(literalPairs, distancePairs);
+                _tables = Deflater.BuildTreePair(literalPairs, distancePairs);
                 _endOfBlock = false;
             }
 
@@ -126,7 +126,7 @@ internal sealed class DeflateDecompressor
                 {
                     do
                     {
-                        var symbol = DecodeSymbol(_reader, _tables.LiteralTree);
+                        var symbol = DecodeSymbol(_reader, _tables.Literals);
                         _endOfBlock = symbol == EndOfBlockSymbol;
                         if (_endOfBlock)
                             break;
@@ -142,7 +142,7 @@ internal sealed class DeflateDecompressor
                         if (symbol <= MaxLengthSymbol)
                         {
                             var length = DecodeLength(_reader, symbol);
-                            var distance = DecodeDistance(_reader, _tables.DistanceTree);
+                            var distance = DecodeDistance(_reader, _tables.Distances);
                             if (distance <= 0 || distance > _window.windowSize)
                                 throw new InvalidDataException("Invalid match distance in compressed data.");
                             _distance = distance;
@@ -197,7 +197,7 @@ internal sealed class DeflateDecompressor
         private static Int32 DecodeSymbol(BitReader reader, HuffmanNode node)
         {
             while (node != null && !node.IsLeaf)
-                node = reader.ReadBits(1) > 0 ? node.Right : node.Left;
+                node = reader.ReadBits(1) > 0 ? node.One : node.Zero;
             if (node == null)
                 throw new InvalidDataException("Invalid Huffman code in compressed data.");
             return node.Symbol;
@@ -206,7 +206,7 @@ internal sealed class DeflateDecompressor
         private static Int32 DecodeLength(BitReader reader, Int32 symbol)
         {
             Int32 baseLength, extraBits;
-            InflaterTables.GetLengthBase(symbol, out baseLength, out extraBits);
+            Deflater.GetLengthCode(symbol, out baseLength, out extraBits);
             if (extraBits > 0)
                 return baseLength + reader.ReadBits(extraBits);
             return baseLength;
@@ -215,39 +215,39 @@ internal sealed class DeflateDecompressor
         private static Int32 DecodeDistance(BitReader reader, HuffmanNode tree)
         {
             var code = DecodeSymbol(reader, tree);
-            if (code < 0 || code >= InflaterTables.DistanceBase.Length || code >= InflaterTables.DistanceExtraBits.Length)
+            if (code < 0 || code >= Deflater.DistanceBase.Length || code >= Deflater.DistanceExtraBits.Length)
                 throw new InvalidDataException("Invalid distance code in compressed data.");
-            var baseDistance = InflaterTables.DistanceBase[code];
-            var extraBits = InflaterTables.DistanceExtraBits[code];
+            var baseDistance = Deflater.DistanceBase[code];
+            var extraBits = Deflater.DistanceExtraBits[code];
             if (extraBits <= 0)
                 return baseDistance;
             var extra = reader.ReadBits(extraBits);
             return baseDistance + extra;
         }
 
-        private void ReadDynamicTables(BitReader reader, out Pair[] literalPairs, out Pair[] distancePairs)
+        private void ReadDynamicTables(BitReader reader, out GridCell[] literalPairs, out GridCell[] distancePairs)
         {
             var literalCount = reader.ReadBits(5) + 257;
             var distanceCount = reader.ReadBits(5) + 1;
             var codeLengthCount = reader.ReadBits(4) + 4;
-            var order = InflaterTables.CodeLengthOrder;
+            var order = Deflater.CodeLengthOrder;
             var codeLengths = new Int32[19];
 
             for (var i = 0; i < codeLengthCount; i++)
                 codeLengths[order[i]] = reader.ReadBits(3);
 
-            var codeLengthTree = InflaterTables.BuildTree(InflaterTables.CreatePairs(codeLengths));
+            var codeLengthTree = Deflater.BuildTree(Deflater.MakeHuffmanCodes(codeLengths));
             var lengths = ReadCodeLengths(reader, codeLengthTree, literalCount + distanceCount);
 
-            literalPairs = new Pair[literalCount];
+            literalPairs = new GridCell[literalCount];
             for (var i = 0; i < literalCount; i++)
-                literalPairs[i].Second = lengths[i];
-            InflaterTables.AssignCodes(literalPairs);
+                literalPairs[i].Y = lengths[i];
+            Deflater.AssignCanonicalCodes(literalPairs);
 
-            distancePairs = new Pair[distanceCount];
+            distancePairs = new GridCell[distanceCount];
             for (var i = 0; i < distanceCount; i++)
-                distancePairs[i].Second = lengths[i + literalCount];
-            InflaterTables.AssignCodes(distancePairs);
+                distancePairs[i].Y = lengths[i + literalCount];
+            Deflater.AssignCanonicalCodes(distancePairs);
         }
 
         private static Int32[] ReadCodeLengths(BitReader reader, HuffmanNode tree, Int32 count)

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 
+namespace M330;
+
 internal sealed class Inflater
 {
 	public static void Inflate(Stream source, Stream destination)
@@ -28,7 +30,7 @@ internal sealed class Inflater
 		private const int LastLengthSymbol = 285;
 
 		private BitInput input;
-		private HuffmanTables tables;
+		private BlockTables tables;
 		private bool finalBlock;
 		private int storedRemaining;
 		private long blockStart;
@@ -94,16 +96,16 @@ internal sealed class Inflater
 			else if (this.blockType == FixedBlock)
 			{
 				this.storedRemaining = 0;
-				this.tables = DeflateTables.FixedTables;
+				this.tables = Deflater.FixedTrees;
 				this.endOfBlock = false;
 			}
 			else if (this.blockType == DynamicBlock)
 			{
-				Position2[] literalLengths;
-				Position2[] distanceLengths;
+				GridCell[] literalLengths;
+				GridCell[] distanceLengths;
 				this.ReadDynamicTables(this.input, out literalLengths, out distanceLengths);
 				this.storedRemaining = 0;
-				this.tables = DeflateTables.CreateTables(literalLengths, distanceLengths);
+				this.tables = Deflater.BuildTreePair(literalLengths, distanceLengths);
 				this.endOfBlock = false;
 			}
 			this.bitPosition = this.input.totalBits;
@@ -207,14 +209,14 @@ internal sealed class Inflater
 			{
 				node = bits.ReadBits(1) > 0 ? node.One : node.Zero;
 			}
-			return node.Value;
+			return node.Symbol;
 		}
 
 		private static int ReadLength(BitInput bits, int symbol)
 		{
 			int baseLength;
 			int extraBits;
-			DeflateTables.GetLengthBase(symbol, out baseLength, out extraBits);
+			Deflater.GetLengthCode(symbol, out baseLength, out extraBits);
 			if (extraBits > 0)
 			{
 				return baseLength + bits.ReadBits(extraBits);
@@ -225,8 +227,8 @@ internal sealed class Inflater
 		private static int ReadDistance(BitInput bits, HuffmanNode tree)
 		{
 			int code = ReadSymbol(bits, tree);
-			int baseDistance = DeflateTables.DistanceBase[code];
-			int extraBits = DeflateTables.DistanceExtraBits[code];
+			int baseDistance = Deflater.DistanceBase[code];
+			int extraBits = Deflater.DistanceExtraBits[code];
 			if (extraBits <= 0)
 			{
 				return baseDistance;
@@ -234,31 +236,31 @@ internal sealed class Inflater
 			return baseDistance + bits.ReadBits(extraBits);
 		}
 
-		private void ReadDynamicTables(BitInput bits, out Position2[] literalLengths, out Position2[] distanceLengths)
+		private void ReadDynamicTables(BitInput bits, out GridCell[] literalLengths, out GridCell[] distanceLengths)
 		{
 			int literalCount = bits.ReadBits(5) + 257;
 			int distanceCount = bits.ReadBits(5) + 1;
 			int codeLengthCount = bits.ReadBits(4) + 4;
-			int[] order = DeflateTables.CodeLengthOrder;
+			int[] order = Deflater.CodeLengthOrder;
 			int[] codeLengths = new int[19];
 			for (int i = 0; i < codeLengthCount; i++)
 			{
 				codeLengths[order[i]] = bits.ReadBits(3);
 			}
-			HuffmanNode codeLengthTree = DeflateTables.BuildTree(DeflateTables.CreateCodes(codeLengths));
+			HuffmanNode codeLengthTree = Deflater.BuildTree(Deflater.MakeHuffmanCodes(codeLengths));
 			int[] lengths = ReadCodeLengths(bits, codeLengthTree, literalCount + distanceCount);
-			literalLengths = new Position2[literalCount];
+			literalLengths = new GridCell[literalCount];
 			for (int i = 0; i < literalCount; i++)
 			{
 				literalLengths[i].Y = lengths[i];
 			}
-			DeflateTables.AssignCodes(literalLengths);
-			distanceLengths = new Position2[distanceCount];
+			Deflater.AssignCanonicalCodes(literalLengths);
+			distanceLengths = new GridCell[distanceCount];
 			for (int i = 0; i < distanceCount; i++)
 			{
 				distanceLengths[i].Y = lengths[i + literalCount];
 			}
-			DeflateTables.AssignCodes(distanceLengths);
+			Deflater.AssignCanonicalCodes(distanceLengths);
 		}
 
 		private static int[] ReadCodeLengths(BitInput bits, HuffmanNode tree, int count)

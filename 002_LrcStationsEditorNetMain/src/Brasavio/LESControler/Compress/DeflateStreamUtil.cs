@@ -26,7 +26,7 @@ internal sealed class DeflateStreamUtil
         private const int DynamicBlock = 12;
 
         private BitReader reader;
-        private HuffmanCodes codes;
+        private BlockTables codes;
         private bool isFinalBlock;
         private int storedRemaining;
         private long blockStartBits;
@@ -98,16 +98,16 @@ internal sealed class DeflateStreamUtil
             else if (this.blockType == FixedBlock)
             {
                 this.storedRemaining = 0;
-                this.codes = DeflateTables.avy;
+                this.codes = Deflater.FixedTrees;
                 this.blockDone = false;
             }
             else if (this.blockType == DynamicBlock)
             {
-                Coordinate[] literalLengths;
-                Coordinate[] distances;
+                GridCell[] literalLengths;
+                GridCell[] distances;
                 this.ReadDynamicTrees(this.reader, out literalLengths, out distances);
                 this.storedRemaining = 0;
-                this.codes = DeflateTables.awi(literalLengths, distances);
+                this.codes = Deflater.BuildTreePair(literalLengths, distances);
                 this.blockDone = false;
             }
 
@@ -150,7 +150,7 @@ internal sealed class DeflateStreamUtil
                     do
                     {
                         //Decode the next symbol
-                        int symbol = DecodeSymbol(this.reader, this.codes.axj);
+                        int symbol = DecodeSymbol(this.reader, this.codes.Literals);
 
                         if ((this.blockDone = (symbol == 256)) == false)
                         {
@@ -164,7 +164,7 @@ internal sealed class DeflateStreamUtil
                             {
                                 //With this code takes the length of the earlier match
                                 int length = DecodeLength(this.reader, symbol);
-                                int distance = DecodeDistance(this.reader, this.codes.axk);
+                                int distance = DecodeDistance(this.reader, this.codes.Distances);
 
                                 this.copyLength = length;
                                 this.copyDistance = distance;
@@ -222,18 +222,18 @@ internal sealed class DeflateStreamUtil
         /// </summary>
         private static int DecodeSymbol(BitReader reader, HuffmanNode node)
         {
-            while (node != null && !node.axf)
+            while (node != null && !node.IsLeaf)
             {
-                node = ((reader.ReadBits(1) > 0) ? node.axi : node.axh);
+                node = ((reader.ReadBits(1) > 0) ? node.One : node.Zero);
             }
-            return node.axg;
+            return node.Symbol;
         }
 
         private static int DecodeLength(BitReader reader, int symbol)
         {
             int baseLength;
             int extraBits;
-            DeflateTables.awl(symbol, out baseLength, out extraBits);
+            Deflater.GetLengthCode(symbol, out baseLength, out extraBits);
             if (extraBits > 0)
             {
                 return baseLength + reader.ReadBits(extraBits);
@@ -244,8 +244,8 @@ internal sealed class DeflateStreamUtil
         private static int DecodeDistance(BitReader reader, HuffmanNode tree)
         {
             int symbol = DecodeSymbol(reader, tree);
-            int baseDistance = DeflateTables.awc[symbol];
-            int extraBits = DeflateTables.awd[symbol];
+            int baseDistance = Deflater.DistanceBase[symbol];
+            int extraBits = Deflater.DistanceExtraBits[symbol];
 
             if (extraBits > 0)
             {
@@ -255,7 +255,7 @@ internal sealed class DeflateStreamUtil
             return baseDistance;
         }
 
-        private void ReadDynamicTrees(BitReader reader, out Coordinate[] literalLengths, out Coordinate[] distances)
+        private void ReadDynamicTrees(BitReader reader, out GridCell[] literalLengths, out GridCell[] distances)
         {
             int literalCount = reader.ReadBits(5) + 257;
             int distanceCount = reader.ReadBits(5) + 1;
@@ -263,23 +263,23 @@ internal sealed class DeflateStreamUtil
             int[] codeLengths = new int[19];
             for (int i = 0; i < codeLengthCount; i++)
             {
-                codeLengths[DeflateTables.avz[i]] = reader.ReadBits(3);
+                codeLengths[Deflater.CodeLengthOrder[i]] = reader.ReadBits(3);
             }
-            HuffmanNode codeLengthTree = DeflateTables.awj(DeflateTables.awg(codeLengths));
+            HuffmanNode codeLengthTree = Deflater.BuildTree(Deflater.MakeHuffmanCodes(codeLengths));
             int total = literalCount + distanceCount;
             int[] lengths = ReadCodeLengths(reader, codeLengthTree, total);
-            literalLengths = new Coordinate[literalCount];
+            literalLengths = new GridCell[literalCount];
             for (int i = 0; i < literalLengths.Length; i++)
             {
                 literalLengths[i].Y = lengths[i];
             }
-            DeflateTables.awh(literalLengths);
-            distances = new Coordinate[distanceCount];
+            Deflater.AssignCanonicalCodes(literalLengths);
+            distances = new GridCell[distanceCount];
             for (int i = 0; i < distances.Length; i++)
             {
                 distances[i].Y = lengths[i + literalCount];
             }
-            DeflateTables.awh(distances);
+            Deflater.AssignCanonicalCodes(distances);
         }
 
         private static int[] ReadCodeLengths(BitReader reader, HuffmanNode tree, int count)

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 
+namespace M423;
+
 internal sealed class Inflater
 {
 	public static void Decompress(Stream input, Stream output)
@@ -160,7 +162,7 @@ internal sealed class Inflater
 		
 		private Inflater.OutputWindow window = new Inflater.OutputWindow(32768 + 1);
 		
-		private CodeTables codes;
+		private BlockTables codes;
 		
 		private int blockType = -1;
 		
@@ -234,16 +236,16 @@ internal sealed class Inflater
 			else if (this.blockType == 2)
 			{
 				this.storedRemaining = 0;
-				this.codes = DeflateTables.fhd;
+				this.codes = Deflater.FixedTrees;
 				this.blockDone = false;
 			}
 			else if (this.blockType == 1)
 			{
-				Point[] literalLengths;
-				Point[] distances;
+				GridCell[] literalLengths;
+				GridCell[] distances;
 				this.ReadDynamicTables(this.reader, out literalLengths, out distances);
 				this.storedRemaining = 0;
-				this.codes = DeflateTables.fhn(literalLengths, distances);
+				this.codes = Deflater.BuildTreePair(literalLengths, distances);
 				this.blockDone = false;
 			}
 			this.bitsConsumed = this.reader.TotalBits;
@@ -275,7 +277,7 @@ internal sealed class Inflater
 				{
 					do
 					{
-						int num2 = Inflater.InflateStream.ReadSymbol(this.reader, this.codes.fio);
+						int num2 = Inflater.InflateStream.ReadSymbol(this.reader, this.codes.Literals);
 						if (this.blockDone = (num2 == 256))
 						{
 							break;
@@ -289,7 +291,7 @@ internal sealed class Inflater
 						else if (num2 <= 256 + 29)
 						{
 							int length = Inflater.InflateStream.ReadLength(this.reader, num2);
-							int distance = Inflater.InflateStream.ReadDistance(this.reader, this.codes.fip);
+							int distance = Inflater.InflateStream.ReadDistance(this.reader, this.codes.Distances);
 							this.copyRemaining = length;
 							this.copyDistance = distance;
 							this.CopyMatch(buffer, ref offset, ref count);
@@ -341,16 +343,16 @@ internal sealed class Inflater
 		
 		private static int ReadSymbol(Inflater.BitReader reader, HuffmanNode node)
 		{
-			while (node != null && !node.fik)
+			while (node != null && !node.IsLeaf)
 			{
-				node = ((reader.ReadBits(1) > 0) ? node.fin : node.fim);
+				node = ((reader.ReadBits(1) > 0) ? node.One : node.Zero);
 			}
-			return node.fil;
+			return node.Symbol;
 		}
 		
 		private static int ReadLength(Inflater.BitReader reader, int symbol)
 		{
-			DeflateTables.fhq(symbol, out symbol, out int num);
+			Deflater.GetLengthCode(symbol, out symbol, out int num);
 			if (num > 0)
 			{
 				symbol += reader.ReadBits(num);
@@ -361,8 +363,8 @@ internal sealed class Inflater
 		private static int ReadDistance(Inflater.BitReader reader, HuffmanNode tree)
 		{
 			int num = Inflater.InflateStream.ReadSymbol(reader, tree);
-			int baseDistance = DeflateTables.fhh[num];
-			int num2 = DeflateTables.fhi[num];
+			int baseDistance = Deflater.DistanceBase[num];
+			int num2 = Deflater.DistanceExtraBits[num];
 			if (num2 > 0)
 			{
 				int extra = reader.ReadBits(num2);
@@ -371,12 +373,12 @@ internal sealed class Inflater
 			return baseDistance;
 		}
 		
-		private void ReadDynamicTables(Inflater.BitReader reader, out Point[] literalLengths, out Point[] distances)
+		private void ReadDynamicTables(Inflater.BitReader reader, out GridCell[] literalLengths, out GridCell[] distances)
 		{
 			int num = reader.ReadBits(5) + 257;
 			int num2 = reader.ReadBits(5) + 1;
 			int num3 = reader.ReadBits(4) + 4;
-			int[] order = DeflateTables.fhe;
+			int[] order = Deflater.CodeLengthOrder;
 			int[] array = new int[19];
 			int j = 0;
 			while (j < num3)
@@ -384,24 +386,24 @@ internal sealed class Inflater
 				array[order[j]] = reader.ReadBits(3);
 				j++;
 			}
-			HuffmanNode codeTree = DeflateTables.fho(DeflateTables.fhl(array));
+			HuffmanNode codeTree = Deflater.BuildTree(Deflater.MakeHuffmanCodes(array));
 			int[] array2 = Inflater.InflateStream.ReadCodeLengths(reader, codeTree, num + num2);
-			literalLengths = new Point[num];
+			literalLengths = new GridCell[num];
 			j = 0;
 			while (j < num)
 			{
 				literalLengths[j].Y = array2[j];
 				j++;
 			}
-			DeflateTables.fhm(literalLengths);
-			distances = new Point[num2];
+			Deflater.AssignCanonicalCodes(literalLengths);
+			distances = new GridCell[num2];
 			j = 0;
 			while (j < num2)
 			{
 				distances[j].Y = array2[j + num];
 				j++;
 			}
-			DeflateTables.fhm(distances);
+			Deflater.AssignCanonicalCodes(distances);
 		}
 		
 		private static int[] ReadCodeLengths(Inflater.BitReader reader, HuffmanNode codeTree, int count)

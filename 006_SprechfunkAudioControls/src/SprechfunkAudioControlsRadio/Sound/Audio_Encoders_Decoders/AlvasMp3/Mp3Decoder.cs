@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 
+namespace SprechfunkAudioControls.Alvas;
+
 /// <summary>
 ///     Compressed stream decoder
 /// </summary>
@@ -155,16 +157,16 @@ internal sealed class Inflater
             else if (m_BlockType == 5)
             { // fixed tables
                 m_StoredCount = 0;
-                m_Tables = DeflateConstants.FixedTables;
+                m_Tables = Deflater.FixedTrees;
                 m_EndOfBlock = false;
             }
             else if (m_BlockType == 6)
             { // dynamic tables
-                OffsetPair[] literals;
-                OffsetPair[] distances;
+                GridCell[] literals;
+                GridCell[] distances;
                 ReadDynamicLengths(m_Stream, out literals, out distances);
                 m_StoredCount = 0;
-                m_Tables = DeflateConstants.BuildTables(literals, distances);
+                m_Tables = Deflater.BuildTreePair(literals, distances);
                 m_EndOfBlock = false;
             }
 
@@ -202,7 +204,7 @@ internal sealed class Inflater
 
                 while (count > 0)
                 {
-                    int symbol = DecodeSymbol(m_Stream, m_Tables.LiteralTree);
+                    int symbol = DecodeSymbol(m_Stream, m_Tables.Literals);
                     m_EndOfBlock = symbol == 256;
                     if (m_EndOfBlock)
                     {
@@ -218,7 +220,7 @@ internal sealed class Inflater
                     else if (symbol <= 285)
                     {
                         int length = DecodeLength(m_Stream, symbol);
-                        m_Distance = DecodeDistance(m_Stream, m_Tables.DistanceTree);
+                        m_Distance = DecodeDistance(m_Stream, m_Tables.Distances);
                         if (m_Distance < 1 || m_Distance > m_Window.windowSize)
                         {
                             throw new InvalidDataException("Invalid match distance");
@@ -293,13 +295,13 @@ internal sealed class Inflater
         {
             while (node != null && node.IsLeaf == false)
             {
-                node = bits.ReadBits(1) > 0 ? node.Right : node.Left;
+                node = bits.ReadBits(1) > 0 ? node.One : node.Zero;
             }
             if (node == null)
             {
                 throw new InvalidDataException("Invalid code");
             }
-            return node.Value;
+            return node.Symbol;
         }
         /// <summary>
         ///     Decodes the match length of a symbol
@@ -308,7 +310,7 @@ internal sealed class Inflater
         private static int DecodeLength(BitReader bits, int symbol)
         {
             int length, extraBits;
-            DeflateConstants.GetLengthBase(symbol, out length, out extraBits);
+            Deflater.GetLengthCode(symbol, out length, out extraBits);
             if (extraBits > 0)
             {
                 return length + bits.ReadBits(extraBits);
@@ -322,12 +324,12 @@ internal sealed class Inflater
         private static int DecodeDistance(BitReader bits, HuffmanNode tree)
         {
             int code = DecodeSymbol(bits, tree);
-            if (code < 0 || code >= DeflateConstants.DistanceBase.Length || code >= DeflateConstants.DistanceExtraBits.Length)
+            if (code < 0 || code >= Deflater.DistanceBase.Length || code >= Deflater.DistanceExtraBits.Length)
             {
                 throw new InvalidDataException("Invalid distance code");
             }
-            int distance = DeflateConstants.DistanceBase[code];
-            int extraBits = DeflateConstants.DistanceExtraBits[code];
+            int distance = Deflater.DistanceBase[code];
+            int extraBits = Deflater.DistanceExtraBits[code];
             if (extraBits <= 0)
             {
                 return distance;
@@ -339,34 +341,34 @@ internal sealed class Inflater
         ///     Reads the code lengths of a block with dynamic tables
         /// </summary>
 
-        private void ReadDynamicLengths(BitReader bits, out OffsetPair[] literals, out OffsetPair[] distances)
+        private void ReadDynamicLengths(BitReader bits, out GridCell[] literals, out GridCell[] distances)
         {
             int literalCount = bits.ReadBits(5) + 257;
             int distanceCount = bits.ReadBits(5) + 1;
             int codeLengthCount = bits.ReadBits(4) + 4;
-            int[] order = DeflateConstants.CodeLengthOrder;
+            int[] order = Deflater.CodeLengthOrder;
             int[] codeLengths = new int[19];
             for (int i = 0; i < codeLengthCount; i++)
             {
                 codeLengths[order[i]] = bits.ReadBits(3);
             }
 
-            HuffmanNode codeTree = DeflateConstants.BuildTree(DeflateConstants.ToOffsetPairs(codeLengths));
+            HuffmanNode codeTree = Deflater.BuildTree(Deflater.MakeHuffmanCodes(codeLengths));
             int[] lengths = ReadCodeLengths(bits, codeTree, literalCount + distanceCount);
 
-            literals = new OffsetPair[literalCount];
+            literals = new GridCell[literalCount];
             for (int i = 0; i < literalCount; i++)
             {
-                literals[i].OffsetY = lengths[i];
+                literals[i].Y = lengths[i];
             }
-            DeflateConstants.AssignCodes(literals);
+            Deflater.AssignCanonicalCodes(literals);
 
-            distances = new OffsetPair[distanceCount];
+            distances = new GridCell[distanceCount];
             for (int i = 0; i < distanceCount; i++)
             {
-                distances[i].OffsetY = lengths[i + literalCount];
+                distances[i].Y = lengths[i + literalCount];
             }
-            DeflateConstants.AssignCodes(distances);
+            Deflater.AssignCanonicalCodes(distances);
         }
         /// <summary>
         ///     Reads the run-length coded code lengths

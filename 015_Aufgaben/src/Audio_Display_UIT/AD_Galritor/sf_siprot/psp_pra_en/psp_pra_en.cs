@@ -114,7 +114,7 @@ internal sealed class InflateHelper
 				if (count > 0)
 				{
 					int symbol;
-					while ((symbol = InflateHelper.Inflater.DecodeSymbol(this.bits, this.tables.LiteralTree)) != 256)
+					while ((symbol = InflateHelper.Inflater.DecodeSymbol(this.bits, this.tables.Literals)) != 256)
 					{
 						if (symbol < 256)
 						{
@@ -125,7 +125,7 @@ internal sealed class InflateHelper
 						else if (symbol <= 285)
 						{
 							int num4 = InflateHelper.Inflater.ReadLength(this.bits, symbol);
-							int num5 = InflateHelper.Inflater.ReadDistance(this.bits, this.tables.DistanceTree);
+							int num5 = InflateHelper.Inflater.ReadDistance(this.bits, this.tables.Distances);
 							this.copyRemaining = num4;
 							this.copyDistance = num5;
 							this.CopyMatch(buffer, ref offset, ref count);
@@ -183,9 +183,9 @@ internal sealed class InflateHelper
 		{
 			while (node != null && !node.IsLeaf)
 			{
-				node = ((reader.ReadBits(1) > 0) ? node.Right : node.Left);
+				node = ((reader.ReadBits(1) > 0) ? node.One : node.Zero);
 			}
-			return node.Value;
+			return node.Symbol;
 		}
 
 		private static int ReadLength(InflateHelper.BitReader reader, int symbol)
