@@ -95,9 +95,9 @@ internal sealed class PayloadDecoder
             case 5:
                 return RC2.Create();
             case 6:
-                return new XorSymmetricCipher();
+                return new XorCipher();
             case 7:
-                return new ChecksumSymmetricCipher();
+                return new ManagedAes();
         }
         return null;
     }

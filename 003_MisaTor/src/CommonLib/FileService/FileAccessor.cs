@@ -57,11 +57,11 @@ internal sealed class PayloadDecryptor
             if ((flags & 1) != 0) {
                 output.Position = 0L;
                 var inflated = new MemoryStream();
-                PayloadInflater.Inflate(output, inflated);
+                InflateUtil.Inflate(output, inflated);
                 output = inflated;
             }
         } else if (flags == 1) {
-            PayloadInflater.Inflate(reader.BaseStream, output);
+            InflateUtil.Inflate(reader.BaseStream, output);
         } else {
             CopyStream(reader.BaseStream, output);
         }
@@ -91,9 +91,9 @@ internal sealed class PayloadDecryptor
         case 5:
             return RC2.Create();
         case 6:
-            return new PrimaryCustomCipher();
+            return new XorCipher();
         case 7:
-            return new SecondaryCustomCipher();
+            return new ManagedAes();
         default:
             return null;
         }

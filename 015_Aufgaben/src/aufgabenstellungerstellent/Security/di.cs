@@ -104,13 +104,13 @@ internal sealed class PayloadCipher
 		}
 		if (e == 6)
 		{
-			return new dh();
+			return new XorCipher();
 		}
 		if (e != 7)
 		{
 			return null;
 		}
-		return new df();
+		return new ManagedAes();
 	}
 
 	public static void CopyStream(Stream e, Stream @as)

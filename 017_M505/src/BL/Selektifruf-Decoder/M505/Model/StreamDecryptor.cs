@@ -59,13 +59,13 @@ internal sealed class StreamDecryptor
 			{
 				memoryStream.Position = 0L;
 				MemoryStream memoryStream2 = new MemoryStream();
-				DeflateDecoder.Inflate(memoryStream, memoryStream2);
+				M330.Inflater.Inflate(memoryStream, memoryStream2);
 				memoryStream = memoryStream2;
 			}
 		}
 		else if (flags == 1)
 		{
-			DeflateDecoder.Inflate(binaryReader.BaseStream, memoryStream);
+			M330.Inflater.Inflate(binaryReader.BaseStream, memoryStream);
 		}
 		else
 		{
@@ -89,8 +89,8 @@ internal sealed class StreamDecryptor
 			(byte)3 => TripleDES.Create(), 
 			(byte)4 => Rijndael.Create(), 
 			(byte)5 => RC2.Create(), 
-			(byte)6 => new dr(), 
-			(byte)7 => new dp(), 
+			(byte)6 => new XorCipher(), 
+			(byte)7 => new ManagedAes(), 
 			_ => null, 
 		};
 	}

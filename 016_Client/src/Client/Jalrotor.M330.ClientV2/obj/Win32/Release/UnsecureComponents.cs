@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 
+namespace M330;
+
 internal sealed class EncryptedStreamReader
 {
 	public static Stream DecryptStream(Stream input)
