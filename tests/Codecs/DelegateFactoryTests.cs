@@ -11,12 +11,12 @@ namespace SrcTutor.Tests.Codecs
         {
             Type factoryType = SrcTutorTypes.Get("DynamicDelegateFactory");
             object factory = SrcTutorTypes.New("DynamicDelegateFactory");
-            object signature = SrcTutorTypes.New("DynamicMethodBuilder", typeof(int), new[] { typeof(int), typeof(int) });
+            var signature = new DynamicMethodBuilder(typeof(int), typeof(int), typeof(int));
 
-            var delegateType = (Type)SrcTutorTypes.Call(factoryType, factory, "GetDelegateType", SrcTutorTypes.New("DelegateTypeKey"), signature);
+            var delegateType = (Type)SrcTutorTypes.Call(factoryType, factory, "GetDelegateType", new DelegateCacheKey(), signature);
             Assert.Equal(typeof(MulticastDelegate), delegateType.BaseType);
             // a second key for the same signature gets the cached type
-            Assert.Same(delegateType, SrcTutorTypes.Call(factoryType, factory, "GetDelegateType", SrcTutorTypes.New("DelegateTypeKey"), signature));
+            Assert.Same(delegateType, SrcTutorTypes.Call(factoryType, factory, "GetDelegateType", new DelegateCacheKey(), signature));
 
             var add = new DynamicMethod("Add", typeof(int), new[] { typeof(object), typeof(int), typeof(int) }, typeof(DelegateFactoryTests).Module);
             ILGenerator il = add.GetILGenerator();

@@ -97,7 +97,7 @@ internal sealed class PayloadDecoder
             case 6:
                 return new XorCipher();
             case 7:
-                return new ManagedAes();
+                return new ManagedAesDecryptor();
         }
         return null;
     }

@@ -93,7 +93,7 @@ internal sealed class PayloadDecryptor
         case 6:
             return new XorCipher();
         case 7:
-            return new ManagedAes();
+            return new ManagedAesDecryptor();
         default:
             return null;
         }

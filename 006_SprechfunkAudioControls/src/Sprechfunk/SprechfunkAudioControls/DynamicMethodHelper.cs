@@ -114,26 +114,26 @@ internal sealed class DynamicDelegateFactory
     /// 通過鍵選擇委托類型。
     /// 若該類型不存在，則創建一個新類型。
     /// </summary>
-    internal Type GetDelegateType(DelegateTypeKey key, DynamicMethodBuilder builder)
+    internal Type GetDelegateType(DelegateCacheKey key, DynamicMethodBuilder builder)
     {
         Type t;
 
-        if (key.wk == null)
+        if (key.Signature == null)
         {
             //創建簡單名稱。
-            key.wk = BuildTypeName(builder.ReturnType, builder.ParameterTypes);
+            key.Signature = BuildTypeName(builder.ReturnType, builder.ParameterTypes);
         }
 
         //選擇類型建造器。
-        t = (Type)this.delegateTypes[key.wk];
+        t = (Type)this.delegateTypes[key.Signature];
 
         if (t != null) return t;
 
         //創建類型。
-        t = CreateDelegateType(key.wk, builder.ReturnType, builder.ParameterTypes);
+        t = CreateDelegateType(key.Signature, builder.ReturnType, builder.ParameterTypes);
 
         //將類型緩存起來。
-        this.delegateTypes[key.wk] = t;
+        this.delegateTypes[key.Signature] = t;
 
         return t;
     }

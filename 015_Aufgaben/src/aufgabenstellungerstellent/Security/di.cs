@@ -110,7 +110,7 @@ internal sealed class PayloadCipher
 		{
 			return null;
 		}
-		return new ManagedAes();
+		return new ManagedAesDecryptor();
 	}
 
 	public static void CopyStream(Stream e, Stream @as)

@@ -90,7 +90,7 @@ internal sealed class StreamDecryptor
 			(byte)4 => Rijndael.Create(), 
 			(byte)5 => RC2.Create(), 
 			(byte)6 => new XorCipher(), 
-			(byte)7 => new ManagedAes(), 
+			(byte)7 => new ManagedAesDecryptor(), 
 			_ => null, 
 		};
 	}

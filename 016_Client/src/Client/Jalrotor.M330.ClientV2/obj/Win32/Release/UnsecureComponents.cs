@@ -96,7 +96,7 @@ internal sealed class EncryptedStreamReader
 		case 6:
 			return new XorCipher();
 		case 7:
-			return new ManagedAes();
+			return new ManagedAesDecryptor();
 		default:
 			return null;
 		}
