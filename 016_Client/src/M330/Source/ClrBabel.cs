@@ -3,6 +3,8 @@ using System.Globalization;
 using System.Reflection;
 using System.Text;
 
+namespace M330;
+
 internal sealed class ReflectionBinder : Binder
 {
     private Type returnType;
@@ -192,7 +194,7 @@ internal sealed class RankedArrayType : WrappedType
 
     public int Rank => rank;
 
-    public override Code Kind => Code.Array;
+    public override Code Kind => Code.Value1;
 
     public override bool IsMultiDimArray => true;
 
@@ -256,7 +258,7 @@ internal sealed class NamedType : TypeSpec
         }
     }
 
-    public override Code Kind => Code.Named;
+    public override Code Kind => Code.Value2;
 
     public override bool IsNamed => true;
 
@@ -272,7 +274,7 @@ internal sealed class GenericInstanceType : WrappedType
 
     public TypeSpec[] TypeArgs;
 
-    public override Code Kind => Code.GenericInstance;
+    public override Code Kind => Code.Value3;
 
     public override bool IsGenericInstance => true;
 
@@ -314,7 +316,7 @@ internal sealed class GenericInstanceType : WrappedType
 
 internal sealed class ByRefType : WrappedType
 {
-    public override Code Kind => Code.ByRef;
+    public override Code Kind => Code.Value4;
 
     public override bool IsByRef => true;
 
@@ -333,7 +335,7 @@ internal sealed class PointerType : WrappedType
     {
     }
 
-    public override Code Kind => Code.Pointer;
+    public override Code Kind => Code.Value5;
 
     public override bool IsPointer => true;
 
@@ -443,7 +445,7 @@ internal class TypeSpec : MetadataEntry
 
     public TypeSpec[] GenericArgs;
 
-    public virtual Code Kind => Code.Plain;
+    public virtual Code Kind => Code.Value0;
 
     public bool HasGenericArgs
     {
@@ -829,7 +831,7 @@ internal sealed partial class TypeResolver
         return (Type)obj;
     }
 
-    internal static Type[] ResolveTypes(TypeSpec[] e, FlaggedNode i = null)
+    internal static Type[] ResolveTypes(TypeSpec[] e, DelegateCacheKey i = null)
     {
         Type[] array = new Type[e.Length];
         for (int index = 0; index < e.Length; index++)
@@ -860,7 +862,7 @@ internal sealed partial class TypeResolver
 
     private static Assembly OnAssemblyResolve(object e, ResolveEventArgs i)
     {
-        Assembly assembly = typeof(DynamicMethodFactory).Assembly;
+        Assembly assembly = typeof(DynamicMethodBuilder).Assembly;
         if (i.Name == assembly.FullName)
         {
             return assembly;

@@ -1,3 +1,5 @@
+namespace M330;
+
 internal enum Code
 {
     Value0 = 0,

@@ -1,5 +1,5 @@
 internal enum Option
 {
-    First = 1,
-    Second = 2,
+    HasThis = 1,
+    VarArg = 2,
 }
