@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Security.Cryptography;
 
+namespace M330;
+
 internal sealed class EncryptedStreamReader
 {
 	public static Stream DecryptStream(Stream input)
@@ -94,7 +96,7 @@ internal sealed class EncryptedStreamReader
 		case 6:
 			return new XorCipher();
 		case 7:
-			return new ManagedAes();
+			return new ManagedAesDecryptor();
 		default:
 			return null;
 		}
