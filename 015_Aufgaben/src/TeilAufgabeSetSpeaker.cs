@@ -16,5 +16,20 @@ namespace Aufgaben
         public const string AufgabenTypeName = "Sprechmuschel anzeigen (ALT)";
         [DataMember]
         public bool isVisible { get; set; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            var ukw = ausfuehrung.Geraet as IUkwFunkGeraetAufgaben;
+            if (ukw == null)
+                return NichtErfuellt("Das Gerät hat keinen Lautsprecher.");
+            ukw.SpeakerVisible = isVisible;
+            return Erfuellt();
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

@@ -64,5 +64,27 @@ namespace Aufgaben
         [DisplayName("GPS-Alarm aktivieren?")]
         [DataMember]
         public Boolean ActivateGPSAlarm { get; set; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            var geraet = ausfuehrung.Geraet;
+            var ukw = geraet as IUkwFunkGeraetAufgaben;
+            if (ukw != null)
+            {
+                ukw.SpeakerVisible = IsHandmikrofonSichtbar;
+                ukw.SetChannelGroup(ChannelGroup);
+            }
+            var basis = geraet as BasisUkwFunkGeraet;
+            if (basis != null && GeraeteMMSI != null)
+                basis.Mmsi = GeraeteMMSI;
+            geraet.SetIsPowerOn(IsPowerOn);
+            return Erfuellt();
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

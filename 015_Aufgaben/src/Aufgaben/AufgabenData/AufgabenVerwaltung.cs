@@ -78,7 +78,7 @@ namespace Src_Tutor.Aufgaben
             }
         }
 
-        private TaskExecutor _aufgabenController;
+        private TaskExecutor _aufgabenController = new TaskExecutor();
 
         public AufgabenVerwaltung(Form parentForm, AufgabenForm aufgabenverwaltung, Action aufgabeStartet, Action aufgabeBeenden, Benutzerdaten funkAusbildungBenutzerdaten, IAufgabenVideoPlayer aufgabenVideoPlayer)
         {
@@ -161,6 +161,7 @@ namespace Src_Tutor.Aufgaben
 
                 if (neueAufgabe != null)
                 {
+                    result = AppAusfuehrungAuthentifizierung.Erlaubt;
                     // Bei einer Fortsetzung wird die geladene Aufgabe direkt verwendet
                     if (!resetValueOnStart)
                     {
@@ -181,12 +182,17 @@ namespace Src_Tutor.Aufgaben
 
                     _aufgabe.ResetValuesOnAufgabenStart = resetValueOnStart;
                     _aufgabe.AuthentifizierungResult = result;
+                    _aufgabe.Geraet = _aufgabenverwaltung.Geraet;
 
                     if (_aufgabe.AuthentifizierungResult == AppAusfuehrungAuthentifizierung.Erlaubt)
                     {
                         try
                         {
-                            result = await neueAufgabe.StarteAufgabeAsync(resetValueOnStart, showResultOnClose);
+                            result = await _aufgabe.StarteAufgabeAsync(resetValueOnStart, showResultOnClose);
+                            if (result == AppAusfuehrungAuthentifizierung.Erlaubt)
+                                AufgabeGestartet();
+                            else
+                                _aufgabe = null;
                         }
                         catch (MethodAccessException)
                         {
@@ -205,6 +211,24 @@ namespace Src_Tutor.Aufgaben
 
         public event Action AufgabeStarted;
         public event Action AufgabeBeendet;
+
+        /// <summary>
+        /// Die Aufgabe laeuft: melden und auf ihr Ende warten
+        /// </summary>
+        private void AufgabeGestartet()
+        {
+            var aufgabe = _aufgabe;
+            aufgabe.Beendet += args =>
+            {
+                if (_aufgabe != aufgabe) return;
+                StopTimer();
+                _aufgabe = null;
+                _aufgabeBeenden?.Invoke();
+                AufgabeBeendet?.Invoke();
+            };
+            _aufgabeStartet?.Invoke();
+            AufgabeStarted?.Invoke();
+        }
 
         /// <summary>
         /// Wird vom Broadcast-Server gerufen. Es wird eine Aufgabe gestartet

@@ -1,5 +1,4 @@
 using CommonLib;
-using CommonLib.Infrastructure;
 
 namespace Aufgaben
 {

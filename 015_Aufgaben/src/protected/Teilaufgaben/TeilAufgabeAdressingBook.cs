@@ -1,7 +1,6 @@
 using FunkCommon.Renbelix;
 
 using Aufgaben.Ausfueherung;
-using FunkCommon.Renbelix.Receiving;
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
@@ -61,5 +60,16 @@ namespace Aufgaben
         #endregion  Properties
 
         public override bool IsUserTeilaufgabe { get; }
+
+        /// <summary>Erfuellt, wenn das Geraet den geforderten Adressbucheintrag meldet</summary>
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            var gefordert = Typ == eAdressbuchTyp.Group
+                ? new[] { AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.AddGroup, AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.GRUPPEN_UPDATE }
+                : new[] { AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.AddIndividual, AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.ADRESSEN_UPDATE };
+            if (Array.IndexOf(gefordert, e.InfoTyp) < 0)
+                return null;
+            return IstGleich(Name, e.Name) && IstGleich(MMSI, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

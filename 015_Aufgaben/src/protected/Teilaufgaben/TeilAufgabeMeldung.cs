@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using Aufgaben.TeilaufgabenAttributes;
 using CommonLib.Log;
-using FunkCommon.Constants;
 using FunkCommon.Benutzer;
 using Src_Tutor.Aufgaben.TypeEditor;
 
@@ -89,5 +88,17 @@ namespace Aufgaben
         public Aufgaben.Ausfueherung.MessageIcon MessageIcon { get; set; }
         public string MessageColor { get; set; }
 
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            ausfuehrung.ShowAufgabeMeldung(new Aufgaben.Ausfueherung.AufgabeMessage(Titel, Text, MessageIcon) { LinkText = LinkText, LinkUrl = LinkUrl, Color = MessageColor });
+            return Erfuellt(Auswertung);
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

@@ -22,5 +22,21 @@ namespace Aufgaben
         public bool IsMMSILabelVisible { get; set; }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            // die Geraete mit MMSI-Label tragen die Eigenschaft IsMmsiLabelVisible
+            var property = ausfuehrung.Geraet.GetType().GetProperty("IsMmsiLabelVisible");
+            if (property == null || !property.CanWrite)
+                return NichtErfuellt("Das Gerät hat kein MMSI-Label.");
+            property.SetValue(ausfuehrung.Geraet, IsMMSILabelVisible);
+            return Erfuellt();
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

@@ -21,5 +21,36 @@ namespace Aufgaben
         public int DelayInMs { get; set; }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        [NonSerialized]
+        private System.Windows.Forms.Timer _timer;
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            ausfuehrung.Geraet.SetIsPowerOn(IsPower);
+            if (DelayInMs <= 0)
+                return Erfuellt();
+            _timer = new System.Windows.Forms.Timer { Interval = DelayInMs };
+            _timer.Tick += (s, e) =>
+            {
+                _timer.Dispose();
+                if (!Canceled)
+                    ausfuehrung.VerarbeiteTeilaufgabenErgebnis(Erfuellt());
+            };
+            _timer.Start();
+            return null;
+        }
+
+        internal override void Abbrechen()
+        {
+            base.Abbrechen();
+            _timer?.Dispose();
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

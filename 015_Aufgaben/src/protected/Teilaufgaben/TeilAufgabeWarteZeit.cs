@@ -42,5 +42,33 @@ namespace Aufgaben
         public String Auswertung { get; set; }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            _ausfuehrung = ausfuehrung;
+            if (ZeitInMs <= 0)
+                return Erfuellt(Auswertung);
+            _timer = new Timer { Interval = ZeitInMs };
+            _timer.Tick += (s, e) =>
+            {
+                _timer.Dispose();
+                if (!Canceled)
+                    _ausfuehrung.VerarbeiteTeilaufgabenErgebnis(Erfuellt(Auswertung));
+            };
+            _timer.Start();
+            return null;
+        }
+
+        internal override void Abbrechen()
+        {
+            base.Abbrechen();
+            _timer?.Dispose();
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

@@ -12,10 +12,58 @@ namespace Src_Tutor.Aufgaben
         public const string DefaultCulture = "de";
         protected object _sync = new object();
 
+        // nach dem Deserialisieren (ohne Feldinitialisierer) neu anlegen
+        private object Sync => _sync ?? (_sync = new object());
+
         [DataMember]
         private Dictionary<string, Dictionary<string, string>> _localization;
 
         public WrappedDictionaryXmlList<string, string, string> Entries { get; set; }
+
+        /// <summary>Text zu Schluessel und Sprache; null wenn keiner da ist</summary>
+        public string Get(string culture, string key)
+        {
+            lock (Sync)
+            {
+                Dictionary<string, string> texte;
+                string text;
+                return _localization != null && culture != null && _localization.TryGetValue(culture, out texte) && texte.TryGetValue(key, out text) ? text : null;
+            }
+        }
+
+        public void Set(string culture, string key, string value)
+        {
+            lock (Sync)
+            {
+                if (_localization == null)
+                    _localization = new Dictionary<string, Dictionary<string, string>>();
+                Dictionary<string, string> texte;
+                if (!_localization.TryGetValue(culture, out texte))
+                    _localization[culture] = texte = new Dictionary<string, string>();
+                texte[key] = value;
+            }
+        }
+
+        /// <summary>Alle Texte einer Sprache, fehlende auf Wunsch aus der Standardsprache</summary>
+        public Dictionary<string, string> GetAll(string culture, bool useDefault)
+        {
+            var result = new Dictionary<string, string>();
+            lock (Sync)
+            {
+                Dictionary<string, string> texte;
+                if (useDefault && _localization != null && _localization.TryGetValue(DefaultCulture, out texte))
+                    foreach (var entry in texte) result[entry.Key] = entry.Value;
+                if (_localization != null && culture != null && _localization.TryGetValue(culture, out texte))
+                    foreach (var entry in texte) result[entry.Key] = entry.Value;
+            }
+            return result;
+        }
+
+        public void Update(string culture, Dictionary<string, string> ressources)
+        {
+            foreach (var entry in ressources)
+                Set(culture, entry.Key, entry.Value);
+        }
     }
 
     /// <summary>
@@ -119,6 +167,19 @@ namespace Src_Tutor.Aufgaben
         {
             get;
             set;
+        }
+
+        public TextModule[] GetTextModules(string key)
+        {
+            TextModule[] modules;
+            return _localizationTextModules != null && _localizationTextModules.TryGetValue(TextModulePrefix + key, out modules) ? modules : null;
+        }
+
+        public void SetTextModules(string key, TextModule[] modules)
+        {
+            if (_localizationTextModules == null)
+                _localizationTextModules = new Dictionary<string, TextModule[]>();
+            _localizationTextModules[TextModulePrefix + key] = modules;
         }
     }
 }

@@ -2,6 +2,7 @@ namespace Aufgaben
 {
     using FunkCommon.Renbelix;
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Drawing.Design;
     using System.Runtime.Serialization;
@@ -9,11 +10,7 @@ namespace Aufgaben
     using System.Xml.Serialization;
     using Aufgaben.Ausfueherung;
     using Aufgaben.TeilaufgabenAttributes;
-    using FunkCommon.Constants;
     using CommonLib.Log;
-    using FunkCommon.Frequenzen;
-    using FunkCommon.Simulatoren;
-    using FunkCommon.Wetter;
     using Src_Tutor.Aufgaben;
     using Src_Tutor.Aufgaben.TypeEditor;
     using FunkCommon.Benutzer;
@@ -98,6 +95,16 @@ namespace Aufgaben
 
         #region Implementation of IAufgabeLocalizable
 
+        public Dictionary<string, string> GetFullRessourceDictionary(string culture, bool useDefault)
+        {
+            return LocalizationDictionary?.GetAll(culture, useDefault) ?? new Dictionary<string, string>();
+        }
+
+        public void UpdateRessourceDictionary(string culture, Dictionary<string, string> ressources)
+        {
+            (LocalizationDictionary ?? (LocalizationDictionary = new LocalizationDictionary())).Update(culture, ressources);
+        }
+
         [Browsable(false)]
         [XmlIgnore]
         public bool IstSendetEreignisUeberGeraet { get; protected set; }
@@ -109,6 +116,45 @@ namespace Aufgaben
         //----------------------------ereignis----------------
 
         internal abstract AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e);
+
+        /// <summary>
+        /// Startet die Teilaufgabe in der Ausfuehrung. Teilaufgaben, die das Geraet einstellen, tun es hier und liefern
+        /// gleich ihr Ergebnis; Teilaufgaben, die auf den Benutzer warten, liefern null und werten dann die Ereignisse aus.
+        /// </summary>
+        internal virtual AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            Ausfuehrung = ausfuehrung;
+            AufgabenContext = (ausfuehrung as AufgabenAusfuehrung)?.Kontext;
+            Canceled = false;
+            return null;
+        }
+
+        /// <summary>Bricht die laufende Teilaufgabe ab.</summary>
+        internal virtual void Abbrechen()
+        {
+            Canceled = true;
+        }
+
+        /// <summary>Ergebnis fuer eine nicht erfuellte Teilaufgabe</summary>
+        protected AufgabenResultat NichtErfuellt(string text = null)
+        {
+            return new AufgabenResultat(this, eTeilaufgabenResult.Falsch, text);
+        }
+
+        /// <summary>Vergleicht einen geforderten mit einem vom Geraet gemeldeten Wert (kein geforderter Wert: jeder passt)</summary>
+        protected static bool IstGleich(object gefordert, object gemeldet)
+        {
+            if (gefordert == null || Equals(gefordert, gemeldet))
+                return true;
+            var text = gefordert.ToString();
+            return gemeldet != null && text != gefordert.GetType().ToString() && string.Equals(text, gemeldet.ToString(), StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>Ergebnis fuer eine erfuellte Teilaufgabe</summary>
+        protected AufgabenResultat Erfuellt(string text = null)
+        {
+            return new AufgabenResultat(this, IsUserTeilaufgabe ? eTeilaufgabenResult.Gut : eTeilaufgabenResult.ErledigtAberOhneBewertung, text);
+        }
 
         [Browsable(false)]
         [DataMember]

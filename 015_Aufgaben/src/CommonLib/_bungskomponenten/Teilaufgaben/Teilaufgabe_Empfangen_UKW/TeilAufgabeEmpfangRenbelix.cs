@@ -8,7 +8,6 @@ namespace Aufgaben
     using Aufgaben.Ausfueherung;
     using Aufgaben.TypeEditor;
     using FunkCommon.Renbelix;
-    using FunkCommon.Renbelix.Receiving;
 
     /// <summary>
     /// Teilaufgabe zum Empfang eines RENBELIX-Call über SprechFunk
@@ -61,5 +60,13 @@ namespace Aufgaben
 
         /// <summary>Indicates whether this part is a part where the user has to repeat something</summary>
         public override bool IsUserTeilaufgabe { get; }
+
+        /// <summary>Erfuellt, wenn das Geraet den geforderten RENBELIX-Call empfaengt</summary>
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallEmpfangen)
+                return null;
+            return IstGleich(Call, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

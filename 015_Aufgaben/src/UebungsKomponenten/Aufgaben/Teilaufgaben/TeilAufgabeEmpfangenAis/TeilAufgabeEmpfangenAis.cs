@@ -1,7 +1,5 @@
-using CommonLib.Extensions;
 using CommonLib.Log;
 using FunkCommon.Ais;
-using FunkCommon.Nautic;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -74,5 +72,14 @@ namespace Aufgaben
         public int DurationSeconds { get; set; }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        /// <summary>Erfuellt, wenn das Geraet eine AIS-Meldung eines der Ziele empfaengt</summary>
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            var message = e.Daten as AisMessage;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.AisEmpfangen || message == null)
+                return null;
+            return Targets == null || Targets.Any(t => IstGleich(t.Mmsi, message.Mmsi)) ? Erfuellt() : null;
+        }
     }
 }

@@ -20,5 +20,13 @@ namespace Aufgaben
         public const String AufgabenTypeName = "Eigene MMSI überprüfen";
 
         public override bool IsUserTeilaufgabe { get; }
+
+        /// <summary>Erfuellt, wenn das Geraet seine MMSI anzeigt (und, falls vorgegeben, diese)</summary>
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwMMSIAnzeige)
+                return null;
+            return IstGleich(mmsi, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

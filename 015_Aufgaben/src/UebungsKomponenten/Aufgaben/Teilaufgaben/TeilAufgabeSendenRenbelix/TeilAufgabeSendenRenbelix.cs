@@ -7,7 +7,6 @@ using Src_Tutor.Aufgaben.TypeEditor;
 using Aufgaben.Ausfueherung;
 using CommonLib.Log;
 using FunkCommon.Renbelix;
-using FunkCommon.Renbelix.Receiving;
 using Src_Tutor.Aufgaben;
 
 namespace Aufgaben
@@ -41,7 +40,7 @@ namespace Aufgaben
         [DisplayName("Muster RENBELIX Call")]
         public RenbelixCall musterRuf
         {
-            get { return this.m_aufgabenContext.GetFromContent(this.musterCall ?? new RenbelixCall(), "RenbelixCall"); }
+            get { return this.m_aufgabenContext != null ? this.m_aufgabenContext.GetFromContent(this.musterCall, "RenbelixCall") : this.musterCall; }
             set { this.musterCall = value; }
         }
 
@@ -63,5 +62,22 @@ namespace Aufgaben
         }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            var result = base.Start(ausfuehrung);
+            m_aufgabenContext = AufgabenContext;
+            return result;
+        }
+
+        /// <summary>Erfuellt, wenn das Geraet den geforderten RENBELIX-Call sendet</summary>
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallGesendet || !IstGleich(musterRuf, e.Daten))
+                return null;
+            if (SetChannelToAufgabenkontext)
+                m_aufgabenContext?.SetContent("RenbelixCall", e.Daten);
+            return Erfuellt();
+        }
     }
 }

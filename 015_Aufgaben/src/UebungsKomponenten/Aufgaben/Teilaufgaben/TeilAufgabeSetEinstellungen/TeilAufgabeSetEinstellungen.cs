@@ -19,5 +19,17 @@ namespace Aufgaben
         public object einst { get; set; }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            ausfuehrung.Geraet.SetOnlyInternalEinstellungen(einst);
+            return Erfuellt();
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

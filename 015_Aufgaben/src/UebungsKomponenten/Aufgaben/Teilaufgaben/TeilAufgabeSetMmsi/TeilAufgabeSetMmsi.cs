@@ -25,5 +25,20 @@ namespace Aufgaben
         }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            var ukw = ausfuehrung.Geraet as FunkCommon.BasisUkwFunkGeraet;
+            if (ukw == null)
+                return NichtErfuellt("Das Gerät hat keine MMSI.");
+            ukw.Mmsi = Mmsi;
+            return Erfuellt();
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
+        }
     }
 }

@@ -40,5 +40,13 @@ namespace Aufgaben
 
         public override bool IsUserTeilaufgabe { get; }
 
+
+        /// <summary>Erfuellt, wenn das Geraet die geforderte Position meldet</summary>
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.Position_von_Funkgeraet)
+                return null;
+            return IstGleich(Position, e.Daten) ? Erfuellt() : null;
+        }
     }
 }
