@@ -44,7 +44,7 @@ namespace MisaTor.PaintControls.Fachlich
         public eMode Mode { get { return mode; } private set { mode = value; currentFont = null; } }
 
         /// <summary>
-        /// ausgeschaltet bricht der Drucker den laufenden Druck ab
+        /// ausgeschaltet hört der Drucker nach der laufenden Zeile auf zu drucken
         /// </summary>
         public bool IsPower
         {
@@ -52,8 +52,6 @@ namespace MisaTor.PaintControls.Fachlich
             set
             {
                 isPower = value;
-                if (!value && bgwPrint.IsBusy)
-                    bgwPrint.Abort();
                 Invalidate();
             }
         }
