@@ -64,9 +64,11 @@ namespace Aufgaben
         /// <summary>Erfuellt, wenn das Geraet den geforderten RENBELIX-Call empfaengt</summary>
         internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
         {
-            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallEmpfangen)
+            var received = e.Daten as RenbelixCall;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallEmpfangen || received == null)
                 return null;
-            return IstGleich(Call, e.Daten) ? Erfuellt() : null;
+            // nur Cat (Prioritaet) und Call (Art) werden ueberprueft
+            return Call == null || (received.Typ == Call.Typ && received.Priority == Call.Priority) ? Erfuellt() : null;
         }
     }
 }

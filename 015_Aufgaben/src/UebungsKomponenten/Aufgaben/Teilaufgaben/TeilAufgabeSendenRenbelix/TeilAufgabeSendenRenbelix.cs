@@ -70,10 +70,25 @@ namespace Aufgaben
             return result;
         }
 
+        /// <summary>Gleiche Art und Prioritaet wie der Musterruf, an den geforderten Empfaenger, auf dem Kanal des Musterrufs oder einem der Arbeitskanaele</summary>
+        private bool IstMusterRuf(RenbelixCall call)
+        {
+            var muster = musterRuf;
+            if (muster == null)
+                return true;
+            if (call.Typ != muster.Typ || call.Priority != muster.Priority)
+                return false;
+            if (muster.MmsiEmpfaenger != null && !muster.MmsiEmpfaenger.Equals(call.MmsiEmpfaenger))
+                return false;
+            bool kanalVorgegeben = muster.Channel != 0 || (Kanaele != null && Kanaele.Length > 0);
+            return !kanalVorgegeben || call.Channel == muster.Channel || (Kanaele != null && Array.IndexOf(Kanaele, call.Channel) >= 0);
+        }
+
         /// <summary>Erfuellt, wenn das Geraet den geforderten RENBELIX-Call sendet</summary>
         internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
         {
-            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallGesendet || !IstGleich(musterRuf, e.Daten))
+            var call = e.Daten as RenbelixCall;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallGesendet || call == null || !IstMusterRuf(call))
                 return null;
             if (SetChannelToAufgabenkontext)
                 m_aufgabenContext?.SetContent("RenbelixCall", e.Daten);
