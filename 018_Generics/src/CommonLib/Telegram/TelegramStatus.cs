@@ -1,9 +1,14 @@
 namespace CommonLib.Telegram
 {
-    /// <summary>Wie ein Telegramm (eine Aufgabe) endete.</summary>
-    public enum TelegramStatus
-    {
-        Ok,
-        TimeOut
-    }
+	/// <summary>
+	/// Zustand eines Auftrags (z.B. einer laufenden Aufgabe)
+	/// </summary>
+	public enum TelegramStatus
+	{
+		None,
+		Running,
+		Finished,
+		Canceled,
+		TimeOut,
+	}
 }
