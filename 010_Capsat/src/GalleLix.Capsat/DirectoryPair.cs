@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using GalleLix.Capsat.Logic.VirtualFileSystem;
 
 internal sealed class DirectoryPair

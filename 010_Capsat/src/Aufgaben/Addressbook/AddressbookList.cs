@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using CommonLib;
-using CommonLib.Security.Cryptography;
-using CommonLib.TypeManagement;
 using FunkCommon.Brasavio;
 
 namespace GalleLix.Capsat.Logic.Addressbook
@@ -42,7 +39,7 @@ namespace GalleLix.Capsat.Logic.Addressbook
 			internal set
 			{
 				password = value;
-				Config.Instance.Save();
+				Configuration.Instance.Save();
 				CommonLib.Config.ConfigRegistry.Instance.SaveSettings();
 			}
 		}

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System.Collections.Generic;
 using FunkCommon.Brasavio;
 using GalleLix.Capsat.Logic.Addressbook;

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using GalleLix.Capsat.ConsoleGui;
 using System;
 
@@ -8,7 +9,7 @@ sealed class ColorSwatchBar : Dialog
     private readonly ConsoleColor[] fgColorFastMap;
     private int leftOffset;
     private int maxLeftOffset;
-    public ConsoleColor Foreground { get => this.Parent.Colors.Fg; }
-    public ConsoleColor Background { get => this.Parent.Colors.Bg; }
+    public ConsoleColor Foreground { get => this.Parent.Colors.Foreground; }
+    public ConsoleColor Background { get => this.Parent.Colors.Background; }
     public event Action<ColorPair> ColorChanged { add => mouseClick += value; remove => mouseClick -= value; }
 }

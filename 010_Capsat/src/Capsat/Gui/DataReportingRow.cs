@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using GalleLix.Capsat.ConsoleGui;
 using GalleLix.Capsat.Logic;
 using GalleLix.Capsat.Logic.Messaging;

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using FunkCommon.Renbelix;
 
 internal sealed class DistressPage : LabelHost

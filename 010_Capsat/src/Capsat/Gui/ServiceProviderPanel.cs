@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using CommonLib.Log;
 using FunkCommon.Brasavio;
 using GalleLix.Capsat.ConsoleGui;

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal class DisplayAdapter : Dialog, IItemHost
 {
     #region Datenelemente

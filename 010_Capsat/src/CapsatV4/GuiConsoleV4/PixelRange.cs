@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal struct PixelRange
 {
     #region Datenelemente

@@ -1,8 +1,9 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
 
 internal sealed class Cell
 {
-	private const char Blank = ' ';
+	internal const char Blank = ' ';
 
 	public char Character { get; set; }
 

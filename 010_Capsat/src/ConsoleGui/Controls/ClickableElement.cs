@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
 
 internal sealed partial class ClickableElement : ViewElement

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed class ElementNeighbors
 {
 	public ViewElement Up { get; set; }

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed partial class LabelElement : ViewElement
 {
 	public string Text { get; set; }

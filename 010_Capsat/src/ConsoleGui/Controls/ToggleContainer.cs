@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal partial class ToggleContainer : ParentElement
 {
 	public bool IsChecked { get; set; }

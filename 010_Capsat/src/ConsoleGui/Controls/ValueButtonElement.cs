@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed class ValueButtonElement<T> : ButtonElement
 {
 	public T Value { get; set; }

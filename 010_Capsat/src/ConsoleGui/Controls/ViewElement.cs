@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using GalleLix.Capsat.ConsoleGui;
 using System;
 
@@ -23,11 +24,11 @@ internal abstract class ViewElement
 
 	public int Height { get; set; }
 
-	public int Right { get; }
+	public int Right => Left + Width;
 
-	public int Bottom { get; }
+	public int Bottom => Top + Height;
 
-	public virtual bool IsVisible { get; set; }
+	public virtual bool IsVisible { get; set; } = true;
 
 	public object Tag { get; set; }
 
@@ -39,9 +40,9 @@ internal abstract class ViewElement
 
 	public ElementNeighbors Neighbors { get; set; }
 
-	public int AbsoluteLeft { get; }
+	public int AbsoluteLeft => (Parent?.AbsoluteLeft ?? 0) + Left;
 
-	public int AbsoluteTop { get; }
+	public int AbsoluteTop => (Parent?.AbsoluteTop ?? 0) + Top;
 
 	public int InnerWidth { get; }
 

@@ -15,7 +15,9 @@ namespace GalleLix.Capsat.ConsoleGui
 	[Serializable]
 	internal struct ColorPair
 	{
-		public ConsoleColor Bg { get; set; }
-		public ConsoleColor Fg { get; private set; }
+		public ColorPair(ConsoleColor background, ConsoleColor foreground) { Background = background; Foreground = foreground; }
+
+		public ConsoleColor Background { get; set; }
+		public ConsoleColor Foreground { get; private set; }
 	}
 }

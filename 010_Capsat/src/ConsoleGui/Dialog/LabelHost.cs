@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal class LabelHost : Dialog
 {
 	protected LabelElement Label { get; private set; }

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using GalleLix.Capsat.ConsoleGui;
 
 internal sealed class MouseInputEvent : ActionBase

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed class Glyph
 {
     public const char NewLineChar = '\n';

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal struct Rect
 {
     private int left;

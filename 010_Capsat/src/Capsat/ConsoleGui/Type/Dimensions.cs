@@ -1,7 +1,12 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed class Dimensions : ViewElement
 {
     private int width;
     private int height;
+
+    public override void Render(Connection connection)
+    {
+    }
 
     public int Width2
     {

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
 
 internal sealed class MenuPage : ViewElement
@@ -19,6 +20,17 @@ internal sealed class MenuPage : ViewElement
     private bool isLocked;
     private ConsoleColor foreground;
     private ConsoleColor background;
+
+    public override void Render(Connection connection)
+    {
+        connection.Write(AbsoluteLeft, AbsoluteTop, Title, Colors);
+        int row = AbsoluteTop + 1;
+        for (int i = 0; i < (Items?.Length ?? 0); i++)
+        {
+            if (!Items[i].IsHidden)
+                connection.Write(AbsoluteLeft, row++, Items[i].Label, Colors, i == SelectedIndex);
+        }
+    }
 
     public bool IsEnabled2
     {

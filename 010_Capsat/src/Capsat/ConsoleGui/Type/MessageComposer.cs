@@ -1,4 +1,6 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
+using System.Linq;
 using GalleLix.Capsat.Logic;
 
 internal sealed class MessageComposer : ViewElement
@@ -18,6 +20,15 @@ internal sealed class MessageComposer : ViewElement
     private bool autoScroll;
     private bool showCursor;
     private Rect viewport;
+
+    public override void Render(Connection connection)
+    {
+        for (int i = 0; i < Height && Buffer?.Lines != null && ScrollY + i < Buffer.Lines.Count; i++)
+        {
+            var text = new string(Buffer.Lines[ScrollY + i].Glyphs.Select(g => g.code).ToArray());
+            connection.Write(AbsoluteLeft, AbsoluteTop + i, text.Substring(Math.Min(ScrollX, text.Length)), Colors);
+        }
+    }
 
     public event EventHandler<StatusArgs> StatusChanged
     {

@@ -1,5 +1,6 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
-using MisaTor.PaintControls.Fachlich.PaintPrinter;
+using static MisaTor.PaintControls.Fachlich.PaintPrinter;
 
 internal sealed class PrintOptions
 {

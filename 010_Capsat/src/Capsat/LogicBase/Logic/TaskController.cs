@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
 using System.Globalization;
 using Aufgaben;
@@ -22,6 +23,12 @@ internal sealed partial class TaskController : IScheduler
     private Action<string> statusReporter;
 
     public CultureInfo Culture { get; }
+
+    /// <summary>Takes new settings into use</summary>
+    private void Init()
+    {
+        isInitialized = settings != null;
+    }
 
     /// <summary>
     /// version of the system

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 #region Using Directives
 
 using System;

@@ -1,14 +1,16 @@
+namespace GalleLix.Capsat.ConsoleGui;
+using FunkCommon.Brasavio;
 internal sealed class ResponseInfo
 {
     #region Datenelemente
 
-    Priority priority;
+    BrasavioPriority priority;
 
     #endregion
 
     #region Eigenschaften
 
-    public Priority Data {
+    public BrasavioPriority Data {
         get { return priority; }
         private set { priority = value; }
     }

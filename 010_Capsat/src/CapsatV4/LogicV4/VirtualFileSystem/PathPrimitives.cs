@@ -1,11 +1,10 @@
+namespace GalleLix.Capsat.ConsoleGui;
 #region Using Directives
 
 using System.Linq;
 
-using CommonLib;
 using CommonLib.Extensions;
 
-using FunkCommon.Brasavio;
 
 #endregion
 

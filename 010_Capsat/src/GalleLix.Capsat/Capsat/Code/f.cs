@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using MisaTor.PaintControls;
 
 internal sealed class StatusPanel : PaintUserControl {

@@ -15,6 +15,16 @@ namespace GalleLix.Capsat.Logic {
     private PortsStatus secondarySerialPortStatus;
     private bool isAufgabenModus;
 
+    public static Configuration Instance { get; } = new Configuration();
+
+    /// <summary>Writes the configuration into the program's settings key</summary>
+    public void Save() {
+      using (var stream = new System.IO.MemoryStream()) {
+        new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, this);
+        CommonLib.Config.ConfigRegistry.Instance.Key.SetValue("Capsat.Configuration", stream.ToArray());
+      }
+    }
+
     public EgcSettings EGC {
       get;
       set;

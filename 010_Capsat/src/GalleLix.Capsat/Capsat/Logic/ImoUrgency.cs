@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using FunkCommon.Brasavio;
 
 internal sealed class RegionConfig {

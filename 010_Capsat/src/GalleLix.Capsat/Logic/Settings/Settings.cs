@@ -18,7 +18,7 @@ namespace GalleLix.Capsat.Logic
         {
             get
             {
-                return CommonLib.Interfaces.SettingsDeviceType.Mmsc;
+                return CommonLib.Interfaces.SettingsDeviceType.BrasavioC;
             }
         }
 

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
@@ -21,6 +22,29 @@ internal sealed class ConsoleControl : UserControl, IFunkControl {
 
   [DllImport("user32.dll", EntryPoint = "MoveWindow", SetLastError = true)]
   protected static extern bool MoveWindow(IntPtr hWnd, int x, int y, int width, int height, bool repaint);
+
+  public ConsoleControl() {
+    InitializeComponent();
+  }
+
+  private void InitializeComponent() {
+    components = new Container();
+    imagePanel = new ImagePanel { Dock = DockStyle.Fill };
+    printerPanel = new PrinterPanel { Dock = DockStyle.Bottom, Height = 150 };
+    statusPanel = new StatusPanel { Dock = DockStyle.Top, Height = 24 };
+    SuspendLayout();
+    Controls.Add(imagePanel);
+    Controls.Add(printerPanel);
+    Controls.Add(statusPanel);
+    ResumeLayout(false);
+  }
+
+  /// <summary>The printer of the printer panel</summary>
+  internal MisaTor.PaintControls.Fachlich.PaintPrinter Printer => printerPanel.Printer;
+
+  public void OnScreenDpiChanged(int dpi)
+  {
+  }
 
   public bool ShowCapsat { get; set; }
 

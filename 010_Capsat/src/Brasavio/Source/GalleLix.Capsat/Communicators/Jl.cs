@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 /// <summary>
 /// Die Anzeige Einstellung Seite.
 /// </summary>

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System.Collections.Generic;
 using CommonLib.Log;
 

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal class EditorView : Dialog
 {
 	protected PageElement Page { get; private set; }

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System.Drawing;
 using CommonLib.Log;
 using GalleLix.Capsat.Logic.VirtualFileSystem;

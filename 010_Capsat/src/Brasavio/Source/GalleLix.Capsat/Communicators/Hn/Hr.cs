@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
 using System.Drawing;
 using System.Timers;
@@ -13,6 +14,14 @@ internal sealed class MainScreen : Dialog, IDisposable
     private TaskController _context;
     private readonly Timer _timer;
     private bool _disposed;
+
+    public void Dispose()
+    {
+        if (_disposed)
+            return;
+        _timer?.Dispose();
+        _disposed = true;
+    }
     private VirtualKey _lastKey;
     private readonly HandlerScope _handlerScope;
     private AddressbookPage _session2;

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed class LandStationList : EditorView
 {
     #region fields

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed class ViewSettings : Dialog
 {
     #region fields

@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 internal sealed class ModeSelector : Dialog
 {
     #region fields

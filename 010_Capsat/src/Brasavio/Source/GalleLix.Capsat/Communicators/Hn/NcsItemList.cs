@@ -1,3 +1,4 @@
+namespace GalleLix.Capsat.ConsoleGui;
 using System;
 using GalleLix.Capsat.Logic;
 
