@@ -28,6 +28,13 @@ internal sealed class VirtualPath
     string[] segments;
 
     #endregion
+
+    /// <summary>Der Pfad aus seiner Zeichenkette; der Wurzelpfad (leer oder '\') hat ein einziges leeres Element</summary>
+    public VirtualPath(string path) {
+        this.path = path;
+        string trimmed = (path ?? string.Empty).Trim(Separator);
+        segments = trimmed.Length == 0 ? new string[] { null } : trimmed.Split(Separator);
+    }
     
     #region Eigenschaften
 
@@ -46,7 +53,7 @@ internal sealed class VirtualPath
     }
 
     public string ParentPath {
-        get { return string.Join(Separator.Str(), Segments); }
+        get { return string.Join(Separator.Str(), Segments.Take(Segments.Length - 1)); }
     }
     
     #endregion
