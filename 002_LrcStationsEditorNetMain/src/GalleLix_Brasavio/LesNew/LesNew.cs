@@ -13,10 +13,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using CommonLib;
 using CommonLib.Log;
-using CommonLib.ViewModelHelper;
-using MisaTor.ControlHelper;
 using FunkCommon;
-using FunkCommon.Forms;
 using FunkCommon.Brasavio;
 using GalleLix.TalsaLin;
 
@@ -39,6 +36,19 @@ namespace GalleLix.TalsaLin.Logic
 
         public FunkCommon.Brasavio.LandStationListFactory.TalsaLinSet LesSet { get; set; }
     }
+}
+
+namespace GalleLix.TalsaLin.Logic
+{
+    /// <summary>Gives the station's settings</summary>
+    internal interface ISettingsProvider
+    {
+    }
+}
+
+/// <summary>Builds the EGC messages the station sends</summary>
+internal sealed class EgcMessageBuilder
+{
 }
 
 internal sealed class RetryScheduler

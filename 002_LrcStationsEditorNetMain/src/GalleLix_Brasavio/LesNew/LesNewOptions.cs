@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CommonLib.Log;
-using MisaTor.ControlHelper;
 using FunkCommon.Brasavio;
 using GalleLix.TalsaLin.Logic;
 

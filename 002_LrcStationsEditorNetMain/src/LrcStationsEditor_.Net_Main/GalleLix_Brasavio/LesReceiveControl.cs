@@ -3,19 +3,27 @@ using System.Collections.Concurrent;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using CommonLib.Log;
-using MisaTor.ControlHelper;
 using FunkCommon;
-using FunkCommon.Forms;
 using FunkCommon.Brasavio;
 using GalleLix.TalsaLin;
 using GalleLix.TalsaLin.Logic;
 
 namespace GalleLix.TalsaLin
 {
+    /// <summary>The tab of the messages the station received</summary>
+    public class LesReceiveControl : UserControl
+    {
+    }
+
     [Serializable]
     internal sealed class BrasavioMessageLogEntry : BrasavioLogEntryBase
     {
         public BrasavioMessageBase Message { get; }
+
+        public override BrasavioMessageBase GetMessage()
+        {
+            return Message;
+        }
     }
 
     [Serializable]
@@ -27,7 +35,7 @@ namespace GalleLix.TalsaLin
         public abstract BrasavioMessageBase GetMessage();
         public DateTime CreationUtcDateTime { get; }
 
-        public LogWorkingStatus Status { get; set; }
+        public BrasavioMessageWorkingStatus Status { get; set; }
 
         public ulong RefId { get; set; }
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
 using CommonLib.Log;
-using MisaTor.ControlHelper;
 using FunkCommon;
 using FunkCommon.Brasavio;
 

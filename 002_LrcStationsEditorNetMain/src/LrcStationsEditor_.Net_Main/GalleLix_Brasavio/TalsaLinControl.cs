@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Resources;
 using System.Windows.Forms;
-using CommonLib.Acknowledges;
 using CommonLib.Log;
-using MisaTor.ControlHelper;
 using FunkCommon;
-using FunkCommon.Forms;
 using FunkCommon.Brasavio;
 using GalleLix.TalsaLin.Logic;
 
@@ -36,6 +33,40 @@ namespace GalleLix.TalsaLin
         private TabPage tabPage5;
         private LesSimpleSend lesSimpleSend;
         private PictureBox pictureBox;
+
+        public TalsaLinForm()
+        {
+            settings = DefaultSettings;
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            tabControl = new TabControl { Dock = DockStyle.Fill };
+            tabPage1 = new TabPage(Properties.Resources.Text01);
+            tabPage2 = new TabPage(Properties.Resources.Text02);
+            tabPage3 = new TabPage(Properties.Resources.Text03);
+            tabPage4 = new TabPage(Properties.Resources.Text04);
+            tabPage5 = new TabPage(Properties.Resources.Text05);
+            lesSendControl = new LesSendControl { Dock = DockStyle.Fill };
+            lesReceiveControl = new LesReceiveControl { Dock = DockStyle.Fill };
+            lesEgcControl = new LesEgcControl { Dock = DockStyle.Fill };
+            lesOptionsControl = new LesOptionsControl { Dock = DockStyle.Fill };
+            lesSimpleSend = new LesSimpleSend { Dock = DockStyle.Fill };
+            pictureBox = new PictureBox { Dock = DockStyle.Top, Height = 48, Image = Properties.Resources.Image01, SizeMode = PictureBoxSizeMode.Zoom };
+            SuspendLayout();
+            tabPage1.Controls.Add(lesSendControl);
+            tabPage2.Controls.Add(lesReceiveControl);
+            tabPage3.Controls.Add(lesEgcControl);
+            tabPage4.Controls.Add(lesOptionsControl);
+            tabPage5.Controls.Add(lesSimpleSend);
+            tabControl.TabPages.AddRange(new[] { tabPage1, tabPage2, tabPage3, tabPage4, tabPage5 });
+            Controls.Add(tabControl);
+            Controls.Add(pictureBox);
+            ClientSize = new System.Drawing.Size(800, 600);
+            Text = "TalsaLin";
+            ResumeLayout(false);
+        }
 
         public override object Einstellungen { get; set; }
 
