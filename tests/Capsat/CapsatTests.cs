@@ -87,5 +87,25 @@ namespace SrcTutor.Tests.Capsat
             Assert.True((bool)Get(addressbook, "HasPassword"));
             Assert.NotNull(CommonLib.Config.ConfigRegistry.Instance.Key.GetValue("Capsat.Configuration"));
         }
+
+        [Fact]
+        public void ElementsRenderOnTheConnectionScreenAtTheirAbsolutePlace()
+        {
+            var connection = New("GalleLix.Capsat.ConsoleGui.Connection");
+            var container = New("GalleLix.Capsat.ConsoleGui.TitledContainer");
+            Set(container, "Left", 10); Set(container, "Top", 2); Set(container, "Width", 20); Set(container, "Title", "LOGIN");
+            var label = New("GalleLix.Capsat.ConsoleGui.LabelElement");
+            Set(label, "Left", 1); Set(label, "Top", 3); Set(label, "Text", "LES 112");
+            object child = null;
+            SrcTutor.GetType("GalleLix.Capsat.ConsoleGui.ElementExtensions", true).GetMethod("Replace").MakeGenericMethod(label.GetType())
+                .Invoke(null, new[] { container, child, label });
+
+            container.GetType().GetMethod("Render").Invoke(container, new[] { connection });
+
+            var screen = Get(connection, "Screen");
+            string Row(int row) => new string(Enumerable.Range(0, 80).Select(c => (char)Get(screen.GetType().GetProperty("Item", new[] { typeof(int), typeof(int) }).GetValue(screen, new object[] { c, row }), "Character")).ToArray());
+            Assert.Equal(new string(' ', 17) + "LOGIN", Row(2).TrimEnd());
+            Assert.Equal(new string(' ', 11) + "LES 112", Row(5).TrimEnd());
+        }
     }
 }
