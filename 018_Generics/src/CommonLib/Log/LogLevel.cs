@@ -1,14 +1,12 @@
 namespace CommonLib.Log
 {
-	/// <summary>
-	/// Stufe einer Log-Meldung (auch als Kategorie fuer Trace.WriteLine)
-	/// </summary>
-	public enum LogLevel
-	{
-		Debug,
-		Info,
-		Warn,
-		Error,
-		Fatal,
-	}
+    /// <summary>Die Stufen der Logeinträge.</summary>
+    public enum LogLevel
+    {
+        Debug,
+        Info,
+        Warn,
+        Error,
+        Fatal
+    }
 }
