@@ -32,5 +32,36 @@ namespace CommonLib.Controls
                 Debug.WriteLine(null, "!! HashSet erzeugt.");
             }
         }
+
+        /// <summary>Springt zum nächsten erlaubten Wert.</summary>
+        public override void UpButton()
+        {
+            _nextNumber = NextAccepted(+1);
+            if (_nextNumber == null)
+                base.UpButton();
+            else
+                Value = _nextNumber.Value;
+        }
+
+        /// <summary>Springt zum vorigen erlaubten Wert.</summary>
+        public override void DownButton()
+        {
+            _nextNumber = NextAccepted(-1);
+            if (_nextNumber == null)
+                base.DownButton();
+            else
+                Value = _nextNumber.Value;
+        }
+
+        /// <summary>Der nächste erlaubte Wert in Richtung <paramref name="step"/> innerhalb Minimum/Maximum; null ohne Vorgabe; der aktuelle am Rand.</summary>
+        int? NextAccepted(int step)
+        {
+            if (_acceptedValuesTable == null || _acceptedValuesTable.Count == 0)
+                return null;
+            for (var v = (int)Value + step; v >= Minimum && v <= Maximum; v += step)
+                if (_acceptedValuesTable.Contains(v))
+                    return v;
+            return (int)Value;
+        }
     }
 }
