@@ -85,7 +85,8 @@ namespace SrcTutor.Tests.Capsat
 
             Assert.Equal("SECRET", Get(addressbook, "Password"));
             Assert.True((bool)Get(addressbook, "HasPassword"));
-            Assert.NotNull(CommonLib.Config.ConfigRegistry.Instance.Key.GetValue("Capsat.Configuration"));
+            using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\GalleLix\Capsat"))
+                Assert.NotNull(key.GetValue("Configuration"));
         }
 
         [Fact]

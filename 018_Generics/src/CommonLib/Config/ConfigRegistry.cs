@@ -1,18 +1,22 @@
+using System.Windows.Forms;
 using Microsoft.Win32;
 
 namespace CommonLib.Config
 {
-    /// <summary>The program's settings key in the registry (HKCU\Software\GalleLix\SrcTutor)</summary>
+    /// <summary>
+    /// Die Einstellungen der Anwendung in der Registry (HKCU\Software\Firma\Produkt; unter Mono in Dateien emuliert).
+    /// </summary>
     public sealed class ConfigRegistry
     {
         public static ConfigRegistry Instance { get; } = new ConfigRegistry();
 
-        public RegistryKey Key { get; } = Registry.CurrentUser.CreateSubKey(@"Software\GalleLix\SrcTutor");
+        string KeyPath => "Software\\" + Application.CompanyName + "\\" + Application.ProductName;
 
-        /// <summary>Writes the settings written to the key through to the store</summary>
+        /// <summary>Schreibt die geänderten Einstellungen sofort fest.</summary>
         public void SaveSettings()
         {
-            Key.Flush();
+            using (var key = Registry.CurrentUser.CreateSubKey(KeyPath))
+                key?.Flush();
         }
     }
 }

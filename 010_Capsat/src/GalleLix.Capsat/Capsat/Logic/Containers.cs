@@ -17,11 +17,12 @@ namespace GalleLix.Capsat.Logic {
 
     public static Configuration Instance { get; } = new Configuration();
 
-    /// <summary>Writes the configuration into the program's settings key</summary>
+    /// <summary>Writes the configuration into the registry (HKCU\Software\GalleLix\Capsat, value Configuration)</summary>
     public void Save() {
-      using (var stream = new System.IO.MemoryStream()) {
+      using (var stream = new System.IO.MemoryStream())
+      using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\GalleLix\Capsat")) {
         new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, this);
-        CommonLib.Config.ConfigRegistry.Instance.Key.SetValue("Capsat.Configuration", stream.ToArray());
+        key.SetValue("Configuration", stream.ToArray());
       }
     }
 
