@@ -74,3 +74,12 @@ namespace SrcTutor.Tests.MisaTor
         }
     }
 }
+
+namespace SrcTutor.Tests.MisaTor
+{
+    /// <summary>Die MisaTor-Tests pumpen WinForms-Nachrichten (Timer); sie laufen allein, nach den parallelen Tests.</summary>
+    [Xunit.CollectionDefinition("MisaTor WinForms", DisableParallelization = true)]
+    public class MisaTorWinFormsCollection
+    {
+    }
+}
