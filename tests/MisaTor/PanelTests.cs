@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 using MisaTor;
 using MisaTor.M503DS100;
 using Xunit;
@@ -11,8 +12,13 @@ namespace SrcTutor.Tests.MisaTor
         [Fact]
         public void M503UndDS100_TastenLoesenIhreEreignisseAusUndAnzeigenZeigenGeschriebenes()
         {
+            using (var form = new Form())
             using (var beide = new CtrlM503DS100())
             {
+                form.Controls.Add(beide);
+                form.ClientSize = beide.Size;
+                form.Show();
+                Application.DoEvents();
                 var ereignisse = new List<string>();
                 beide.M503.PushedPower += (s, e) => ereignisse.Add("Power");
                 beide.M503.PushedSixteen += (s, e) => ereignisse.Add("16");
@@ -36,6 +42,8 @@ namespace SrcTutor.Tests.MisaTor
                             Assert.True(Maus.Dunkle(voll, bereich) > Maus.Dunkle(leer, bereich));
                     }
                 }
+                Application.DoEvents();
+                form.Close();
             }
         }
     }

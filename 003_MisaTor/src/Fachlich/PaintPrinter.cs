@@ -113,7 +113,9 @@ namespace MisaTor.PaintControls.Fachlich
                 lock (papier)
                     papier.Add(zeile);
                 currentLine = papier.Count;
-                Invalidate();
+                System.Windows.Forms.Control control = Stage?.Control;
+                if (control != null && control.IsHandleCreated)
+                    control.BeginInvoke((Action)Invalidate);
             }
         }
 
