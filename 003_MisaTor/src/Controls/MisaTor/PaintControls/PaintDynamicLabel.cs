@@ -5,7 +5,7 @@ namespace MisaTor.PaintControls
 {
 	public class PaintDynamicLabel : PaintImage
 	{
-		private static readonly ILog logger = LogManager.GetLogger(typeof(PaintDynamicLabel));
+		private static readonly ILog logger = new Log4NetAdapter(typeof(PaintDynamicLabel));
 		private readonly Font font;
 		private readonly int freqX;
 		private readonly int answX;
