@@ -49,6 +49,32 @@ namespace SrcTutor.Tests.MisaTor
             }
         }
 
+        class Untergeraet : PaintDeviceBase
+        {
+            public Untergeraet(Rectangle rect) { Rect = rect; }
+        }
+
+        [Theory]
+        [InlineData(65, 35, "innen")]
+        [InlineData(15, 15, "oben")]
+        [InlineData(25, 25, "oben")]
+        [InlineData(5, 5, "")]
+        public void PaintDeviceBase_TrifftDasObersteControlAuchInVerschachteltenGeraeten(int x, int y, string getroffen)
+        {
+            var geraet = new Geraet();
+            var innen = new Untergeraet(new Rectangle(50, 20, 60, 40));
+            innen.Controls.Add(new PaintButton(Maus.Bild(Color.Red), null, new Point(10, 10)) { Tag = "innen" });
+            geraet.Controls.Add(new PaintButton(Maus.Bild(Color.Red), null, new Point(20, 20)) { Tag = "unten" });
+            geraet.Controls.Add(new PaintButton(Maus.Bild(Color.Red), null, new Point(10, 10)) { Tag = "oben" });
+            geraet.Controls.Add(innen);
+            string treffer = "";
+            foreach (PaintButtonBase b in geraet.RecursiveControls)
+                b.MouseUp += t => treffer += t.Tag;
+            geraet.OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            geraet.OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            Assert.Equal(getroffen, treffer);
+        }
+
         [Fact]
         public void PaintButton_ZeigtGedruecktesBildUndSchaltetAuswaehlbareUm()
         {
