@@ -1,12 +1,14 @@
 namespace CommonLib.Log
 {
-    /// <summary>Die Stufen der Logeinträge.</summary>
-    public enum LogLevel
-    {
-        Debug,
-        Info,
-        Warn,
-        Error,
-        Fatal
-    }
+	/// <summary>
+	/// Stufe einer Log-Meldung (auch als Kategorie fuer Trace.WriteLine)
+	/// </summary>
+	public enum LogLevel
+	{
+		Debug,
+		Info,
+		Warn,
+		Error,
+		Fatal,
+	}
 }
