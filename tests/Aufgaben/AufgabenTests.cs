@@ -19,6 +19,7 @@ using InfoTyp = Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp;
 
 namespace SrcTutor.Tests.Aufgaben
 {
+	[Collection(WinFormsCollection.Name)]
 	public class AufgabenTests : IDisposable
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "AufgabenTests_" + Guid.NewGuid().ToString("N"));
@@ -125,13 +126,11 @@ namespace SrcTutor.Tests.Aufgaben
 
 			verwaltung.ResetTimer();
 			var timer = (System.Windows.Forms.Timer)typeof(AufgabenVerwaltung).GetField("_timerAufgabeTimeout", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(verwaltung);
-			timer.Interval = 50; // statt 10 s
-			var bis = DateTime.Now.AddSeconds(5);
-			while (!beendet && DateTime.Now < bis)
-			{
-				Application.DoEvents();
-				Thread.Sleep(10);
-			}
+			Assert.True(timer.Enabled);
+			Assert.Equal(10 * 1000, timer.Interval);
+
+			// der Tick des Timers (ohne 10 s Nachrichtenschleife)
+			typeof(AufgabenVerwaltung).GetMethod("ChangeAufgabeTimerTag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(verwaltung, new object[] { timer, EventArgs.Empty });
 
 			Assert.True(beendet);
 			Assert.False(verwaltung.IsRunning);

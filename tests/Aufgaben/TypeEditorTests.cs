@@ -14,6 +14,7 @@ using Xunit;
 
 namespace SrcTutor.Tests.Aufgaben
 {
+	[Collection(WinFormsCollection.Name)]
 	public class TypeEditorTests
 	{
 		/// <summary>Zeigt den Dialog, laesst den "Benutzer" darin arbeiten und druckt dann OK.</summary>
@@ -134,5 +135,15 @@ namespace SrcTutor.Tests.Aufgaben
 
 			public bool OnComponentChanging() => true;
 		}
+	}
+}
+
+namespace SrcTutor.Tests.Aufgaben
+{
+	/// <summary>WinForms-Dialoge unter Mono nicht parallel zu anderen Tests zeigen</summary>
+	[Xunit.CollectionDefinition(Name, DisableParallelization = true)]
+	public class WinFormsCollection
+	{
+		public const string Name = "Aufgaben WinForms";
 	}
 }
