@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using Aufgaben.Teilaufgaben;
@@ -31,5 +32,16 @@ namespace Aufgaben
         public TeilAufgabeBrasavioSendMessage.TextEntry[] Content { get; set; }
 
         
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            var text = e.Daten as string;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioTextGespeichert || text == null)
+                return null;
+            if (AlternativeFileNames != null && AlternativeFileNames.Length > 0 && !AlternativeFileNames.Any(n => string.Equals(n, e.Name, StringComparison.OrdinalIgnoreCase) || string.Equals(n, System.IO.Path.GetFileNameWithoutExtension(e.Name ?? ""), StringComparison.OrdinalIgnoreCase)))
+                return NichtErfuellt(string.Join(" / ", AlternativeFileNames));
+            var fehler = TeilAufgabeBrasavioSendMessage.Pruefe(Content, text, (t, a, c) => t.IndexOf(a, c) >= 0);
+            return fehler == null ? Erfuellt() : NichtErfuellt(fehler);
+        }
     }
 }

@@ -74,5 +74,13 @@ namespace Aufgaben
         [Category("Hint")]
         [DataMember]
         public string ExpectedCalledStation { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            // Meldung auf einer der Sendefrequenzen gesendet
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.MeldungGesendet || !(e.Daten is int))
+                return null;
+            return Frequencies == null || Frequencies.Length == 0 || Array.IndexOf(Frequencies, (int)e.Daten) >= 0 ? Erfuellt() : NichtErfuellt(Hinweis);
+        }
     }
 }

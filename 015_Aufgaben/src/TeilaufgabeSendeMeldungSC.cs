@@ -5,9 +5,7 @@ using CommonLib.Log;
 using System.ComponentModel;
 using MisaTor;
 using FunkCommon;
-using static FunkCommon.Kompositionsfunktionen;
 using System.Windows.Forms;
-using SprechfunkControls;
 using SprechfunkAudioControls;
 using UkwTransmission;
 using Aufgaben.TeilaufgabenAttributes;
@@ -99,5 +97,28 @@ namespace Aufgaben
         [Editor(typeof(TextTypeEditor), typeof(UITypeEditor))]
         [DataMember]
         public String SpeakerLanguageID { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            // Meldung auf einem der Kanaele (oder dem Kanal aus dem Aufgabenkontext) gesendet
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.MeldungGesendet || !(e.Daten is int))
+                return null;
+            var kanal = (int)e.Daten;
+            var kanaele = ChannelNr;
+            if (ChannelContext == eAufgabenContextChannel.RequireChannel && m_aufgabenContext != null)
+                kanaele = new[] { m_aufgabenContext.GetFromContent(kanaele != null && kanaele.Length > 0 ? kanaele[0] : kanal, "Channel") };
+            if (kanaele != null && kanaele.Length > 0 && Array.IndexOf(kanaele, kanal) < 0)
+                return NichtErfuellt(Hinweis);
+            if (ChannelContext == eAufgabenContextChannel.SetChannel)
+                m_aufgabenContext?.SetContent("Channel", kanal);
+            return Erfuellt();
+        }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            var result = base.Start(ausfuehrung);
+            m_aufgabenContext = AufgabenContext;
+            return result;
+        }
     }
 }

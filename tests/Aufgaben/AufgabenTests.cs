@@ -82,6 +82,17 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.Equal(500, ((TeilAufgabeWarteZeit)collection.m_liste[1].m_teilAufgaben[0]).ZeitInMs);
 		}
 
+		[Fact]
+		public void AufgabenDatei_JedeTeilaufgabenArtKommtZurueck()
+		{
+			var teilAufgaben = AufgabenCollection.KnownTypes().Select(t => (TeilAufgabe)Activator.CreateInstance(t)).ToArray();
+			var file = SchreibeDatei(".RadioQuestion", NeueAufgabe("ALLE", teilAufgaben));
+
+			var gelesen = new TaskExecutor().ReadCollectionsFrom(file).Single().m_liste.Single().m_teilAufgaben;
+
+			Assert.Equal(teilAufgaben.Select(t => t.GetType()), gelesen.Select(t => t.GetType()));
+		}
+
 		// Job 2: the manager finds an exercise by (localised) id, copies it, starts it on the radio, stops it on timeout
 		[Theory]
 		[InlineData("UKW01", AppAusfuehrungAuthentifizierung.Erlaubt)]

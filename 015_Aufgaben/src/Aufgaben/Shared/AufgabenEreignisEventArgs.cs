@@ -33,6 +33,14 @@ namespace Aufgaben
 			ChannelGroupChanged,
 			EinstellungenGeaendert,
 			TasteGedrueckt,
+			BrasavioLogin,
+			BrasavioLogout,
+			BrasavioReady,
+			BrasavioNummerAnzeige,
+			BrasavioDruck,
+			BrasavioDistressGesendet,
+			BrasavioTextGespeichert,
+			BrasavioEgcEinstellungen,
 		}
 
 		public AufgabenEreignisEventArgs(AufgabenEreignisInfoTyp infoTyp)

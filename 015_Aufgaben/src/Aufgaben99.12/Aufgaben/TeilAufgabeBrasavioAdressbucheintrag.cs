@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using CommonLib;
 using FunkCommon.Brasavio;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -38,5 +37,10 @@ namespace Aufgaben
         [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Content)]
         [DataMember]
         public BrasavioDestination BrasavioDestination { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.ADRESSEN_UPDATE && IstGleich(Name, e.Name) && IstGleich(BrasavioDestination, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
@@ -6,7 +7,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CommonLib;
 using CommonLib.Generics;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -78,5 +78,14 @@ namespace Aufgaben
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         [DataMember]
         public TeilAufgabeEgcSettingsConfiguration EgcSettings { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            var gemeldet = e.Daten as TeilAufgabeEgcSettingsConfiguration;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioEgcEinstellungen || gemeldet == null)
+                return null;
+            // alle Einstellungen wie gefordert
+            return EgcSettings == null || typeof(TeilAufgabeEgcSettingsConfiguration).GetProperties().All(p => Equals(p.GetValue(EgcSettings), p.GetValue(gemeldet))) ? Erfuellt() : null;
+        }
     }
 }

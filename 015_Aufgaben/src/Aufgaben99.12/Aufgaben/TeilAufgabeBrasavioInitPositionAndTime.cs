@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.Serialization;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -28,5 +27,27 @@ namespace Aufgaben
         [Category("Datum und Zeit")]
         [DataMember]
         public DateTime CurrentDateTime { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            if (e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.Position_von_Funkgeraet && IstGleich(Position, e.Daten))
+                positionGesetzt = true;
+            if (e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.ZeitEingabe && e.Daten is DateTime && ((DateTime)e.Daten).Hour == CurrentDateTime.Hour && ((DateTime)e.Daten).Minute == CurrentDateTime.Minute)
+                zeitGesetzt = true;
+            return positionGesetzt && zeitGesetzt ? Erfuellt() : null;
+        }
+
+        [NonSerialized]
+        private bool positionGesetzt;
+
+        [NonSerialized]
+        private bool zeitGesetzt;
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            positionGesetzt = Position == null;
+            zeitGesetzt = CurrentDateTime == default(DateTime);
+            return base.Start(ausfuehrung);
+        }
     }
 }

@@ -14,5 +14,10 @@ namespace Aufgaben
         public const string AufgabenTypeName = "Brasavio Logout";
 
         public override bool IsUserTeilaufgabe => true;
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioLogout ? Erfuellt() : null;
+        }
     }
 }

@@ -16,5 +16,10 @@ namespace Aufgaben
         public const string AufgabenTypeName = "Eigene Brasavio Nr überprüfen";
 
         public override bool IsUserTeilaufgabe => true;
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioNummerAnzeige && IstGleich(nr, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

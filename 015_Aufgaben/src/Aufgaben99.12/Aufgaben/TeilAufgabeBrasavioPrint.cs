@@ -16,5 +16,10 @@ namespace Aufgaben
         public const string AufgabenTypeName = "Brasavio Drucken";
 
         public override bool IsUserTeilaufgabe => true;
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioDruck && IstGleich(nr, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

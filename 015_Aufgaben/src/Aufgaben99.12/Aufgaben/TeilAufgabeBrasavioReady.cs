@@ -24,5 +24,10 @@ namespace Aufgaben
         [Description("Geforderte Ocean Region")]
         [DataMember]
         public OceanRegion BrasavioOceanRegion { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioReady && IstGleich(BrasavioOceanRegion, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

@@ -6,7 +6,6 @@ using CommonLib.Log;
 using FunkCommon.Renbelix;
 using FunkCommon.Brasavio;
 using System.Runtime.Serialization;
-using EventArgs = CommonLib.EventArgs;
 
 
 namespace Aufgaben
@@ -112,6 +111,11 @@ namespace Aufgaben
         {
             get { return this.landStation; }
             set { this.landStation = value; }
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioDistressGesendet && IstGleich(Nature, e.Daten) ? Erfuellt() : null;
         }
     }
 }

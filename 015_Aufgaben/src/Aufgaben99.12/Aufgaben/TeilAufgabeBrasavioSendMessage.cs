@@ -1,12 +1,11 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using CommonLib;
 using CommonLib.Log;
 using FunkCommon.Brasavio;
 using System.Runtime.Serialization;
-using CommonLib.Config;
 using FunkCommon;
-using EventArgs = CommonLib.EventArgs;
 
 
 namespace Aufgaben
@@ -111,6 +110,29 @@ namespace Aufgaben
         {
             get { return this.priority; }
             set { this.priority = value; }
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            var text = e.Daten as string;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.MeldungGesendet || text == null)
+                return null;
+            var fehler = Pruefe(Start, text, (t, a, c) => t.StartsWith(a, c)) ?? Pruefe(Middle, text, (t, a, c) => t.IndexOf(a, c) >= 0) ?? Pruefe(End, text, (t, a, c) => t.EndsWith(a, c));
+            return fehler == null ? Erfuellt() : NichtErfuellt(fehler);
+        }
+
+        /// <summary>Fehlerhinweis des ersten Textbausteins, den der Text nicht (in einer seiner Varianten) enthaelt; null wenn alle passen</summary>
+        internal static string Pruefe(TextEntry[] entries, string text, Func<string, string, StringComparison, bool> passt)
+        {
+            if (entries == null)
+                return null;
+            foreach (var entry in entries)
+            {
+                var comparison = entry.IgnoreCase ? StringComparison.OrdinalIgnoreCase : StringComparison.Ordinal;
+                if (entry.AlternativeContent != null && entry.AlternativeContent.Length > 0 && !entry.AlternativeContent.Any(a => passt(text.Trim(), a, comparison)))
+                    return entry.Fehlerhinweis ?? string.Join(" / ", entry.AlternativeContent);
+            }
+            return null;
         }
     }
 }

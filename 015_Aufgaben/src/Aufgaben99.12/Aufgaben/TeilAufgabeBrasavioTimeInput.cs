@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -19,5 +18,13 @@ namespace Aufgaben
         [Description("Geforderte Zeit und Datum (nach UTC)")]
         [DataMember]
         public DateTime DateAndTime { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.ZeitEingabe || !(e.Daten is DateTime))
+                return null;
+            var zeit = (DateTime)e.Daten;
+            return zeit.Date == DateAndTime.Date && zeit.Hour == DateAndTime.Hour && zeit.Minute == DateAndTime.Minute ? Erfuellt() : null;
+        }
     }
 }

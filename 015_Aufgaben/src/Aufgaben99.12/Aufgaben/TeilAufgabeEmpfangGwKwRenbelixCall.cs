@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CommonLib.Log;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -30,5 +29,13 @@ namespace Aufgaben
 
         [NonSerialized]
         private System.Windows.Forms.Timer timer;
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            var received = e.Daten as FunkCommon.Renbelix.GwKwRenbelixCall;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallEmpfangen || received == null)
+                return null;
+            return Call == null || IstGleich(Call, received) ? Erfuellt() : null;
+        }
     }
 }

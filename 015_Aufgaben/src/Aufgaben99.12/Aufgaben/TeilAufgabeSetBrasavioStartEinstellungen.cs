@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using CommonLib.Log;
 using FunkCommon;
 using FunkCommon.Brasavio;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -124,6 +123,28 @@ namespace Aufgaben
         {
             get { return this.isGeraetPowerOn; }
             set { this.isGeraetPowerOn = value; }
+        }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            base.Start(ausfuehrung);
+            var geraet = ausfuehrung.Geraet;
+            var printer = geraet as Aufgaben.Teilaufgaben.IAufgabePrinterSupport;
+            if (printer != null)
+            {
+                printer.SetPrinterPower(IsPrinterOn);
+                if (IsPrinterReset)
+                    printer.ResetPrinter();
+            }
+            if (IsFilesystemReset)
+                (geraet as Aufgaben.Teilaufgaben.IAufgabeFilesystemSupport)?.ResetFilesystem();
+            geraet.SetIsPowerOn(IsGeraetPowerOn);
+            return new AufgabenResultat(this, Aufgaben.Ausfueherung.eTeilaufgabenResult.ErledigtAberOhneBewertung);
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            return null;
         }
     }
 }

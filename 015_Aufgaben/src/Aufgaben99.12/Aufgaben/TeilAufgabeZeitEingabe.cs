@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -37,6 +36,14 @@ namespace Aufgaben
         {
             get { return this.includeDate; }
             set { this.includeDate = value; }
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.ZeitEingabe || !(e.Daten is DateTime))
+                return null;
+            var zeit = (DateTime)e.Daten;
+            return (!IncludeDate || zeit.Date == MusterZeit.Date) && zeit.Hour == MusterZeit.Hour && zeit.Minute == MusterZeit.Minute ? Erfuellt() : null;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Runtime.Serialization;
 using FunkCommon.Brasavio;
 using Src_Tutor.Aufgaben.TypeEditor;
-using EventArgs = CommonLib.EventArgs;
 
 namespace Aufgaben
 {
@@ -26,5 +25,11 @@ namespace Aufgaben
         [Editor(typeof(PositionTypeEditor), typeof(UITypeEditor))]
         [DataMember]
         public OceanRegion BrasavioOceanRegion { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            // Login in der geforderten Ocean Region
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioLogin && IstGleich(BrasavioOceanRegion, e.Daten) ? Erfuellt() : null;
+        }
     }
 }

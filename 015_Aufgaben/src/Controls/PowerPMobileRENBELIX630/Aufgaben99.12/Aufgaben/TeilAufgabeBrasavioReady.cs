@@ -23,5 +23,13 @@ namespace Aufgaben
         [Description("Erlaubte Ocean Region")]
         [DataMember]
         public OceanRegion[] BrasavioOceanRegion { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            // Login in einer der erlaubten Ocean Regions
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.BrasavioLogin)
+                return null;
+            return BrasavioOceanRegion == null || BrasavioOceanRegion.Length == 0 || Array.IndexOf(BrasavioOceanRegion, e.Daten) >= 0 ? Erfuellt() : NichtErfuellt(Hinweis);
+        }
     }
 }
