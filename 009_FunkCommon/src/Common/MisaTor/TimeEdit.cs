@@ -54,6 +54,12 @@ namespace MisaTor
             }
         }
 
+        public new object ValidateText() // Mono: MaskedTextBox.ValidateText fehlt
+        {
+            DateTime zeit;
+            return DateTime.TryParse(Text, out zeit) ? (object)zeit : null;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

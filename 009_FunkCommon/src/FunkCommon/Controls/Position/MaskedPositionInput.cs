@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -83,6 +84,38 @@ namespace MaskedPasswordText
             {
                 richtungsTyp = value;
                 Mask = value == Typ.breite ? "00°00.000'L" : "000°00.000'L";
+            }
+        }
+
+        /// <summary>
+        /// Prüft den Text gegen den ValidatingType (Mono: MaskedTextBox.ValidateText fehlt); null, wenn er nicht passt.
+        /// </summary>
+        public new object ValidateText()
+        {
+            try
+            {
+                return GetTeilPosition();
+            }
+            catch (FormatException)
+            {
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Ergebnis der Typprüfung beim Verlassen des Felds (Monos MaskedTextBox meldet es nicht: hier selbst gemeldet).
+        /// </summary>
+        public new event TypeValidationEventHandler TypeValidationCompleted;
+
+        protected override void OnValidating(CancelEventArgs e)
+        {
+            base.OnValidating(e);
+            if (ValidatingType != null)
+            {
+                var wert = ValidateText();
+                var args = new TypeValidationEventArgs(ValidatingType, wert != null, wert, wert == null ? "Position hat kein korrektes Format" : "");
+                TypeValidationCompleted?.Invoke(this, args);
+                e.Cancel |= args.Cancel;
             }
         }
 
