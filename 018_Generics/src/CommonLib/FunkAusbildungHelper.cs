@@ -3,28 +3,32 @@ using System.IO;
 
 namespace CommonLib
 {
-    public static class FunkAusbildungHelper
-    {
-        /// <summary>Die Datenordner der Anwendung.</summary>
-        public static AnwendungDatenPfad AnwendungDatenPfadSolritra { get; } = new AnwendungDatenPfad(
-            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "SrcTutor"));
-    }
+	/// <summary>
+	/// Pfade der Funkausbildungs-Anwendungen
+	/// </summary>
+	public static class FunkAusbildungHelper
+	{
+		public static readonly AnwendungDatenPfad AnwendungDatenPfadSolritra = new AnwendungDatenPfad("Solritra");
 
-    /// <summary>
-    /// Die Ordner, in denen die Anwendung ihre Daten (Aufgaben, Sicherungen) hält.
-    /// </summary>
-    public class AnwendungDatenPfad
-    {
-        readonly string _basis;
+		/// <summary>
+		/// Datenordner einer Anwendungsfamilie (unter den lokalen Anwendungsdaten des Benutzers)
+		/// </summary>
+		public class AnwendungDatenPfad
+		{
+			public AnwendungDatenPfad(string firma)
+			{
+				BaseFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), firma);
+			}
 
-        public AnwendungDatenPfad(string basis)
-        {
-            _basis = basis;
-        }
+			public string BaseFolder { get; }
 
-        public string DataBaseFolderSrcTutor => _basis;
-        public string DataBaseFolderAufenthaltsende => Path.Combine(_basis, "Aufenthaltsende");
-        public string DataBaseFolderSchulPool => Path.Combine(_basis, "SchulPool");
-        public string DataBaseFolderAerzteKrankenhaus => Path.Combine(_basis, "AerzteKrankenhaus");
-    }
+			public string DataBaseFolderSrcTutor => Path.Combine(BaseFolder, "SrcTutor");
+
+			public string DataBaseFolderAufenthaltsende => Path.Combine(DataBaseFolderSrcTutor, "Aufenthaltsende");
+
+			public string DataBaseFolderSchulPool => Path.Combine(DataBaseFolderSrcTutor, "SchulPool");
+
+			public string DataBaseFolderAerzteKrankenhaus => Path.Combine(DataBaseFolderSrcTutor, "AerzteKrankenhaus");
+		}
+	}
 }

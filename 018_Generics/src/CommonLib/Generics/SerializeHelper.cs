@@ -1,21 +1,21 @@
 using System.IO;
-using System.Runtime.Serialization.Formatters.Binary;
+using System.Runtime.Serialization;
 
 namespace CommonLib.Generics
 {
+    /// <summary>
+    /// Tiefe Kopie eines [DataContract]/[Serializable]-Objekts über den DataContractSerializer.
+    /// </summary>
     public static class SerializeHelper
     {
-        /// <summary>Tiefe Kopie eines [Serializable]-Objekts über den BinaryFormatter.</summary>
         public static T CloneBySerializer<T>(T source)
         {
-            if (source == null)
-                return default(T);
-            var formatter = new BinaryFormatter();
+            var serializer = new DataContractSerializer(typeof(T));
             using (var stream = new MemoryStream())
             {
-                formatter.Serialize(stream, source);
+                serializer.WriteObject(stream, source);
                 stream.Position = 0;
-                return (T)formatter.Deserialize(stream);
+                return (T)serializer.ReadObject(stream);
             }
         }
     }
