@@ -63,12 +63,13 @@ namespace Sound
     /// <summary>Spielt die Datei von Anfang an ab (bei IsLoop in Schleife)</summary>
     public void Play()
     {
+      if (!IsSound || !_status || _disposed)
+        return;
+      SoundDatei last = _player;
+      if (last != null && last != this && !last.IsLoop)
+        last.Stop();
       lock (_thisLock)
       {
-        if (!IsSound || !_status || _disposed)
-          return;
-        if (_player != null && _player != this && !_player.IsLoop)
-          _player.Stop();
         _player = this;
         Mci("play " + Alias + " from 0" + (IsLoop ? " repeat" : ""));
       }
