@@ -13,6 +13,11 @@ using Xunit;
 
 namespace SrcTutor.Tests.Sound
 {
+    /// <summary>Forms and clock-timed players: not in parallel with other tests' UI threads</summary>
+    [CollectionDefinition("Sound", DisableParallelization = true)]
+    public class SoundCollection { }
+
+    [Collection("Sound")]
     public class SoundTests
     {
         /// <summary>SoundDatei with its MCI alias, to ask the device for its state</summary>
