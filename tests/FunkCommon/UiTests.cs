@@ -118,14 +118,19 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Equal(RPosition.eLaengeRichtung.W, position.LaengeRichtung);
         }
 
-        // Job 8: the channel field accepts the channels of the channel list (stepping lives in CommonLib's RestrictedNumericUpDown)
+        // Job 8: channel up/down through the allowed channels
         [Fact]
-        public void ChannelUpDownControl_AcceptsChannelList()
+        public void ChannelUpDownControl_StepsThroughAllowedChannels()
         {
-            using (var updown = new ChannelUpDownControl())
-            {
-                Assert.Equal(ChannelInfosFactory.CreateDefaultRENBELIXChannelList().Select(c => c.Nr), updown.AcceptedValues);
-            }
+            var updown = new ChannelUpDownControl { Minimum = 0, Maximum = 100, Value = 28 };
+
+            InForm(updown, () => updown.UpButton());
+            Assert.Equal(60, updown.Value);
+            updown.DownButton();
+            Assert.Equal(28, updown.Value);
+            updown.Value = 88;
+            updown.UpButton();
+            Assert.Equal(88, updown.Value);
         }
 
         private sealed class Ausgabe : ISprechfunkAusgabe
