@@ -5,6 +5,7 @@ using Xunit;
 
 namespace SrcTutor.Tests.Common
 {
+    [Collection("CommonLib WinForms")]
     public class NewMessageBoxTests
     {
         /// <summary>Drückt im offenen Dialog den Knopf mit dem Text und merkt sich die gezeigten Texte.</summary>
@@ -22,9 +23,11 @@ namespace SrcTutor.Tests.Common
                 seen = string.Join("|", controls.OfType<Label>().Select(l => l.Text));
                 controls.OfType<Button>().First(b => b.Text == press).PerformClick();
             };
+            var context = System.Threading.SynchronizationContext.Current; // forms install the WinForms context on this thread
             timer.Start();
             var result = NewMessageBox.Show(text, "Titel", buttons, MessageBoxIcon.Exclamation, null);
             timer.Dispose();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             shown = seen;
             return result;
         }

@@ -1,8 +1,10 @@
+using System.Threading;
 using CommonLib.Controls;
 using Xunit;
 
 namespace SrcTutor.Tests.Common
 {
+    [Collection("CommonLib WinForms")]
     public class RestrictedNumericUpDownTests
     {
         [Theory]
@@ -12,14 +14,22 @@ namespace SrcTutor.Tests.Common
         [InlineData(1, false, 1)]
         public void UpAndDownStepThroughAcceptedValuesOnly(int start, bool up, int expected)
         {
-            using (var control = new RestrictedNumericUpDown { AcceptedValues = new[] { 1, 2, 3, 60, 61 }, Value = start })
+            var context = SynchronizationContext.Current; // a new control installs the WinForms context on this thread
+            try
             {
-                if (up)
-                    control.UpButton();
-                else
-                    control.DownButton();
+                using (var control = new RestrictedNumericUpDown { AcceptedValues = new[] { 1, 2, 3, 60, 61 }, Value = start })
+                {
+                    if (up)
+                        control.UpButton();
+                    else
+                        control.DownButton();
 
-                Assert.Equal(expected, (int)control.Value);
+                    Assert.Equal(expected, (int)control.Value);
+                }
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
     }
