@@ -5,6 +5,7 @@ using CommonLib;
 using CommonLib.Log;
 using FunkCommon.Brasavio;
 using System.Runtime.Serialization;
+using CommonLib.Config;
 using FunkCommon;
 
 

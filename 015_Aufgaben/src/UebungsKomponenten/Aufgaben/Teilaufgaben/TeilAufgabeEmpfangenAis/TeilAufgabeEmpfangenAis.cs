@@ -1,3 +1,4 @@
+using CommonLib.Extensions;
 using CommonLib.Log;
 using FunkCommon.Ais;
 using System;
