@@ -227,6 +227,25 @@ namespace SrcTutor.Tests.Aufgaben
 			yield return new object[] { ais, InfoTyp.AisEmpfangen, new AisStaticReport { Mmsi = new Mmsi("244123456"), Name = "ALRATO" }, InfoTyp.AisEmpfangen, new AisStaticReport { Mmsi = new Mmsi("244000000") } };
 		}
 
+		[Theory]
+		[InlineData("eta hamburg 1200 utc master", true, null)]
+		[InlineData("ETA Bremen 1200 UTC master", false, "Zielhafen fehlt")]
+		[InlineData("Hamburg ETA 1200 UTC master", false, "ETA zuerst")]
+		public void BrasavioNachricht_PrueftTextbausteine(string text, bool erfuellt, string fehler)
+		{
+			var teilAufgabe = new TeilAufgabeBrasavioSendMessage
+			{
+				Start = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "ETA" }, Fehlerhinweis = "ETA zuerst" } },
+				Middle = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "Hamburg", "HH" }, Fehlerhinweis = "Zielhafen fehlt" } },
+				End = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "master" } } },
+			};
+
+			var ende = Ausfuehren(NeueAufgabe("BR01", teilAufgabe), new TestGeraet(), g => g.Melde(InfoTyp.MeldungGesendet, text));
+
+			Assert.Equal(erfuellt, ende.IstErfuellt);
+			Assert.Equal(fehler, ende.Resultate.Single().Text);
+		}
+
 		// Job 4: waiting sub-tasks are fulfilled by the matching event and not by another
 		[Theory]
 		[MemberData(nameof(WarteFaelle))]

@@ -24,6 +24,16 @@ namespace Aufgaben
         [DataMember]
         public OceanRegion[] BrasavioOceanRegion { get; set; }
 
+        /// <summary>Schraenkt die Ocean Regions ein, in denen sich das Geraet anmelden darf (in dessen Einstellungen).</summary>
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            var result = base.Start(ausfuehrung);
+            var erlaubt = (ausfuehrung.Geraet as FunkCommon.BasisFunkGeraet)?.Einstellungen as Aufgaben.Teilaufgaben.ITeilAufgabeAllowedBrasavioLogin;
+            if (erlaubt != null)
+                erlaubt.AllowedOceanRegions = BrasavioOceanRegion;
+            return result;
+        }
+
         internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
         {
             // Login in einer der erlaubten Ocean Regions
