@@ -147,6 +147,20 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.False(verwaltung.IsRunning);
 		}
 
+		[Fact]
+		public void AufgabenVerwaltung_ZeigtMeldungDerTeilaufgabe()
+		{
+			var file = SchreibeDatei(".RadioQuestion", NeueAufgabe("UKW01", new TeilAufgabeMeldung { Titel = "Hinweis", Text = "Kanal 16 abhören" }, new TeilaufgabeMmsiCheck()));
+			var verwaltung = new AufgabenVerwaltung(null, new AufgabenForm { Geraet = new TestGeraet() }, null, null, null, null);
+
+			verwaltung.VorbereitungsAufgabeStarten(new AusfuehrungArgs { AufgabenRequest = new AufgabenRequest(file, "UKW01") }, true).Wait();
+
+			var form = Application.OpenForms.OfType<FormTeilAufgabeMeldung>().Single();
+			Assert.Equal("Kanal 16 abhören", form.Nachricht);
+			Assert.Equal("Hinweis", form.Text);
+			form.Close();
+		}
+
 		// Job 3: sub-tasks run in order, each gets the radio's events, the exercise ends with per-sub-task results
 		[Fact]
 		public void Aufgabe_LaeuftTeilaufgabenInReihenfolgeUndMeldetErgebnis()

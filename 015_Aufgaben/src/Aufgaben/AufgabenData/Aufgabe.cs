@@ -27,6 +27,8 @@ namespace Aufgaben
 
 		event Action<AusfuehrungArgs> Beendet;
 
+		event Action<AufgabeMessage> MeldungAngefordert;
+
 		Task<AppAusfuehrungAuthentifizierung> StarteAufgabeAsync(bool resetValueOnStart, bool showResultOnClose);
 
 		void StopAufgabe(TelegramStatus status);
@@ -78,6 +80,9 @@ namespace Aufgaben
 		/// <summary>Wird ausgeloest, wenn die Ausfuehrung endet; liefert die Ergebnisse der Teilaufgaben.</summary>
 		public event Action<AusfuehrungArgs> Beendet;
 
+		/// <summary>Eine Teilaufgabe will eine Meldung anzeigen.</summary>
+		public event Action<AufgabeMessage> MeldungAngefordert;
+
 		/// <summary>
 		/// Startet die Aufgabe auf dem Funkgeraet <see cref="Geraet"/>.
 		/// </summary>
@@ -94,6 +99,7 @@ namespace Aufgaben
 					Status = TelegramStatus.Finished;
 				Beendet?.Invoke(args);
 			};
+			ausfuehrung.AufgabeMeldungRequested += message => MeldungAngefordert?.Invoke(message);
 			Ausfuehrung = ausfuehrung;
 			return Task.FromResult(ausfuehrung.Start() ? AppAusfuehrungAuthentifizierung.Erlaubt : AppAusfuehrungAuthentifizierung.AufgabeNichtGefunden);
 		}

@@ -183,6 +183,7 @@ namespace Src_Tutor.Aufgaben
                     _aufgabe.ResetValuesOnAufgabenStart = resetValueOnStart;
                     _aufgabe.AuthentifizierungResult = result;
                     _aufgabe.Geraet = _aufgabenverwaltung.Geraet;
+                    _aufgabe.MeldungAngefordert += ZeigeMeldung;
 
                     if (_aufgabe.AuthentifizierungResult == AppAusfuehrungAuthentifizierung.Erlaubt)
                     {
@@ -211,6 +212,19 @@ namespace Src_Tutor.Aufgaben
 
         public event Action AufgabeStarted;
         public event Action AufgabeBeendet;
+
+        /// <summary>
+        /// Zeigt die Meldung einer Teilaufgabe im Meldungsfenster
+        /// </summary>
+        private void ZeigeMeldung(AufgabeMessage message)
+        {
+            var form = new FormTeilAufgabeMeldung(message);
+            form.FormClosed += (s, e) => form.Dispose();
+            if (_parentForm != null)
+                form.Show(_parentForm);
+            else
+                form.Show();
+        }
 
         /// <summary>
         /// Die Aufgabe laeuft: melden und auf ihr Ende warten
