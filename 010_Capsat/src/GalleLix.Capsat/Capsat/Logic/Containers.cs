@@ -15,6 +15,17 @@ namespace GalleLix.Capsat.Logic {
     private PortsStatus secondarySerialPortStatus;
     private bool isAufgabenModus;
 
+    public static Configuration Instance { get; } = new Configuration();
+
+    /// <summary>Writes the configuration into the registry (HKCU\Software\GalleLix\Capsat, value Configuration)</summary>
+    public void Save() {
+      using (var stream = new System.IO.MemoryStream())
+      using (var key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\GalleLix\Capsat")) {
+        new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, this);
+        key.SetValue("Configuration", stream.ToArray());
+      }
+    }
+
     public EgcSettings EGC {
       get;
       set;
