@@ -44,7 +44,7 @@ namespace SrcTutor.Tests.Aufgaben
 
 		private string SchreibeDatei(string extension, params Aufgabe[] aufgaben)
 		{
-			var collection = new AufgabenCollection { Titel = "UKW Grundlagen", Autor = "Test" };
+			var collection = new AufgabenCollection { Titel = "UKW Grundlagen", Autor = "Test", AufgabenGeraeteType = global::Aufgaben.Interface.AufgabenGerateTyp.GwKw };
 			collection.m_liste.AddRange(aufgaben);
 			var file = Path.Combine(_folder, "Aufgaben" + extension);
 			new TaskExecutor().Write(file, collection);
@@ -75,6 +75,7 @@ namespace SrcTutor.Tests.Aufgaben
 			var collection = new TaskExecutor().ReadCollectionsFrom(file).Single();
 
 			Assert.Equal("UKW Grundlagen", collection.Titel);
+			Assert.Equal(global::Aufgaben.Interface.ExerciseDeviceType.GwKw, collection.ExerciseDeviceType);
 			Assert.Equal(new[] { "UKW01", "UKW02" }, collection.m_liste.Select(a => a.m_aufgabenID));
 			var teilAufgaben = collection.m_liste[0].m_teilAufgaben;
 			Assert.Equal("211234560", ((TeilAufgabeSetMmsi)teilAufgaben[0]).Mmsi.Nr);

@@ -43,6 +43,10 @@ namespace Src_Tutor.Aufgaben
 		/// <summary>Schreibt eine Aufgabensammlung in eine Datei.</summary>
 		public void Write(string fileName, AufgabenCollection collection)
 		{
+			// der Geraetetyp als Flags wird beim Speichern aus AufgabenGeraeteType uebernommen, falls leer
+			global::Aufgaben.Interface.ExerciseDeviceType deviceType;
+			if (collection.ExerciseDeviceType == global::Aufgaben.Interface.ExerciseDeviceType.None && Enum.TryParse(collection.AufgabenGeraeteType.ToString(), out deviceType))
+				collection.ExerciseDeviceType = deviceType;
 			using (var writer = XmlWriter.Create(fileName, new XmlWriterSettings { Indent = true }))
 			{
 				CreateSerializer(typeof(AufgabenCollection)).WriteObject(writer, collection);
