@@ -162,6 +162,24 @@ namespace SrcTutor.Tests.Aufgaben
 			form.Close();
 		}
 
+		[Fact]
+		public void AufgabenAuswahl_LiefertGewaehlteAufgabe()
+		{
+			var file = SchreibeDatei(".RadioQuestion", NeueAufgabe("UKW01", new TeilaufgabeMmsiCheck()), NeueAufgabe("UKW02", new TeilaufgabeMmsiCheck()));
+			using (var form = new FormAufgabenAuswahl(null, new TaskExecutor().ReadCollectionsFrom(file)))
+			{
+				form.Show();
+				var tree = form.Controls.OfType<TreeView>().Single();
+				Assert.Null(form.Selection);
+
+				tree.SelectedNode = tree.Nodes[0].Nodes[1];
+
+				Assert.Equal("UKW02", form.Selection);
+				Assert.True(((Button)form.AcceptButton).Enabled);
+				form.Close();
+			}
+		}
+
 		// Job 3: sub-tasks run in order, each gets the radio's events, the exercise ends with per-sub-task results
 		[Fact]
 		public void Aufgabe_LaeuftTeilaufgabenInReihenfolgeUndMeldetErgebnis()
