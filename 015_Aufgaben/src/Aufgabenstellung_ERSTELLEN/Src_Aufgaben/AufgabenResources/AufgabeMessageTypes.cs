@@ -1,3 +1,5 @@
+namespace Aufgaben.AufgabenResources;
+
 internal enum Channel : int
 {
 	Primary = 1,

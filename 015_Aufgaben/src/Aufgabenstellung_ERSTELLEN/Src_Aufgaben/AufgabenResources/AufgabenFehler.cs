@@ -1,3 +1,5 @@
+namespace Aufgaben.AufgabenResources;
+
 internal enum Direction : int
 {
 	Direction0,

@@ -1,3 +1,5 @@
+namespace Aufgaben.AufgabenResources;
+
 internal struct Slot
 {
 	public Direction Mode;

@@ -1,3 +1,5 @@
+namespace Aufgaben.AufgabenResources;
+
 internal enum Kind : int
 {
 	Kind0,

@@ -1,3 +1,5 @@
+namespace Aufgaben.AufgabenResources;
+
 internal enum Code : byte
 {
 	Code0,

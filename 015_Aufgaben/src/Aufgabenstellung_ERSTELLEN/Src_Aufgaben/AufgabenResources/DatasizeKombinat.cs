@@ -1,5 +1,7 @@
 using System;
 
+namespace Aufgaben.AufgabenResources;
+
 [Flags]
 internal enum OptionFlags : int
 {

@@ -1,3 +1,5 @@
+namespace Aufgaben.AufgabenResources;
+
 internal interface IStatusSource
 {
 	long Duration { get; }
