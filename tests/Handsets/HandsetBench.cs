@@ -15,6 +15,7 @@ namespace SrcTutor.Tests.Handsets
         public static readonly SimulatedIowDevice Iow = IowKit.Plug();
         public static readonly RadioDeviceV2 V2 = DeviceManager.Instance.Plug();
 
+        /// <summary>Pumps the thread's messages and posted continuations until condition holds.</summary>
         public static bool WaitUntil(Func<bool> condition, int timeoutMs = 5000)
         {
             var watch = Stopwatch.StartNew();
@@ -23,9 +24,43 @@ namespace SrcTutor.Tests.Handsets
                 if (watch.ElapsedMilliseconds > timeoutMs)
                     return false;
                 Application.DoEvents();
+                (SynchronizationContext.Current as UiContext)?.RunPosted();
                 Thread.Sleep(5);
             }
             return true;
+        }
+
+        /// <summary>
+        /// Runs a test as on a UI thread: its posted continuations run on this thread while WaitUntil pumps.
+        /// (Mono's WindowsFormsSynchronizationContext posts to the first thread that used it, not to the current one.)
+        /// </summary>
+        public static void OnUiThread(Action test)
+        {
+            var old = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new UiContext());
+            try
+            {
+                test();
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(old);
+            }
+        }
+
+        private sealed class UiContext : SynchronizationContext
+        {
+            private readonly System.Collections.Concurrent.ConcurrentQueue<Action> _posted = new System.Collections.Concurrent.ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback d, object state) => _posted.Enqueue(() => d(state));
+
+            public override SynchronizationContext CreateCopy() => this;
+
+            public void RunPosted()
+            {
+                while (_posted.TryDequeue(out var action))
+                    action();
+            }
         }
 
         /// <summary>Stores a handset choice in the registry for the duration of a test.</summary>

@@ -1,5 +1,4 @@
 using System.Threading;
-using System.Windows.Forms;
 using RadioHandsetCheck;
 using Xunit;
 
@@ -11,37 +10,37 @@ namespace SrcTutor.Tests.Handsets
         [Fact]
         public void RegisteredRadio_GetsHandsetKeysOnItsUiThread_UntilUnRegistered()
         {
-            var oldContext = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            var sim = HandsetBench.Iow;
-            var manager = WinFormsHandsetClientManager.Instance;
-            var radio = new FakeRadio();
-            radio.CreateControl();
-            try
+            HandsetBench.OnUiThread(() =>
             {
-                using (HandsetBench.ChooseHandset(HandsetType.DailySprechstelle, null))
+                var sim = HandsetBench.Iow;
+                var manager = WinFormsHandsetClientManager.Instance;
+                var radio = new FakeRadio();
+                radio.CreateControl();
+                try
                 {
-                    manager.Register(radio);
-                    Assert.True(HandsetBench.WaitUntil(() => manager.IsConnected, 10000));
+                    using (HandsetBench.ChooseHandset(HandsetType.DailySprechstelle, null))
+                    {
+                        manager.Register(radio);
+                        Assert.True(HandsetBench.WaitUntil(() => manager.IsConnected, 10000));
 
-                    ThreadPool.QueueUserWorkItem(_ => sim.SetKey(0, 1, true));
-                    Assert.True(HandsetBench.WaitUntil(() => radio.Got("ChUp")));
-                    Assert.Equal(Thread.CurrentThread.ManagedThreadId, radio.LastThreadId);
-                    sim.SetKey(0, 1, false);
+                        sim.SetKey(0, 1, true);
+                        Assert.True(HandsetBench.WaitUntil(() => radio.Got("ChUp")));
+                        Assert.Equal(Thread.CurrentThread.ManagedThreadId, radio.LastThreadId);
+                        sim.SetKey(0, 1, false);
 
-                    manager.UnRegister(radio);
-                    sim.SetKey(0, 2, true);
-                    HandsetBench.WaitUntil(() => false, 300);
-                    Assert.False(radio.Got("TxDown"));
-                    sim.SetKey(0, 2, false);
+                        manager.UnRegister(radio);
+                        sim.SetKey(0, 2, true);
+                        HandsetBench.WaitUntil(() => false, 300);
+                        Assert.False(radio.Got("TxDown"));
+                        sim.SetKey(0, 2, false);
+                    }
                 }
-            }
-            finally
-            {
-                manager.Dispose();
-                radio.Dispose();
-                SynchronizationContext.SetSynchronizationContext(oldContext);
-            }
+                finally
+                {
+                    manager.Dispose();
+                    radio.Dispose();
+                }
+            });
         }
     }
 }
