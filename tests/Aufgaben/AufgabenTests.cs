@@ -44,7 +44,7 @@ namespace SrcTutor.Tests.Aufgaben
 
 		private string SchreibeDatei(string extension, params Aufgabe[] aufgaben)
 		{
-			var collection = new AufgabenCollection { Titel = "UKW Grundlagen", Autor = "Test" };
+			var collection = new AufgabenCollection { Titel = "UKW Grundlagen", Autor = "Test", AufgabenGeraeteType = global::Aufgaben.Interface.AufgabenGerateTyp.GwKw };
 			collection.m_liste.AddRange(aufgaben);
 			var file = Path.Combine(_folder, "Aufgaben" + extension);
 			new TaskExecutor().Write(file, collection);
@@ -75,6 +75,7 @@ namespace SrcTutor.Tests.Aufgaben
 			var collection = new TaskExecutor().ReadCollectionsFrom(file).Single();
 
 			Assert.Equal("UKW Grundlagen", collection.Titel);
+			Assert.Equal(global::Aufgaben.Interface.ExerciseDeviceType.GwKw, collection.ExerciseDeviceType);
 			Assert.Equal(new[] { "UKW01", "UKW02" }, collection.m_liste.Select(a => a.m_aufgabenID));
 			var teilAufgaben = collection.m_liste[0].m_teilAufgaben;
 			Assert.Equal("211234560", ((TeilAufgabeSetMmsi)teilAufgaben[0]).Mmsi.Nr);
@@ -145,6 +146,38 @@ namespace SrcTutor.Tests.Aufgaben
 
 			Assert.True(beendet);
 			Assert.False(verwaltung.IsRunning);
+		}
+
+		[Fact]
+		public void AufgabenVerwaltung_ZeigtMeldungDerTeilaufgabe()
+		{
+			var file = SchreibeDatei(".RadioQuestion", NeueAufgabe("UKW01", new TeilAufgabeMeldung { Titel = "Hinweis", Text = "Kanal 16 abhören" }, new TeilaufgabeMmsiCheck()));
+			var verwaltung = new AufgabenVerwaltung(null, new AufgabenForm { Geraet = new TestGeraet() }, null, null, null, null);
+
+			verwaltung.VorbereitungsAufgabeStarten(new AusfuehrungArgs { AufgabenRequest = new AufgabenRequest(file, "UKW01") }, true).Wait();
+
+			var form = Application.OpenForms.OfType<FormTeilAufgabeMeldung>().Single();
+			Assert.Equal("Kanal 16 abhören", form.Nachricht);
+			Assert.Equal("Hinweis", form.Text);
+			form.Close();
+		}
+
+		[Fact]
+		public void AufgabenAuswahl_LiefertGewaehlteAufgabe()
+		{
+			var file = SchreibeDatei(".RadioQuestion", NeueAufgabe("UKW01", new TeilaufgabeMmsiCheck()), NeueAufgabe("UKW02", new TeilaufgabeMmsiCheck()));
+			using (var form = new FormAufgabenAuswahl(null, new TaskExecutor().ReadCollectionsFrom(file)))
+			{
+				form.Show();
+				var tree = form.Controls.OfType<TreeView>().Single();
+				Assert.Null(form.Selection);
+
+				tree.SelectedNode = tree.Nodes[0].Nodes[1];
+
+				Assert.Equal("UKW02", form.Selection);
+				Assert.True(((Button)form.AcceptButton).Enabled);
+				form.Close();
+			}
 		}
 
 		// Job 3: sub-tasks run in order, each gets the radio's events, the exercise ends with per-sub-task results
@@ -225,6 +258,25 @@ namespace SrcTutor.Tests.Aufgaben
 				InfoTyp.RenbelixCallEmpfangen, new CallIndividual(ePriority.Routine, 69) { MmsiEmpfaenger = new Mmsi("211000001") } };
 			var ais = new TeilAufgabeEmpfangAis { Targets = new List<AisSimulatedTarget> { new AisSimulatedTarget { Mmsi = new Mmsi("244123456") } } };
 			yield return new object[] { ais, InfoTyp.AisEmpfangen, new AisStaticReport { Mmsi = new Mmsi("244123456"), Name = "ALRATO" }, InfoTyp.AisEmpfangen, new AisStaticReport { Mmsi = new Mmsi("244000000") } };
+		}
+
+		[Theory]
+		[InlineData("eta hamburg 1200 utc master", true, null)]
+		[InlineData("ETA Bremen 1200 UTC master", false, "Zielhafen fehlt")]
+		[InlineData("Hamburg ETA 1200 UTC master", false, "ETA zuerst")]
+		public void BrasavioNachricht_PrueftTextbausteine(string text, bool erfuellt, string fehler)
+		{
+			var teilAufgabe = new TeilAufgabeBrasavioSendMessage
+			{
+				Start = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "ETA" }, Fehlerhinweis = "ETA zuerst" } },
+				Middle = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "Hamburg", "HH" }, Fehlerhinweis = "Zielhafen fehlt" } },
+				End = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "master" } } },
+			};
+
+			var ende = Ausfuehren(NeueAufgabe("BR01", teilAufgabe), new TestGeraet(), g => g.Melde(InfoTyp.MeldungGesendet, text));
+
+			Assert.Equal(erfuellt, ende.IstErfuellt);
+			Assert.Equal(fehler, ende.Resultate.Single().Text);
 		}
 
 		// Job 4: waiting sub-tasks are fulfilled by the matching event and not by another
