@@ -37,6 +37,8 @@ namespace SrcTutor.Tests.Handsets
         public static void OnUiThread(Action test)
         {
             var old = SynchronizationContext.Current;
+            var autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             SynchronizationContext.SetSynchronizationContext(new UiContext());
             try
             {
@@ -45,6 +47,7 @@ namespace SrcTutor.Tests.Handsets
             finally
             {
                 SynchronizationContext.SetSynchronizationContext(old);
+                WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
             }
         }
 
