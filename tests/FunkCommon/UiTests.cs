@@ -250,6 +250,7 @@ namespace SrcTutor.Tests.FunkCommonTests
                 Assert.False(funk.Visible);
                 funk.Parent = null;
                 Assert.Null(Feld<object>(RadioHandsetCheck.WinFormsHandsetClientManager.Instance, "_geraet"));
+                Feld<System.Threading.Tasks.Task<int>>(RadioHandsetCheck.WinFormsHandsetClientManager.Instance, "_connecting")?.Wait(10000); // no connect left running into other tests
                 host.Close();
             }
         }
