@@ -13,6 +13,11 @@ namespace FunkCommon
         public virtual void ReceiveData(object data) { }
 
         /// <summary>
+        /// Gibt die Ressourcen des Geräts frei (die Geräte überschreiben es; die Basis hält keine).
+        /// </summary>
+        public virtual void Release() { }
+
+        /// <summary>
         /// Wird ausgelöst, wenn Daten zum Versenden anliegen
         /// </summary>
         public event SendDataEventHandler DataSended;
