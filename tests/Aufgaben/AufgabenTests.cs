@@ -51,7 +51,7 @@ namespace SrcTutor.Tests.Aufgaben
 			return file;
 		}
 
-		private static AusfuehrungArgs Ausfuehren(Aufgabe aufgabe, TestGeraet geraet, Action<TestGeraet> benutzer)
+		private static AusfuehrungArgs Ausfuehren<T>(Aufgabe aufgabe, T geraet, Action<T> benutzer) where T : IFunkGeraetAufgaben
 		{
 			AusfuehrungArgs ende = null;
 			aufgabe.Geraet = geraet;
@@ -234,6 +234,18 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.True(geraet.PowerOn);
 			Assert.True(geraet.SpeakerVisible);
 			Assert.Equal(FunkCommon.eKanalgruppe.ATIS, geraet.ChannelGroup);
+		}
+
+		[Fact]
+		public void SetMmsi_SetztMmsiDesUkwGeraets()
+		{
+			using (var geraet = new UkwTestGeraet())
+			{
+				var ende = Ausfuehren(NeueAufgabe("UKW01", new TeilAufgabeSetMmsi { Mmsi = new Mmsi("211999990") }), geraet, g => { });
+
+				Assert.True(ende.IstErfuellt);
+				Assert.Equal("211999990", geraet.Mmsi.Nr);
+			}
 		}
 
 		[Fact]

@@ -54,4 +54,40 @@ namespace SrcTutor.Tests.Aufgaben
 
 		public void SetChannelGroup(eKanalgruppe channelGroup) => ChannelGroup = channelGroup;
 	}
+
+	/// <summary>Ein UKW-Geraet mit MMSI (BasisUkwFunkGeraet) fuer die Aufgaben.</summary>
+	internal sealed class UkwTestGeraet : BasisUkwFunkGeraet, IFunkGeraetAufgaben
+	{
+		public string Kennung => "UKW";
+
+		public AufgabenGerateTyp AufgabenGerateTyp => AufgabenGerateTyp.Ukw;
+
+		public event EventHandler<AufgabenEreignisEventArgs> AufgabenEreignis { add { } remove { } }
+
+		public event EventHandler<AufgabenWarteEreignisEventArgs> AufgabenWarteEreignis { add { } remove { } }
+
+		public void WerfeAlleAufgabenWarteEreignisse()
+		{
+		}
+
+		public int[] ErlaubteTasten { set { } }
+
+		public void AlleTastenErlauben()
+		{
+		}
+
+		public ICollection<AufgabenCollection> GetAufgabenCollectionList() => new List<AufgabenCollection>();
+
+		public void SetOnlyInternalEinstellungen(object einstellungen)
+		{
+		}
+
+		public void SetIsPowerOn(bool isPowerOn)
+		{
+		}
+
+		public void Highlite(string data)
+		{
+		}
+	}
 }
