@@ -1,3 +1,5 @@
+namespace M505;
+
 internal enum ByteCode : byte
 {
     Code0 = 0,

@@ -1,3 +1,5 @@
+namespace M505;
+
 internal interface IDispatchable
 {
     long Timestamp { get; }

@@ -1,3 +1,5 @@
+namespace M505;
+
 internal struct KindedPayload
 {
     public KindSet Kind;

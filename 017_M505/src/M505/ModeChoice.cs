@@ -1,3 +1,5 @@
+namespace M505;
+
 internal enum ModeChoice
 {
     Choice1 = 1,

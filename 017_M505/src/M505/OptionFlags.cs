@@ -1,5 +1,7 @@
 using System;
 
+namespace M505;
+
 [Flags]
 internal enum OptionFlags
 {

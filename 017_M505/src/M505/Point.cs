@@ -1,3 +1,5 @@
+namespace M505.Model;
+
 internal struct Point
 {
     public int X;

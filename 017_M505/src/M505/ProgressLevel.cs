@@ -1,3 +1,5 @@
+namespace M505;
+
 internal enum ProgressLevel
 {
     Level0 = 0,

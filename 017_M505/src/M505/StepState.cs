@@ -1,3 +1,5 @@
+namespace M505;
+
 internal enum StepState
 {
     Step0 = 0,

@@ -1,3 +1,5 @@
+namespace M505;
+
 internal static class SvgLinks
 {
     public const string RectLink = "href=\"#rect|166;749;150;97\"";

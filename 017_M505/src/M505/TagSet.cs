@@ -1,3 +1,5 @@
+namespace M505;
+
 internal enum TagSet
 {
     Tag0 = 0,

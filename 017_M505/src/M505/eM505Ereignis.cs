@@ -1,19 +1,5 @@
 #nullable restore
 using System.Runtime.CompilerServices;
-using CDK;
-using ExceptionBase.Exceptions;
-using ExceptionBase.SpezialWarnungen;
-using Funk.Model.Bedingungen;
-using Funk.Model.Rufstammdaten;
-using Funk.Model.Rufverhalten;
-using Funk.Schicht;
-using Funk.Schicht.Ereignis;
-using FunkBasis.Attributes;
-using FunkBasis.Common;
-using FunkBasis.Common.Produktion;
-using FunkBasis.WährungUndStapel;
-using FunkBasis.WährungUndStapel.Interfaces;
-using FunkControls.Common;
 using M505.einstellungen;
 
 namespace M505

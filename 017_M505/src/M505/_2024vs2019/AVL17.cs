@@ -1,6 +1,8 @@
 using System.Threading;
 
-internal class RefreshTimerHost : BasePage
+namespace M505;
+
+internal partial class RefreshTimerHost : BasePage
 {
     private const int LongIntervalMs = 1700;
     private const int ShortIntervalMs = 300;

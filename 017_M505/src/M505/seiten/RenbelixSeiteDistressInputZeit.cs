@@ -1,13 +1,8 @@
 using CommonLib.Attributes;
 using System.Windows.Forms;
 using System.Timers;
-using CommonLib.Funktionen;
 using CommonLib.Log;
-using CommonLib.Delegates;
-using CommonLib.Geo;
 using CommonLib;
-using CommonLib.Threads;
-using Funk;
 using FunkCommon.GPS;
 using System.Media;
 
@@ -15,7 +10,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteDistressInputZeit : TimeInputPage
     {
-        public RenbelixSeiteDistressInputZeit(c funk)
+        public RenbelixSeiteDistressInputZeit(FunkContext funk)
             : base(funk)
         {
 
@@ -23,12 +18,12 @@ namespace M505.seiten
 
         protected override void WeiterMitEingabe()
         {
-            Context.ShowPage(Context.RenbelixMenu);
+            Context.ShowPage(Context.MainMenu);
         }
 
         protected override void WeiterOhneEingabe()
         {
-            Context.ShowPage(Context.RenbelixMenu);
+            Context.ShowPage(Context.MainMenu);
         }
 
         protected override void ButtonClr()

@@ -5,7 +5,7 @@ namespace M505.seiten
     class RenbelixSeiteDistressSending2 : TimedDeviceBase
     {
         public RenbelixSeiteDistressSending2(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
             Lines[1] = "    Distress Call";
@@ -28,7 +28,7 @@ namespace M505.seiten
                 ruf.Nature = Context.DistressNature;
                 ruf.MmsiDistress = Context.OwnMmsi;
                 Context.Voice.onUebertragungAbgeschlossen();
-                Context.DistressSende(ruf);
+                Context.SendCall(ruf);
             }
 
 	        if (verstricheneZeit == 3500)

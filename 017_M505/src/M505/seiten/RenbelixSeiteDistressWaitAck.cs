@@ -1,16 +1,10 @@
 using CommonLib.Attributes;
 using System.Windows.Forms;
 using System.Timers;
-using CommonLib.Funktionen;
 using CommonLib.Log;
-using CommonLib.Delegates;
-using CommonLib.Geo;
 using CommonLib;
-using CommonLib.Threads;
-using Funk;
 using FunkCommon.GPS;
 using System.Media;
-using Jalrotor.Framework.Sales;
 using FunkCommon.Renbelix;
 
 namespace M505.seiten
@@ -18,7 +12,7 @@ namespace M505.seiten
     class RenbelixSeiteDistressWaitAck : RefreshTimerHost
     {
         public RenbelixSeiteDistressWaitAck(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
 
@@ -59,7 +53,7 @@ namespace M505.seiten
             string txt = "Cancel ACK>";
             Lines[7] = txt + Lines[7].Substring(txt.Length, Lines[7].Length - txt.Length);
 
-            Context.Show(Lines, true, Context.Voice.Betriebsart, Hints);
+            Context.Show(Lines, true, Context.Voice.dimmBeleuchtung, Hints);
         }
     }
 }

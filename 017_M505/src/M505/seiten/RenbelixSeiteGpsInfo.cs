@@ -1,5 +1,4 @@
 using System;
-using CommonLib.Geo;
 using FunkCommon.GPS;
 
 namespace M505.seiten
@@ -7,7 +6,7 @@ namespace M505.seiten
     class RenbelixSeiteGpsInfo : ButtonPage
     {
         public RenbelixSeiteGpsInfo(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
         }
@@ -33,22 +32,22 @@ namespace M505.seiten
                 case eM505Ereignis.Hail:
                 case eM505Ereignis.IC:
                 case eM505Ereignis.Enter:
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     eventVerarbeitet = true;
                     Context.ShowPage(Context.Home);
                     break;
 
                 case eM505Ereignis.C16:
                     eventVerarbeitet = true;
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     Context.ShowPage(Context.Home);
                     Context.PushButton(eM505Ereignis.C16);
                     break;
 
                 case eM505Ereignis.Menu:
                     eventVerarbeitet = true;
-                    Context.PlayAfuSound(StatusCode.Quittungston);
-                    Context.ShowPage(Context.RenbelixMenu);
+                    Context.PlaySound(StatusCode.Beep);
+                    Context.ShowPage(Context.MainMenu);
                     break;
 
                 default:

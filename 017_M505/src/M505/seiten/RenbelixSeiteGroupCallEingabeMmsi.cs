@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteGroupCallEingabeMmsi : SingleAddressPage
     {
-        public RenbelixSeiteGroupCallEingabeMmsi(c funk)
+        public RenbelixSeiteGroupCallEingabeMmsi(FunkContext funk)
             : base(funk)
         {
         }
@@ -15,13 +15,13 @@ namespace M505.seiten
             {
                 case eM505Ereignis.Clr:
                     eventVerarbeitet = true;
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     Context.ShowPage(Context.GroupCallSelectAddress);
                     break;
 
                 case eM505Ereignis.Menu:
                     eventVerarbeitet = true;
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     Context.ShowPage(Context.Home);
                     break;
 
@@ -31,7 +31,7 @@ namespace M505.seiten
                         if (Address.IsGroup())
                         {
                             eventVerarbeitet = true;
-                            Context.PlayAfuSound(StatusCode.Quittungston);
+                            Context.PlaySound(StatusCode.Beep);
 
                             Context.CurrentCall.MmsiEmpfaenger = Address;
                             Context.ShowPage(Context.GroupCallSelectCategory);

@@ -1,21 +1,15 @@
 using System.Windows.Forms;
 using CommonLib.Attributes;
-using Funk;
 using CommonLib;
 using CommonLib.Log;
-using Devices;
-using CommonLib.ParkpilotClient;
-using CommonLib.Serial;
-using CommonLib.Delegates;
 using FunkCommon.Renbelix;
-using CommonLib.Funktionen;
 using System.Timers;
 
 namespace M505.seiten
 {
     class RenbelixSeiteGroupCallSelectAddress : AddressPage
     {
-        public RenbelixSeiteGroupCallSelectAddress(c funk)
+        public RenbelixSeiteGroupCallSelectAddress(FunkContext funk)
             : base(funk)
         {
         }
@@ -28,20 +22,20 @@ namespace M505.seiten
             {
                 case eM505Ereignis.Clr:
                     eventVerarbeitet = true;
-                    Context.PlayAfuSound(StatusCode.Quittungston);
-                    Context.ShowPage(Context.RenbelixMenu);
+                    Context.PlaySound(StatusCode.Beep);
+                    Context.ShowPage(Context.MainMenu);
                     break;
 
                 case eM505Ereignis.Menu:
                     eventVerarbeitet = true;
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     Context.ShowPage(Context.Home);
                     break;
 
                 case eM505Ereignis.Enter:
                     eventVerarbeitet = true;
-                    Context.PlayAfuSound(StatusCode.Quittungston);
-                    if (this.AusgewaehlteZeile() == 999)
+                    Context.PlaySound(StatusCode.Beep);
+                    if (this.GetAktuelleAuswahl() == 999)
                     {
                         Context.ShowPage(Context.GroupCallMmsiInput);
                     }

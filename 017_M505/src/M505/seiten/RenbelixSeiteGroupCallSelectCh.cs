@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteGroupCallSelectCh : ChannelPage
     {
-        public RenbelixSeiteGroupCallSelectCh(c funk)
+        public RenbelixSeiteGroupCallSelectCh(FunkContext funk)
             : base(funk)
         {
 

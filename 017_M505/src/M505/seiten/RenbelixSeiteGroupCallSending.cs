@@ -3,7 +3,7 @@ namespace M505.seiten
     class RenbelixSeiteGroupCallSending : TimedDeviceBase
     {
         public RenbelixSeiteGroupCallSending(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
             Lines[0] = "     --RENBELIX Menu--";
@@ -19,7 +19,7 @@ namespace M505.seiten
         {
             if (verstricheneZeit == 1300)
             {
-                Context.RufSending(Context.CurrentCall);
+                Context.SendCall(Context.CurrentCall);
             }
 
             if (verstricheneZeit == 3500)

@@ -3,7 +3,7 @@ namespace M505.seiten
     class RenbelixSeiteHauptmenu : MenuPage
     {
         public RenbelixSeiteHauptmenu(
-            c funk)
+            FunkContext funk)
             : base(funk, 2, 6, 0, 0)
         {
         }
@@ -22,7 +22,7 @@ namespace M505.seiten
 
             this.Items.Add(new MenuItem("Individual Call", 1));
 
-            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.ID_INDIVIDUAL))
+            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.Individual))
             {
                 this.Items.Add(new MenuItem("Individual ACK", 11));
             }
@@ -31,21 +31,21 @@ namespace M505.seiten
             this.Items.Add(new MenuItem("All Ships Call", 3));
             this.Items.Add(new MenuItem("Position Request", 4));
 
-            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.ID_GEOGRAPHICAL_AREA))
+            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.PositionRequest))
             {
                 this.Items.Add(new MenuItem("Position Reply", 41));
             }
 
             this.Items.Add(new MenuItem("Position Report", 5));
 
-            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.ID_POSREP_REPLY))
+            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.PositionReport))
             {
                 this.Items.Add(new MenuItem("POS Report Reply", 51));
             }
 
             this.Items.Add(new MenuItem("Polling Request", 6));
 
-            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.ID_POLLING_REPLY))
+            if (Context.Setup.RufSpeicherAlle.IstVorhanden(FunkCommon.Renbelix.eRenbelixCallTyp.PollingRequest))
             {
                 this.Items.Add(new MenuItem("Polling Reply", 61));
             }
@@ -69,22 +69,22 @@ namespace M505.seiten
             switch (ereignis)
             {
                 case eM505Ereignis.Clr:
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     eventVerarbeitet = true;
                     Context.ShowPage(Context.Home); 
                     break;
 
                 case eM505Ereignis.Menu:
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     eventVerarbeitet = true;
                     Context.ShowPage(Context.Home);
                     break;
 
                 case eM505Ereignis.Enter:
-                    Context.PlayAfuSound(StatusCode.Quittungston);
+                    Context.PlaySound(StatusCode.Beep);
                     eventVerarbeitet = true;
 
-                    switch (AusgewaehlteZeile())
+                    switch (GetAktuelleAuswahl())
                     {
                         case 0:
                             Context.ShowPage(Context.PositionInput);

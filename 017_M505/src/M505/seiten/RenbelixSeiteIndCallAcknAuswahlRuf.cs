@@ -4,7 +4,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteIndCallAcknAuswahlRuf : CallControllerBase
     {
-        public RenbelixSeiteIndCallAcknAuswahlRuf(c funk)
+        public RenbelixSeiteIndCallAcknAuswahlRuf(FunkContext funk)
             : base(funk)
         {
 
@@ -12,7 +12,7 @@ namespace M505.seiten
 
         protected override eRenbelixCallTyp getRufTyp()
         {
-            return eRenbelixCallTyp.ID_INDIVIDUAL;
+            return eRenbelixCallTyp.Individual;
         }
 
         protected override void TasteEnter()

@@ -6,7 +6,7 @@ namespace M505.seiten
     class RenbelixSeiteIndCallAcknSelectAction : MenuPage
     {
         public RenbelixSeiteIndCallAcknSelectAction(
-            c funk)
+            FunkContext funk)
             : base(funk, 2, 2, 0, 0)
         {
             Lines[0] = "     --RENBELIX Menu--";
@@ -55,12 +55,12 @@ namespace M505.seiten
                     if (receivedCall != null)
                     {
                         CallIndividualAckn callObject = new CallIndividualAckn(receivedCall);
-                        callObject.Ackn = (eIndAckn)AusgewaehlteZeile();
+                        callObject.Ackn = (eIndAckn)GetAktuelleAuswahl();
                         Context.CurrentCall = callObject;
 
-                        if (callObject.Ackn == eIndAckn.ABLE_TO_COMPLY)
+                        if (callObject.Ackn == eIndAckn.Able)
                         {
-                            Context.Voice.ChannelWaitACK(callObject.Channel);
+                            Context.Voice.SwitchChannel(callObject.Channel);
                         }
 
                         ButtonEingabeEnter();

@@ -3,7 +3,7 @@ namespace M505.seiten
     class RenbelixSeiteIndCallBeforeSend : KeypadBase
     {
         public RenbelixSeiteIndCallBeforeSend(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
             Lines[0] = "     --RENBELIX Menu--";

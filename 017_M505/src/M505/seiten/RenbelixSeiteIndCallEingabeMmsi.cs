@@ -1,10 +1,9 @@
-using Funk;
 
 namespace M505.seiten
 {
     class RenbelixSeiteIndCallEingabeMmsi : ConfirmInputPage
     {
-        public RenbelixSeiteIndCallEingabeMmsi(c funk)
+        public RenbelixSeiteIndCallEingabeMmsi(FunkContext funk)
             : base(funk)
         {
         }

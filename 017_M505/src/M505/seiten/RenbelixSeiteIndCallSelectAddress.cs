@@ -1,11 +1,10 @@
 using FunkCommon.Renbelix;
-using Funk;
 
 namespace M505.seiten
 {
     class RenbelixSeiteIndCallSelectAddress : MmsiEntryPage
     {
-        public RenbelixSeiteIndCallSelectAddress(c funk)
+        public RenbelixSeiteIndCallSelectAddress(FunkContext funk)
             : base(funk)
         {        
         }

@@ -1,13 +1,8 @@
 using CommonLib.Attributes;
 using System.Windows.Forms;
 using System.Timers;
-using CommonLib.Funktionen;
 using CommonLib.Log;
-using CommonLib.Delegates;
-using CommonLib.Geo;
 using CommonLib;
-using CommonLib.Threads;
-using Funk;
 using FunkCommon.GPS;
 using System.Media;
 
@@ -15,7 +10,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteIndCallSelectCategory : PriorityPage
     {
-        public RenbelixSeiteIndCallSelectCategory(c funk)
+        public RenbelixSeiteIndCallSelectCategory(FunkContext funk)
             : base(funk)
         {
 

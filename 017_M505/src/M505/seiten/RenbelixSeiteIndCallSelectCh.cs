@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteIndCallSelectCh : ChannelPage
     {
-        public RenbelixSeiteIndCallSelectCh(c funk)
+        public RenbelixSeiteIndCallSelectCh(FunkContext funk)
             : base(funk)
         {
 

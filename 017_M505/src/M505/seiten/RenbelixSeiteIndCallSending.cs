@@ -3,7 +3,7 @@ namespace M505.seiten
     class RenbelixSeiteIndCallSending : TimedDeviceBase
     {
         public RenbelixSeiteIndCallSending(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
             Lines[0] = "     --RENBELIX Menu--";
@@ -21,7 +21,7 @@ namespace M505.seiten
         {
             if (verstricheneZeit == 1300)
             {
-                Context.RufSending(Context.CurrentCall);
+                Context.SendCall(Context.CurrentCall);
             }
         }
     }

@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePollingEingabeMmsi : ConfirmInputPage
     {
-        public RenbelixSeitePollingEingabeMmsi(c funk)
+        public RenbelixSeitePollingEingabeMmsi(FunkContext funk)
             : base(funk)
         {
         }

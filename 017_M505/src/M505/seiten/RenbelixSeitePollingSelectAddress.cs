@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePollingSelectAddress : MmsiEntryPage
     {
-        public RenbelixSeitePollingSelectAddress(c funk)
+        public RenbelixSeitePollingSelectAddress(FunkContext funk)
             : base(funk)
         {
         }
@@ -19,7 +19,7 @@ namespace M505.seiten
 
         protected override void TasteClr()
         {
-            Context.ShowPage(Context.RenbelixMenu);
+            Context.ShowPage(Context.MainMenu);
         }
     }
 }

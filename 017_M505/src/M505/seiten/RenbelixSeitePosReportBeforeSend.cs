@@ -3,7 +3,7 @@ namespace M505.seiten
     class RenbelixSeitePosReportBeforeSend : KeypadBase
     {
         public RenbelixSeitePosReportBeforeSend(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
             Lines[0] = "     --RENBELIX Menu--";

@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePosReportEingabeMmsi : ConfirmInputPage
     {
-        public RenbelixSeitePosReportEingabeMmsi(c funk)
+        public RenbelixSeitePosReportEingabeMmsi(FunkContext funk)
             : base(funk)
         {
         }

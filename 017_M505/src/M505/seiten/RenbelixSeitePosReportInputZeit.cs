@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePosReportInputZeit : TimeInputPage
     {
-        public RenbelixSeitePosReportInputZeit(c funk)
+        public RenbelixSeitePosReportInputZeit(FunkContext funk)
             : base(funk)
         {
         }

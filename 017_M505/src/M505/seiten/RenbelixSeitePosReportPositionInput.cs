@@ -4,7 +4,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePosReportPositionInput : PositionInputPage
     {
-        public RenbelixSeitePosReportPositionInput(c funk)
+        public RenbelixSeitePosReportPositionInput(FunkContext funk)
             : base(funk)
         {
         }

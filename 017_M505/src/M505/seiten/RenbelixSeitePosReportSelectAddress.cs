@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePosReportSelectAddress : MmsiEntryPage
     {
-        public RenbelixSeitePosReportSelectAddress(c funk)
+        public RenbelixSeitePosReportSelectAddress(FunkContext funk)
             : base(funk)
         {
         }
@@ -19,7 +19,7 @@ namespace M505.seiten
 
         protected override void TasteClr()
         {
-            Context.ShowPage(Context.RenbelixMenu);
+            Context.ShowPage(Context.MainMenu);
         }
     }
 }

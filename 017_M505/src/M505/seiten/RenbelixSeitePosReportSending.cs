@@ -5,7 +5,7 @@ namespace M505.seiten
     class RenbelixSeitePosReportSending : TimedDeviceBase
     {
         public RenbelixSeitePosReportSending(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
             Lines[0] = "     --RENBELIX Menu--";
@@ -25,7 +25,7 @@ namespace M505.seiten
             if (verstricheneZeit == 1300)
             {
                 ((CallPositionReport)Context.CurrentCall).Position = Context.Setup.Position;
-                Context.RufSending(Context.CurrentCall);
+                Context.SendCall(Context.CurrentCall);
             }
 
             if (verstricheneZeit == 3500)

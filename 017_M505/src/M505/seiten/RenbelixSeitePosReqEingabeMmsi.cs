@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePosReqEingabeMmsi : ConfirmInputPage
     {
-        public RenbelixSeitePosReqEingabeMmsi(c funk)
+        public RenbelixSeitePosReqEingabeMmsi(FunkContext funk)
             : base(funk)
         {
         }

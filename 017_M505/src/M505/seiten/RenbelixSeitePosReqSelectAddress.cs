@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeitePosReqSelectAddress : MmsiEntryPage
     {
-        public RenbelixSeitePosReqSelectAddress(c funk)
+        public RenbelixSeitePosReqSelectAddress(FunkContext funk)
             : base(funk)
         {
         }
@@ -19,7 +19,7 @@ namespace M505.seiten
 
         protected override void TasteClr()
         {
-            Context.ShowPage(Context.RenbelixMenu);
+            Context.ShowPage(Context.MainMenu);
         }
     }
 }

@@ -3,7 +3,7 @@ namespace M505.seiten
     class RenbelixSeitePosReqSending : TimedDeviceBase
     {
         public RenbelixSeitePosReqSending(
-            c funk)
+            FunkContext funk)
             : base(funk)
         {
             Lines[0] = "     --RENBELIX Menu--";
@@ -22,7 +22,7 @@ namespace M505.seiten
         {
             if (verstricheneZeit == 1300)
             {
-                Context.RufSending(Context.CurrentCall);
+                Context.SendCall(Context.CurrentCall);
             }
 
             if (verstricheneZeit == 3500)

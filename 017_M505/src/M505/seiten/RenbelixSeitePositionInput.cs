@@ -2,14 +2,14 @@ namespace M505.seiten
 {
     class RenbelixSeitePositionInput : PositionInputPage
     {
-        public RenbelixSeitePositionInput(c funk)
+        public RenbelixSeitePositionInput(FunkContext funk)
             : base(funk)
         {
         }
 
         public override void OhnePositionsEingabe()
         {
-            Context.ShowPage(Context.RenbelixMenu);
+            Context.ShowPage(Context.MainMenu);
         }
 
         public override void NachPositionsEingabe()
@@ -19,7 +19,7 @@ namespace M505.seiten
 
         public override void TasteClr()
         {
-            Context.ShowPage(Context.RenbelixMenu);
+            Context.ShowPage(Context.MainMenu);
         }
     }
 }

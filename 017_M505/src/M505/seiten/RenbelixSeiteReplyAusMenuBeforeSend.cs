@@ -4,7 +4,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteReplyAusMenuBeforeSend : RenbelixSeiteReplyBeforeSend
     {
-        public RenbelixSeiteReplyAusMenuBeforeSend(c funk)
+        public RenbelixSeiteReplyAusMenuBeforeSend(FunkContext funk)
             : base(funk)
         {
         }
@@ -13,11 +13,11 @@ namespace M505.seiten
         {
             switch (Context.CurrentCall.Typ)
             {
-                case eRenbelixCallTyp.ID_POLLING_ACKN:
+                case eRenbelixCallTyp.PollingRequestAckn:
                     Context.ShowPage(Context.ReplyMenuPollSelection);
                     break;
 
-                case eRenbelixCallTyp.ID_GEOGRAPHICAL_AREA_ACKN:
+                case eRenbelixCallTyp.PositionRequestAckn:
                     if (Context.IsDistressActive)
                     {
                         Context.ShowPage(Context.ReplyMenuPosRequestSelection);
@@ -28,11 +28,11 @@ namespace M505.seiten
                     }
                     break;
 
-                case eRenbelixCallTyp.ID_POSREP_NPO:
+                case eRenbelixCallTyp.PositionReportAckn:
                     Context.ShowPage(Context.ReplyMenuPosReportSelection);
                     break;
 
-                case eRenbelixCallTyp.ID_INDIVIDUAL_ACKN:
+                case eRenbelixCallTyp.IndividualACKN:
                     Context.ShowPage(Context.IndCallAcknSelectAction);
                     break;
             }

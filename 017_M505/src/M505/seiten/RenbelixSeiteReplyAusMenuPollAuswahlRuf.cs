@@ -4,7 +4,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteReplyAusMenuPollAuswahlRuf : CallControllerBase
     {
-        public RenbelixSeiteReplyAusMenuPollAuswahlRuf(c funk)
+        public RenbelixSeiteReplyAusMenuPollAuswahlRuf(FunkContext funk)
             : base(funk)
         {
 
@@ -12,7 +12,7 @@ namespace M505.seiten
 
         protected override eRenbelixCallTyp getRufTyp()
         {
-            return eRenbelixCallTyp.ID_POLLING_REPLY;
+            return eRenbelixCallTyp.PollingRequest;
         }
 
         protected override void TasteEnter()

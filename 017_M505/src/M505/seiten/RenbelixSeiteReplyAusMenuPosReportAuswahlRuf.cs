@@ -4,14 +4,14 @@ namespace M505.seiten
 {
     class RenbelixSeiteReplyAusMenuPosReportAuswahlRuf : CallControllerBase
     {
-        public RenbelixSeiteReplyAusMenuPosReportAuswahlRuf(c funk)
+        public RenbelixSeiteReplyAusMenuPosReportAuswahlRuf(FunkContext funk)
             : base(funk)
         {
         }
 
         protected override eRenbelixCallTyp getRufTyp()
         {
-            return eRenbelixCallTyp.ID_POSREP_REPLY;
+            return eRenbelixCallTyp.PositionReport;
         }
 
         protected override void TasteEnter()

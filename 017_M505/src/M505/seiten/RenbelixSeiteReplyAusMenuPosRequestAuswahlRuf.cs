@@ -4,14 +4,14 @@ namespace M505.seiten
 {
     class RenbelixSeiteReplyAusMenuPosRequestAuswahlRuf : CallControllerBase
     {
-        public RenbelixSeiteReplyAusMenuPosRequestAuswahlRuf(c funk)
+        public RenbelixSeiteReplyAusMenuPosRequestAuswahlRuf(FunkContext funk)
             : base(funk)
         {
         }
 
         protected override eRenbelixCallTyp getRufTyp()
         {
-            return eRenbelixCallTyp.ID_GEOGRAPHICAL_AREA;
+            return eRenbelixCallTyp.PositionRequest;
         }
 
         protected override void TasteEnter()

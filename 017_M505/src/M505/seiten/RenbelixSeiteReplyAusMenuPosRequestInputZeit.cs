@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteReplyAusMenuPosRequestInputZeit : TimeInputPage
     {
-        public RenbelixSeiteReplyAusMenuPosRequestInputZeit(c funk)
+        public RenbelixSeiteReplyAusMenuPosRequestInputZeit(FunkContext funk)
             : base(funk)
         {
 

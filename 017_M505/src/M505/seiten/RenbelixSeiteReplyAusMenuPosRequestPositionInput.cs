@@ -2,7 +2,7 @@ namespace M505.seiten
 {
     class RenbelixSeiteReplyAusMenuPosRequestPositionInput : PositionInputPage
     {
-        public RenbelixSeiteReplyAusMenuPosRequestPositionInput(c funk)
+        public RenbelixSeiteReplyAusMenuPosRequestPositionInput(FunkContext funk)
             : base(funk)
         {
 

@@ -12,11 +12,11 @@ namespace M505.seiten
         {
             if (verstricheneZeit == 1300)
             {
-                Context.SendeRenbelixCall(Context.CurrentCall);
+                Context.SendCall(Context.CurrentCall);
             }
             else if (verstricheneZeit == 3500)
             {
-                Context.SeiteWechseln(Context.Home);
+                Context.ShowPage(Context.Home);
             }
         }
 
@@ -30,29 +30,29 @@ namespace M505.seiten
             Lines[7] = "      <CLRäExit>";
             switch (Context.CurrentCall.Typ)
             {
-                case FunkCommon.Renbelix.eRenbelixCallTyp.DistressAlertRelay:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PollingRequestAckn:
                     {
                         Lines[1] = "    Polling Reply";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.CallPositionRequestAckn:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PositionRequestAckn:
                     {
                         Lines[1] = "    Position Reply";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.CallPositionReportRequestAckn: // 11
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PositionReportAckn: // 11
                     {
                         Lines[1] = " Position Report Reply";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.IndividualAck: // 4
+                case FunkCommon.Renbelix.eRenbelixCallTyp.IndividualACKN: // 4
                     {
                         Lines[1] = "    Individual ACK ";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.IndividualAckAnswer://10
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PositionReport://10
                     break;
-                case FunkCommon.Renbelix.eRenbelixCallTyp.UnableToComply: // 12
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PollingRequest: // 12
                     break;                
             }
             base.Aktivieren();

@@ -15,36 +15,36 @@ namespace M505.seiten
             base.Aktivieren();
             switch (Context.CurrentCall.Typ)
             {
-                case FunkCommon.Renbelix.eRenbelixCallTyp.DistressAlertRelay:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PollingRequestAckn:
                     {
                         Lines[1] = "Polling Reply Ready";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.CallPositionRequestAckn:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PositionRequestAckn:
                     {
                         ((FunkCommon.Renbelix.RenbelixCallPosition)Context.CurrentCall).Position = Context.Setup.Position;
                         Lines[1] = " Position Reply Ready";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.CallPositionReportRequestAckn:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PositionReportAckn:
                     {
                         Lines[1] = " POS REP Reply Ready";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.IndividualAck:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.IndividualACKN:
                     {
                         Lines[1] = " Individual ACK Ready";
                         break;
                     }
-                case FunkCommon.Renbelix.eRenbelixCallTyp.IndividualAckAnswer:
-                case FunkCommon.Renbelix.eRenbelixCallTyp.UnableToComply:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PositionReport:
+                case FunkCommon.Renbelix.eRenbelixCallTyp.PollingRequest:
                     break;
             }
         }
 
         public override void TasteEnter()
         {
-            Context.SeiteWechseln(Context.ReplyMenuSending);
+            Context.ShowPage(Context.ReplyMenuSending);
         }
 
         public override void TasteClr()

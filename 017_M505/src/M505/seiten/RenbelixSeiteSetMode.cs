@@ -23,24 +23,24 @@ namespace M505.seiten
 
             if (ereignis == eM505Ereignis.Enter)
             {
-                Context.Sounds.Play(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 alleVerarbeitet = true;
                 switch (GetAktuelleAuswahl())
                 {
-                    case 1: Context.SeiteWechseln(Context.SetModeScanType); break;
-                    case 2: Context.SeiteWechseln(Context.SetModeScanTimer); break;
-                    case 3: Context.SeiteWechseln(Context.SetModeDualTri); break;
-                    case 4: Context.SeiteWechseln(Context.SetModeBeep); break;
-                    case 5: Context.SeiteWechseln(Context.SetModeLcdContrast); break;                    
-                    case 6: Context.SeiteWechseln(Context.SetModeFoghorn); break;
-                    case 7: Context.SeiteWechseln(Context.Home); break;
+                    case 1: Context.ShowPage(Context.SetModeScanType); break;
+                    case 2: Context.ShowPage(Context.SetModeScanTimer); break;
+                    case 3: Context.ShowPage(Context.SetModeDualTri); break;
+                    case 4: Context.ShowPage(Context.SetModeBeep); break;
+                    case 5: Context.ShowPage(Context.SetModeLcdContrast); break;                    
+                    case 6: Context.ShowPage(Context.SetModeFoghorn); break;
+                    case 7: Context.ShowPage(Context.Home); break;
                     default: break;
                 }
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
-                Context.Sounds.Play(StatusCode.Beep);
-                Context.SeiteWechseln(Context.Home);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.Home);
                 alleVerarbeitet = true;
             }
             return alleVerarbeitet;
@@ -81,7 +81,7 @@ namespace M505.seiten
             bool alleVerarbeitet = true;
             if (ereignis == eM505Ereignis.Enter)
             {
-                Context.Sounds.Play(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 if (GetAktuelleAuswahl() == 1)
                 {
                     Context.Setup.IsBeep = true;
@@ -90,7 +90,7 @@ namespace M505.seiten
                 {
                     Context.Setup.IsBeep = false;
                 }
-                Context.SeiteWechseln(Context.SetMode);
+                Context.ShowPage(Context.SetMode);
             }
 
             return alleVerarbeitet;
@@ -129,7 +129,7 @@ namespace M505.seiten
             bool alleVerarbeitet = true;
             if (ereignis == eM505Ereignis.Enter)
             {
-                Context.Sounds.Play(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 if (GetAktuelleAuswahl() == 1)
                 {
                     Context.Setup.DualTri = M505.einstellungen.eDualTri.Triwatch;
@@ -138,7 +138,7 @@ namespace M505.seiten
                 {
                     Context.Setup.DualTri = M505.einstellungen.eDualTri.Dualwatch;
                 }
-                Context.SeiteWechseln(Context.SetMode);
+                Context.ShowPage(Context.SetMode);
             }
 
             return alleVerarbeitet;
@@ -183,8 +183,8 @@ namespace M505.seiten
             if (ereignis == eM505Ereignis.Enter)
             {
                 Context.Setup.Foghorn = GetAktuelleAuswahl();
-                Context.Sounds.Play(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetMode);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetMode);
             }
 
             return alleVerarbeitet;
@@ -227,7 +227,7 @@ namespace M505.seiten
             else if (ereignis == eM505Ereignis.Enter)
             {
                 Context.ModeIndex = GetAktuelleAuswahl();
-                Context.SeiteWechseln(Context.SetMode);
+                Context.ShowPage(Context.SetMode);
             }
             return alleVerarbeitet;
         }
@@ -274,8 +274,8 @@ namespace M505.seiten
                 {
                     Context.Setup.IsScanTimer = false;
                 }
-                Context.Sounds.Play(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetMode);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetMode);
             }
 
             return alleVerarbeitet;
@@ -314,7 +314,7 @@ namespace M505.seiten
             bool alleVerarbeitet = true;
             if (ereignis == eM505Ereignis.Enter)
             {
-                Context.Sounds.Play(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 if (GetAktuelleAuswahl() == 1)
                 {
                     Context.Setup.ScanType = M505.einstellungen.eScanType.Priority;
@@ -323,7 +323,7 @@ namespace M505.seiten
                 {
                     Context.Setup.ScanType = M505.einstellungen.eScanType.Normal;
                 }
-                Context.SeiteWechseln(Context.SetMode);
+                Context.ShowPage(Context.SetMode);
             }
 
             return alleVerarbeitet;

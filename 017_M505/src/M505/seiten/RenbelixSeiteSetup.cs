@@ -27,71 +27,71 @@ namespace M505.seiten
 
             if (ereignis == eM505Ereignis.Enter)
             {
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 alleVerarbeitet = true;
                 switch (GetAktuelleAuswahl())
                 {
                     case 6:
-                        Context.SeiteWechseln(Context.SetupMmsiCheck); break;
+                        Context.ShowPage(Context.SetupMmsiCheck); break;
                     case 1:
                         if (Context.Setup.AdressenIndividual.Count <= 100)
                         {
-                            Context.SeiteWechseln(Context.SetupAddIndividualId);
+                            Context.ShowPage(Context.SetupAddIndividualId);
                         }
                         else
                         {
-                            Context.SeiteWechseln(Context.SetupAddFullId);
+                            Context.ShowPage(Context.SetupAddFullId);
                         }
                         break;
                     case 2:
                         if (Context.Setup.AdressenGroup.Count <= 100)
                         {
-                            Context.SeiteWechseln(Context.SetupAddGroupId);
+                            Context.ShowPage(Context.SetupAddGroupId);
                         }
                         else
                         {
-                            Context.SeiteWechseln(Context.SetupAddFullId);
+                            Context.ShowPage(Context.SetupAddFullId);
                         }
                         break;
                     case 3: if (Context.Setup.AdressenIndividual.Count > 0)
                         {
-                            Context.SeiteWechseln(Context.SetupDelIndividual);
+                            Context.ShowPage(Context.SetupDelIndividual);
                         }
                         else
                         {
-                            Context.SeiteWechseln(Context.SetupDelNoId);
+                            Context.ShowPage(Context.SetupDelNoId);
                         }
                         break;
                     case 4: if (Context.Setup.AdressenGroup.Count > 0)
                         {
-                            Context.SeiteWechseln(Context.SetupDelGroup);
+                            Context.ShowPage(Context.SetupDelGroup);
                         }
                         else
                         {
-                            Context.SeiteWechseln(Context.SetupDelNoId);
+                            Context.ShowPage(Context.SetupDelNoId);
                         }
                         break;
                     case 5:
-                        Context.SeiteWechseln(Context.SetupOffsetTime); break;
+                        Context.ShowPage(Context.SetupOffsetTime); break;
                     case 7:
-                        Context.SeiteWechseln(Context.SetupAutoAckn); break;
+                        Context.ShowPage(Context.SetupAutoAckn); break;
                     case 8:
-                        Context.SeiteWechseln(Context.SetupNmea); break;
-                    case 9: Context.SeiteWechseln(Context.RenbelixMenu);
+                        Context.ShowPage(Context.SetupNmea); break;
+                    case 9: Context.ShowPage(Context.MainMenu);
                         break;
                     default: break;
                 }
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.RenbelixMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.MainMenu);
                 alleVerarbeitet = true;
             }
             else if (ereignis == eM505Ereignis.Menu)
             {
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.Home);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.Home);
                 alleVerarbeitet = true;
             }
             return alleVerarbeitet;
@@ -115,15 +115,15 @@ namespace M505.seiten
             {
                 {
                     alleVerarbeitet = true;
-                    Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                    Context.SeiteWechseln(Context.Home);
+                    Context.PlaySound(StatusCode.Beep);
+                    Context.ShowPage(Context.Home);
                 }
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
                 alleVerarbeitet = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetupMenu);
             }
             return alleVerarbeitet;
         }
@@ -175,20 +175,20 @@ namespace M505.seiten
             {
                 eingabewerteNichtOK = true;
                 Context.Setup.AdressenGroup.Add(new M505.einstellungen.AdressbuchEintrag(Caption, this.GroupMmsi_Nr));
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.ShowPage(Context.SetupMenu);
                 Context.AufgabeAnMain(new Aufgaben.AufgabenEreignisEventArgs(Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.AddGroup, this.Caption, this.GroupMmsi_Nr));
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
                 eingabewerteNichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Menu)
             {
                 eingabewerteNichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.Home);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.Home);
             }
 
             return eingabewerteNichtOK;
@@ -228,23 +228,23 @@ namespace M505.seiten
                 !eingabewerte_OK &&
                 this.WeiterErlaubt(5))
             {
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 eingabewerte_OK = true;
                 Context.Setup.AdressenIndividual.Add(new M505.einstellungen.AdressbuchEintrag(Caption, Address));
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.ShowPage(Context.SetupMenu);
                 Context.AufgabeAnMain(new Aufgaben.AufgabenEreignisEventArgs(Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.AddIndividual, this.Caption, this.Address));
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
                 eingabewerte_OK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Menu)
             {
                 eingabewerte_OK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.Home);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.Home);
             }
 
             return eingabewerte_OK;
@@ -290,17 +290,17 @@ namespace M505.seiten
                 {
                     Context.Setup.IsAutoACKN = false;
                 }
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
                 eingabewerte_nichtOK = true;
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Menu)
             {
                 eingabewerte_nichtOK = true;
-                Context.SeiteWechseln(Context.Home);
+                Context.ShowPage(Context.Home);
             }
 
             return eingabewerte_nichtOK;
@@ -342,21 +342,21 @@ namespace M505.seiten
             if (ereignis == eM505Ereignis.Enter)
             {
                 eingabewerte_nichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 Context.Setup.AdressenGroup.RemoveAt(this.GetAktuelleAuswahl());
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
                 eingabewerte_nichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Menu)
             {
                 eingabewerte_nichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.Home);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.Home);
             }
             
             return eingabewerte_nichtOK;
@@ -398,21 +398,21 @@ namespace M505.seiten
             if (ereignis == eM505Ereignis.Enter)
             {
                 eingabewerte_nichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
                 Context.Setup.AdressenIndividual.RemoveAt(this.GetAktuelleAuswahl());
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
                 eingabewerte_nichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Menu)
             {
                 eingabewerte_nichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.Home);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.Home);
             }
 
             return eingabewerte_nichtOK;
@@ -437,15 +437,15 @@ namespace M505.seiten
             {
                 {
                     eingabeWerteNichtOK = true;
-                    Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                    Context.SeiteWechseln(Context.Home);
+                    Context.PlaySound(StatusCode.Beep);
+                    Context.ShowPage(Context.Home);
                 }
             }
             else if (ereignis == eM505Ereignis.Clr)
             {
                 eingabeWerteNichtOK = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetupMenu);
             }
             return eingabeWerteNichtOK;
         }
@@ -480,14 +480,14 @@ namespace M505.seiten
                 ereignis == eM505Ereignis.Clr)
             {
                 alleVerarbeitet = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.SetupMenu);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.SetupMenu);
             }
             else if (ereignis == eM505Ereignis.Menu)
             {
                 alleVerarbeitet = true;
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                Context.SeiteWechseln(Context.Home);
+                Context.PlaySound(StatusCode.Beep);
+                Context.ShowPage(Context.Home);
             }
             else if (ereignis == eM505Ereignis.Up ||
                      ereignis == eM505Ereignis.Down)
@@ -496,7 +496,7 @@ namespace M505.seiten
             }
             if (alleVerarbeitet)
             {
-                Context.AufgabeVerfuegbarZs(StatusCode.Beep);
+                Context.PlaySound(StatusCode.Beep);
             }
             return alleVerarbeitet;
         }
@@ -528,19 +528,19 @@ namespace M505.seiten
             {
                 case eM505Ereignis.Clr:
                     alleVerarbeitet = true;
-                    Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                    Context.SeiteWechseln(Context.SetupMenu);
+                    Context.PlaySound(StatusCode.Beep);
+                    Context.ShowPage(Context.SetupMenu);
                     break;
                 case eM505Ereignis.Enter:
                     alleVerarbeitet = true;
                     Context.Setup.NMEA = GetAktuelleAuswahl();
-                    Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                    Context.SeiteWechseln(Context.SetupMenu);
+                    Context.PlaySound(StatusCode.Beep);
+                    Context.ShowPage(Context.SetupMenu);
                     break;
                 case eM505Ereignis.Menu:
                     alleVerarbeitet = true;
-                    Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                    Context.SeiteWechseln(Context.Home);
+                    Context.PlaySound(StatusCode.Beep);
+                    Context.ShowPage(Context.Home);
                     break;
                 default:
                     break;
@@ -615,26 +615,26 @@ namespace M505.seiten
                 {
                     case eM505Ereignis.Clr:
                         nichtAlleVerarbeitet = true;
-                        Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                        Context.SeiteWechseln(Context.SetupMenu);
+                        Context.PlaySound(StatusCode.Beep);
+                        Context.ShowPage(Context.SetupMenu);
                         break;
                     case eM505Ereignis.Enter:
                         nichtAlleVerarbeitet = true;
                         if (WeiterErlaubt(0))
                         {
-                            Context.AufgabeVerfuegbarZs(StatusCode.Beep);
+                            Context.PlaySound(StatusCode.Beep);
                             Context.Setup.OffsetZeit = Zeit;
-                            Context.SeiteWechseln(Context.SetupMenu);
+                            Context.ShowPage(Context.SetupMenu);
                         }
                         else
                         {
-                            Context.AufgabeVerfuegbarZs(StatusCode.SummerAus4);
+                            Context.PlaySound(StatusCode.SummerAus4);
                         }
                         break;
                     case eM505Ereignis.Menu:
                         nichtAlleVerarbeitet = true;
-                        Context.AufgabeVerfuegbarZs(StatusCode.Beep);
-                        Context.SeiteWechseln(Context.Home);
+                        Context.PlaySound(StatusCode.Beep);
+                        Context.ShowPage(Context.Home);
                         break;
                 }
             }

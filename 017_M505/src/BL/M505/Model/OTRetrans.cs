@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+namespace M505;
+
 
 internal static class KeyLabels
 {

@@ -1,6 +1,8 @@
 using FunkCommon.Renbelix;
 
-internal abstract class CallControllerBase : MenuPage
+namespace M505;
+
+internal abstract partial class CallControllerBase : MenuPage
 {
 	protected abstract eRenbelixCallTyp getRufTyp();
 

@@ -1,4 +1,6 @@
-internal abstract class TimedDeviceBase : TonePage
+namespace M505;
+
+internal abstract partial class TimedDeviceBase : TonePage
 {
 	protected const int ShortDelayMs = 1300;
 

@@ -1,4 +1,6 @@
-internal abstract class KeypadBase : ButtonPage
+namespace M505;
+
+internal abstract partial class KeypadBase : ButtonPage
 {
 	public abstract void TasteEnter();
 

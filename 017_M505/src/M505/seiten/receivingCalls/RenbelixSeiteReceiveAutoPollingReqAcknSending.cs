@@ -18,8 +18,8 @@ namespace M505.seiten.receivingCalls
                 FunkCommon.Renbelix.CallPollingRequestAckn call = new FunkCommon.Renbelix.CallPollingRequestAckn();
                 call.MmsiEmpfaenger = Context.LastCall.MmsiSender;
                 Context.CurrentCall = call;
-                Context.SendeRenbelixCall(Context.CurrentCall);
-                Context.SeiteWechseln(Context.ReceiveAutoPollingReq);
+                Context.SendCall(Context.CurrentCall);
+                Context.ShowPage(Context.ReceiveAutoPollingReq);
             }
         }
 

@@ -11,7 +11,7 @@ namespace M505.seiten.receivingCalls
  
         protected override void TasteClrNachBeepOff()
         {
-            Context.SeiteWechseln(Context.Home);
+            Context.ShowPage(Context.Home);
         }
 
         protected override void TasteEnterNachBeepOff()

@@ -20,8 +20,8 @@ namespace M505.seiten.receivingCalls
                 call.MmsiEmpfaenger = this.Context.LastCall.MmsiSender;
                 call.Position = Context.Setup.Position;
                 Context.CurrentCall = call;
-                Context.SendeRenbelixCall(Context.CurrentCall);
-                Context.SeiteWechseln(Context.ReceiveAutoPosReq);
+                Context.SendCall(Context.CurrentCall);
+                Context.ShowPage(Context.ReceiveAutoPosReq);
             }
         }
 

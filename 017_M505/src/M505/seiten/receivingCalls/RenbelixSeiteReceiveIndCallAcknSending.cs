@@ -15,8 +15,8 @@ namespace M505.seiten.receivingCalls
         {
             if (verstricheneZeit == 1300)
             {
-                Context.SendeRenbelixCall(Context.CurrentCall);
-                Context.SeiteWechseln(Context.Home);
+                Context.SendCall(Context.CurrentCall);
+                Context.ShowPage(Context.Home);
             }
         }
 

@@ -12,12 +12,12 @@ namespace M505.seiten.reply
 
         protected override void ButtonEingabeClr()
         {
-            Context.SeiteWechseln(Context.Home);
+            Context.ShowPage(Context.Home);
         }
 
         protected override void ButtonEingabeEnter()
         {
-            Context.SeiteWechseln(Context.ReceiveIndCallAcknSending);
+            Context.ShowPage(Context.ReceiveIndCallAcknSending);
         }
     }
 }

@@ -2,6 +2,8 @@ using Aufgaben;
 using FunkCommon;
 using FunkCommon.GPS;
 
+namespace M505;
+
 internal interface IRadioDevice
 {
 	MisaTor.IDisplay Display { get; }

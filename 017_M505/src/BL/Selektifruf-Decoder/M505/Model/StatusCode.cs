@@ -1,3 +1,5 @@
+namespace M505;
+
 internal enum StatusCode
 {
 	Code0 = 0,
@@ -17,5 +19,14 @@ internal enum StatusCode
 	Code14 = 14,
 	Code15 = 15,
 	Code16 = 16,
-	Code17 = 17
+	Code17 = 17,
+
+	// Namen der Töne, die die Seiten spielen (Datei Sounds/M505/<Name>.wav)
+	Beep = 18,
+	Funktion = 19,
+	Alarm = 20,
+	Alle = 21,
+	Ansehen = 22,
+	Loeschen = 23,
+	SummerAus4 = 24
 }

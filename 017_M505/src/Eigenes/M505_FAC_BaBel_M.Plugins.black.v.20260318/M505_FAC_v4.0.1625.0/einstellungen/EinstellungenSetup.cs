@@ -619,7 +619,7 @@ namespace M505.einstellungen
 		{
 			get
 			{
-				return SettingsDeviceType.Primary;
+				return SettingsDeviceType.Ukw;
 			}
 		}
 	}

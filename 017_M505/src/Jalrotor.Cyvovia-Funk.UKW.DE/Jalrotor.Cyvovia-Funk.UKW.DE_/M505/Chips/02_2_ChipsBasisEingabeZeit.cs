@@ -4,10 +4,12 @@ using CommonLib.Log;
 using FunkCommon.Renbelix;
 using System;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal abstract class TimeInputPage : InputPage
+internal abstract partial class TimeInputPage : InputPage
 {
     #region Logging-Definition
     private static readonly ILog log = LogManager.GetOwnLogger();

@@ -1,10 +1,12 @@
 using System.Collections.Generic;
 using CommonLib.Extensions;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für Menu_base.
 /// </summary>
-internal abstract class MenuPage : DisplayPage
+internal abstract partial class MenuPage : DisplayPage
 {
     // Aussehen des Menüs
     #region Konstruktor
@@ -34,7 +36,7 @@ internal abstract class MenuPage : DisplayPage
 
     #endregion
 
-    public class MenuItem
+    public partial class MenuItem
     {
         private string text = null;
         private string tag = null;

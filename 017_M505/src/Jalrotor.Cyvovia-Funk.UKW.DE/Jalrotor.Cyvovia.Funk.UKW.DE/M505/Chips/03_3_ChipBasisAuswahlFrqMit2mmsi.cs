@@ -3,10 +3,12 @@ using CommonLib.Log;
 using CommonLib.Extensions;
 using FunkCommon.Renbelix;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal abstract class MmsiEntryPage : MenuPage
+internal abstract partial class MmsiEntryPage : MenuPage
 {
     #region Tastenbehandlung
 
@@ -20,7 +22,7 @@ internal abstract class MmsiEntryPage : MenuPage
 
     #region Eigenschaften
 
-    protected Mmsi Address { get; }
+    protected Mmsi Address { get { return this.GewaehlterEintrag(this.Context.Setup.AdressenIndividual); } }
 
     #endregion
 }

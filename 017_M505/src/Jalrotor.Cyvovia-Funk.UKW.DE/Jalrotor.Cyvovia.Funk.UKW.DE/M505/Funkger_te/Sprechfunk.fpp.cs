@@ -42,14 +42,14 @@ namespace M505
         /// </summary>
         public override object Einstellungen
         {
-            get { return this.SettingsStore().Read(key: this.GetType().Namespace, standard: new Einstellungen()); }
+            get { return this.SettingsStore().Read(key: this.GetType().Namespace, standard: new einstellungen.EinstellungenSetup()); }
             set { this.SettingsStore().Write(key: this.GetType().Namespace, wert: value); }
         }
 
         /// <summary>
         /// Gibt den Funkgerätetyp zurück
         /// </summary>
-        public Aufgaben.Interface.AufgabenGerateTyp AufgabenGerateTyp => Aufgaben.Interface.AufgabenGerateTyp.UKW;
+        public Aufgaben.Interface.AufgabenGerateTyp AufgabenGerateTyp => Aufgaben.Interface.AufgabenGerateTyp.Ukw;
 
         /// <summary>
         /// Hier wird das AufgabenEreignis ausgewertet
@@ -99,7 +99,7 @@ namespace M505
         /// Setzt die Displayzeile 5. Bei Leerstring - leere Anzeige
         /// </para>
         /// </summary>
-        public override Renbelix.Mmsi Mmsi
+        public override FunkCommon.Renbelix.Mmsi Mmsi
         {
             get { return this.context.OwnMmsi; }
             set { this.context.OwnMmsi = value; }

@@ -1,13 +1,15 @@
 using CommonLib.Extensions;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal class SingleAddressPage : InputPage
+internal partial class SingleAddressPage : InputPage
 {
     #region Eigenschaften
 
-    protected FunkCommon.Renbelix.Mmsi Address { get; }
+    protected FunkCommon.Renbelix.Mmsi Address { get { return new FunkCommon.Renbelix.Mmsi("0" + this.getEingabewerte(3, 2, 8)); } }
 
     #endregion
 }

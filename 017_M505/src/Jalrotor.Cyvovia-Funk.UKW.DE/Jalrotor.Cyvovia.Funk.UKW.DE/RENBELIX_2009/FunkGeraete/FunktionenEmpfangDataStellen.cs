@@ -3,6 +3,8 @@ using CommonLib.Log;
 using FunkCommon;
 using Sound;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für FunktionenEmpfangListe.
 /// </summary>

@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using AppSettings.Lagacy.Settings.Generated;
 using FunkCommon;
 using FunkCommon.Sprechfunk;
 

@@ -1,6 +1,4 @@
-using AppSettings.Lagacy.Settings.Generated;
 using FunkCommon.Sprechfunk;
-using static AppSettings.Lagacy.Settings.Generated.Settings;
 
 namespace M505.seiten
 {

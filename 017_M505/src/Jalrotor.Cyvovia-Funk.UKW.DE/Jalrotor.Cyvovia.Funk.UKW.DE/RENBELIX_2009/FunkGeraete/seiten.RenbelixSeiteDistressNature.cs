@@ -62,23 +62,23 @@ namespace M505.seiten
                 case eM505Ereignis.Clr:
                     {
                         this.Context.ShowPage(this.Context.MainMenu);
-                        this.Context.PlaySound(StatusCode.Button);
+                        this.Context.PlaySound(StatusCode.Beep);
                         rv = true;
                     }
                     break;
                 case eM505Ereignis.Menu:
                     {
                         this.Context.ShowPage(this.Context.Home);
-                        this.Context.PlaySound(StatusCode.Button);
+                        this.Context.PlaySound(StatusCode.Beep);
                         rv = true;
                     }
                     break;
                 case eM505Ereignis.Enter:
                     {
-                        this.Context.DistressNature = (FunkCommon.Renbelix.eDistressNature)this.SelectedValue();// in diesem Fall entspricht der Rückgabewert direkt den DistressNaturvalues !!!
+                        this.Context.DistressNature = (FunkCommon.Renbelix.eDistressNature)this.GetAktuelleAuswahl();// in diesem Fall entspricht der Rückgabewert direkt den DistressNaturvalues !!!
                         if (!this.Context.IsDistressActive) this.Context.ShowPage(this.Context.DistressPositionInput);
                         else this.Context.ShowPage(this.Context.MainMenu);
-                        this.Context.PlaySound(StatusCode.Button);
+                        this.Context.PlaySound(StatusCode.Beep);
                         rv = true;
                     }
                     break;

@@ -1,9 +1,11 @@
 using M505;
 
+namespace M505;
+
 /// <summary>
 /// Basis aller Anzeigeseiten
 /// </summary>
-internal abstract class DisplayPage
+internal abstract partial class DisplayPage
 {
     public const int LineCount = 8;
     public const int ColumnCount = 21;

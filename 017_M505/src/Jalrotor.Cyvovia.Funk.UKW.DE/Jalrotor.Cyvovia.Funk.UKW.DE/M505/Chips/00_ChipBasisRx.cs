@@ -2,10 +2,12 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using CommonLib.Extensions;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_MenuRx.
 /// </summary>
-internal abstract class ChannelPage : DisplayPage
+internal abstract partial class ChannelPage : DisplayPage
 {
     #region Konstruktor
 

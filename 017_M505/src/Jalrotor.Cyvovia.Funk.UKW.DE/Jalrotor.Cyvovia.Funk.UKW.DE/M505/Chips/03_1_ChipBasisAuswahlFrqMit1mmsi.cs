@@ -3,10 +3,12 @@ using System.Diagnostics.CodeAnalysis;
 using CommonLib.Log;
 using CommonLib.Extensions;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal abstract class PriorityPage : MenuPage
+internal abstract partial class PriorityPage : MenuPage
 {
     #region Tastenbehandlung
 
@@ -18,6 +20,6 @@ internal abstract class PriorityPage : MenuPage
 
     #region Eigenschaften
 
-    protected ePriority Urgency { get; }
+    protected ePriority Urgency { get { return (ePriority)this.GetAktuelleAuswahl(); } }
     #endregion
 }

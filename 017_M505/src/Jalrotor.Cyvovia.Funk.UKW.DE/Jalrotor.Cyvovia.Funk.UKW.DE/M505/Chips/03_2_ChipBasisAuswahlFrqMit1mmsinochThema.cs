@@ -1,13 +1,15 @@
 using FunkCommon.Renbelix;
 using System.Diagnostics.CodeAnalysis;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal class AddressPage : MenuPage
+internal partial class AddressPage : MenuPage
 {
 
     #region Eigenschaften
-    protected Mmsi Address { get; }
+    protected Mmsi Address { get { return this.GewaehlterEintrag(this.Context.Setup.AdressenGroup); } }
     #endregion
 }

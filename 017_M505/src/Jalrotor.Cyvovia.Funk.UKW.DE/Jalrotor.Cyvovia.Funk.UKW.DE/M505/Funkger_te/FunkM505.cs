@@ -70,14 +70,14 @@ namespace M505
         /// </summary>
         public override object Einstellungen
         {
-            get { return this.SettingsStore().Read(key: this.GetType().Namespace, standard: new Einstellungen()); }
+            get { return this.SettingsStore().Read(key: this.GetType().Namespace, standard: new einstellungen.EinstellungenSetup()); }
             set { this.SettingsStore().Write(key: this.GetType().Namespace, wert: value); }
         }
 
         /// <summary>
         /// Gibt den Funkgerätetyp zurück
         /// </summary>
-        public Aufgaben.Interface.AufgabenGerateTyp AufgabenGerateTyp { get { return Aufgaben.Interface.AufgabenGerateTyp.UKW; } }
+        public Aufgaben.Interface.AufgabenGerateTyp AufgabenGerateTyp { get { return Aufgaben.Interface.AufgabenGerateTyp.Ukw; } }
 
         /// <summary>
         /// Hier wird das AufgabenEreignis ausgewertet

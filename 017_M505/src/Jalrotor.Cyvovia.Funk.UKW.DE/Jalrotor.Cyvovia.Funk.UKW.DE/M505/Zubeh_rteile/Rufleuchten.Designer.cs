@@ -1,5 +1,7 @@
 using System.Windows.Forms;
 
+namespace M505;
+
 internal sealed partial class ButtonPanel : MisaTor.PaintControls.PaintUserControl
 {
     /// <summary>

@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using MisaTor.PaintControls;
 using M505;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für Rufleuchten.
 /// </summary>

@@ -1,16 +1,16 @@
-using CommonLib.PCD;
 using Aufgaben;
 using FunkCommon.Renbelix;
 using FunkCommon;
 using CommonLib.Extensions;
 using System.Diagnostics.CodeAnalysis;
-using CommonLib.Threading;
 using einstellungen = M505.einstellungen;
+
+namespace M505;
 
 /// <summary>
 /// Zusammenfassung für DreSiebenFunkFunktionalitaet.
 /// </summary>
-internal sealed class VoiceController
+internal sealed partial class VoiceController
 {
     #region Konstruktor und Deklaration der Stufen
 
@@ -31,7 +31,7 @@ internal sealed class VoiceController
 
     private FunkCommon.Sprechfunk.ISprechfunkEingabe voiceInput;
 
-    private einstellungen.eSuchlauf searchMode = einstellungen.eSuchlauf.ZweimalKurzeinmalLang;
+    private einstellungen.eSuchlauf searchMode = einstellungen.eSuchlauf.kein;
 
     private readonly System.Timers.Timer scanTimer = null;
     private readonly System.Timers.Timer sendTimer = null;
@@ -77,7 +77,7 @@ internal sealed class VoiceController
 
     #region Eigenschaften
 
-    private einstellungen.EinstellungenSetup Setup { get; }
+    private einstellungen.EinstellungenSetup Setup => this.context.Setup;
 
     internal bool IsRunning { get; private set; } = false;
 
@@ -92,12 +92,12 @@ internal sealed class VoiceController
     /// <summary>
     /// Gibt an, ob als Modus ein Doppelrufsuchlauf eingestellt ist
     /// </summary>
-    internal bool CanSend => this.Setup.Modus.Item1 == einstellungen.eModus1.Doppelrufsuchlauf || this.Setup.Modus.Item1 == einstellungen.eModus1.Doppelrufsuchlauf2;
+    internal bool CanSend => this.Setup.Modus.Item1 == einstellungen.eSuchlauf.Dual16;
 
     /// <summary>
     /// Gibt an, ob als Modus ein Tripelrufsuchlauf eingestellt ist
     /// </summary>
-    internal bool IsSquelchOpen => this.Setup.Modus.Item1 == einstellungen.eModus1.Tripelrufsuchlauf || this.Setup.Modus.Item1 == einstellungen.eModus1.Tripelrufsuchlauf2;
+    internal bool IsSquelchOpen => this.Setup.Modus.Item1 == einstellungen.eSuchlauf.Tri16;
 
     internal bool HasChannel { get; } = false;
 

@@ -1,5 +1,7 @@
 using seiten = M505.seiten;
 
+namespace M505;
+
 internal sealed partial class FunkContext
 {
     #region Vom Komponenten-Designer generierter Code

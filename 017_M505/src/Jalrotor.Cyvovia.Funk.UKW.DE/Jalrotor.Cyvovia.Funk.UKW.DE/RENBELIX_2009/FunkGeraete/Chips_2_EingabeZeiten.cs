@@ -4,10 +4,12 @@ using FunkCommon.Renbelix;
 using CommonLib.Log;
 using CommonLib.Extensions;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal abstract class PositionInputPage : InputPage
+internal abstract partial class PositionInputPage : InputPage
 {
     #region Tastenbehandlung
 

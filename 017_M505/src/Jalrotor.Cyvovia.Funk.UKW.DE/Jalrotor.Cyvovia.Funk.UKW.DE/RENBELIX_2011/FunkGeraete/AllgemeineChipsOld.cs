@@ -6,6 +6,8 @@ using M505;
 using seiten = M505.seiten;
 using einstellungen = M505.einstellungen;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für Chips.
 /// </summary>
@@ -662,9 +664,11 @@ internal sealed partial class FunkContext
     internal FunkContext(MisaTor.IDisplay display, einstellungen.EinstellungenSetup uiSetup)
     {
         this.display = display;
-        this.Initialize();
         this.Setup = uiSetup;
-        this.distressNature = FunkCommon.Renbelix.eDistressNature.MAN_OVERBORD;
+        this.Initialize();
+        this.ErstelleWeitereSeiten();
+        this.Setup = uiSetup;
+        this.distressNature = FunkCommon.Renbelix.eDistressNature.Mob;
         this.Voice = new VoiceController(this);
         this.Sounds = new SoundPlayer(this);
         this.blinkTimer = new System.Windows.Forms.Timer();
@@ -708,12 +712,12 @@ internal sealed partial class FunkContext
     /// <summary>
     /// Bestimmt ob der Distress Modus an ist
     /// </summary>
-    public bool CanSend { get { if (this.Radio is null) return false; else return this.Radio.Highlighted; } }
+    public bool CanSend { get { if (this.Radio is null) return false; else return this.Radio.BeleuchtungsBlinker; } }
 
     /// <summary>
     /// Bestimmt ob die Alarmlampe an ist
     /// </summary>
-    public bool IsDistressActive { get { return this.Radio.Blinking; } }
+    public bool IsDistressActive { get { return this.Radio.BeleuchtungsBlinker; } }
 
     /// <summary>
     /// Position, die per Handeingabe erfasst wurde
@@ -733,5 +737,5 @@ internal sealed partial class FunkContext
     /// <summary>
     /// Bestimmt ob die Einstellungen wichtig sind
     /// </summary>
-    internal bool IsReceiving { get { return this.Setup.SetupVersorgung; } }
+    internal bool IsReceiving { get { return this.Setup.GeraetBereitsEingeschaltet; } }
 }

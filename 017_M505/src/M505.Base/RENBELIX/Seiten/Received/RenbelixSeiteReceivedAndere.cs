@@ -25,23 +25,23 @@ namespace M505.seiten.received
             {
                 case eM505Ereignis.Clr:
                     result = true;
-                    this.Context.MeldeStatus(StatusCode.Alle);
-                    this.Context.WechsleAnzeige(this.Context.ReceivedDefault);
+                    this.Context.PlaySound(StatusCode.Alle);
+                    this.Context.ShowPage(this.Context.ReceivedSelection);
                     break;
                 case eM505Ereignis.Menu:
                     result = true;
-                    this.Context.MeldeStatus(StatusCode.Alle);
-                    this.Context.WechsleAnzeige(this.Context.Home);
+                    this.Context.PlaySound(StatusCode.Alle);
+                    this.Context.ShowPage(this.Context.Home);
                     break;
                 case eM505Ereignis.Enter:
                     result = true;
-                    this.Context.MeldeStatus(StatusCode.Alle);
+                    this.Context.PlaySound(StatusCode.Alle);
 
-                    int liste = this.aktEintrag();
+                    int liste = this.GetAktuelleAuswahl();
                     RufSpeicherEintrag aktEintrag = rufliste[liste];
                     this.Context.LastCall = aktEintrag.Ruf;
                     this.rufliste[liste].IsGelesen = true;
-                    this.Context.WechsleAnzeige(this.Context.ReceivedCallDisplay);
+                    this.Context.ShowPage(this.Context.ReceivedCallDisplay);
                     break;
             }
             return result;
@@ -76,25 +76,25 @@ namespace M505.seiten.received
 
                         switch (rufInfo.Ruf.Typ)
                         {
-                            case eRenbelixCallTyp.AllShips:
+                            case eRenbelixCallTyp.AllShipsCall:
                                 eintrag = "All Ships Call";
                                 break;
-                            case eRenbelixCallTyp.DistressACK:
+                            case eRenbelixCallTyp.DistressACKN:
                                 eintrag = "Distress ACK";
                                 break;
                             case eRenbelixCallTyp.DistressRelay:
                                 eintrag = "Distress Relay";
                                 break;
-                            case eRenbelixCallTyp.Geographic:
+                            case eRenbelixCallTyp.GeographicCall:
                                 eintrag = "Geographic Call";
                                 break;
-                            case eRenbelixCallTyp.Group:
+                            case eRenbelixCallTyp.GroupCall:
                                 eintrag = "Group Call";
                                 break;
                             case eRenbelixCallTyp.Individual:
                                 eintrag = "Individual Call";
                                 break;
-                            case eRenbelixCallTyp.IndividualAckn:
+                            case eRenbelixCallTyp.IndividualACKN:
                                 eintrag = "Individual ACK";
                                 break;
                             case eRenbelixCallTyp.PollingRequest:
@@ -151,7 +151,7 @@ namespace M505.seiten.received
         public override void Draw()
         {
             this.RefreshBlinkZeilen();
-            this.Context.ZeigeAnzeige_NurWechselnd(this.Lines, this.Hints);
+            this.Context.Show(this.Lines, this.Hints);
         }
     }
 }

@@ -26,21 +26,21 @@ namespace M505.seiten.received
             {
                 case eM505Ereignis.Clr:
                     result = true;
-                    this.Context.MeldeStatus(StatusCode.Alle);
-                    this.Context.WechsleAnzeige(this.Context.ReceivedDefault);
+                    this.Context.PlaySound(StatusCode.Alle);
+                    this.Context.ShowPage(this.Context.ReceivedSelection);
                     break;
                 case eM505Ereignis.Enter:
                     result = true;
-                    this.Context.MeldeStatus(StatusCode.Ansehen);
+                    this.Context.PlaySound(StatusCode.Ansehen);
                     break;
                 case eM505Ereignis.Menu:
                     result = true;
-                    this.Context.MeldeStatus(StatusCode.Alle);
-                    this.Context.WechsleAnzeige(this.Context.Home);
+                    this.Context.PlaySound(StatusCode.Alle);
+                    this.Context.ShowPage(this.Context.Home);
                     break;
                 case eM505Ereignis.Clr_1s:
                     result = true;
-                    this.Context.MeldeStatus(StatusCode.Loeschen);
+                    this.Context.PlaySound(StatusCode.Loeschen);
 
                     //make sure to remove the call from both lists
                     //distress list
@@ -63,7 +63,7 @@ namespace M505.seiten.received
                         }
                     }
 
-                    this.Context.WechsleAnzeige(this.Context.ReceivedDefault);
+                    this.Context.ShowPage(this.Context.ReceivedSelection);
                     break;
             }
             return result;
@@ -75,28 +75,28 @@ namespace M505.seiten.received
             string ruftyp = string.Empty;
             switch (ruf.Typ)
             {
-                case eRenbelixCallTyp.AllShips:
+                case eRenbelixCallTyp.AllShipsCall:
                     ruftyp = "All Ships Call";
                     break;
                 case eRenbelixCallTyp.Distress:
                     ruftyp = "Distress";
                     break;
-                case eRenbelixCallTyp.DistressACK:
+                case eRenbelixCallTyp.DistressACKN:
                     ruftyp = "Distress ACK";
                     break;
                 case eRenbelixCallTyp.DistressRelay:
                     ruftyp = "Distress Relay";
                     break;
-                case eRenbelixCallTyp.Geographic:
+                case eRenbelixCallTyp.GeographicCall:
                     ruftyp = "Geographic Call";
                     break;
-                case eRenbelixCallTyp.Group:
+                case eRenbelixCallTyp.GroupCall:
                     ruftyp = "Group Call";
                     break;
                 case eRenbelixCallTyp.Individual:
                     ruftyp = "Individual Call";
                     break;
-                case eRenbelixCallTyp.IndividualAckn:
+                case eRenbelixCallTyp.IndividualACKN:
                     ruftyp = "Individual ACK";
                     break;
                 case eRenbelixCallTyp.PollingRequest:
@@ -167,19 +167,19 @@ namespace M505.seiten.received
                     case eDistressNature.Abandoning:
                         nature = "Abonding";
                         break;
-                    case eDistressNature.CapsizingListing:
+                    case eDistressNature.Capsizing:
                         nature = "Capsizing";
                         break;
                     case eDistressNature.Collision:
                         nature = "Collision";
                         break;
-                    case eDistressNature.Drifting:
+                    case eDistressNature.DisableAdrift:
                         nature = "Adrift";
                         break;
-                    case eDistressNature.EPIRB:
+                    case eDistressNature.Epirb:
                         nature = "Epirb";
                         break;
-                    case eDistressNature.Explosion:
+                    case eDistressNature.Fire:
                         nature = "Explosion";
                         break;
                     case eDistressNature.Flooding:
@@ -188,7 +188,7 @@ namespace M505.seiten.received
                     case eDistressNature.Grounding:
                         nature = "Grounding";
                         break;
-                    case eDistressNature.ManOverboard:
+                    case eDistressNature.Mob:
                         nature = "MOB";
                         break;
                     case eDistressNature.Piracy:
@@ -197,7 +197,7 @@ namespace M505.seiten.received
                     case eDistressNature.Sinking:
                         nature = "Sinking";
                         break;
-                    case eDistressNature.Unknown:
+                    case eDistressNature.Undesignated:
                         nature = "Undesignated";
                         break;
                 }
@@ -248,7 +248,7 @@ namespace M505.seiten.received
             CallIndividualAckn ri = ruf as CallIndividualAckn;
             if (ri != null)
             {
-                if (ri.Ackn == eIndAckn.AbleToComply)
+                if (ri.Ackn == eIndAckn.Able)
                 {
                     texte = new string[] { "Able to Comply" };
                 }
@@ -272,7 +272,7 @@ namespace M505.seiten.received
 
             switch (ruf.Typ)
             {
-                case eRenbelixCallTyp.AllShips:
+                case eRenbelixCallTyp.AllShipsCall:
                     text.Add(this.GetPrioritaet(ruf));
                     text.AddRange(this.GetKanal(ruf));
                     break;
@@ -280,7 +280,7 @@ namespace M505.seiten.received
                     text.Add(this.GetNature(ruf));
                     text.AddRange(this.GetPosition(ruf));
                     break;
-                case eRenbelixCallTyp.DistressACK:
+                case eRenbelixCallTyp.DistressACKN:
                     text.AddRange(this.GetDistressNr(ruf));
                     text.Add(this.GetNature(ruf));
                     text.AddRange(this.GetPosition(ruf));
@@ -290,11 +290,11 @@ namespace M505.seiten.received
                     text.Add(this.GetNature(ruf));
                     text.AddRange(this.GetPosition(ruf));
                     break;
-                case eRenbelixCallTyp.Geographic:
+                case eRenbelixCallTyp.GeographicCall:
                     text.Add(this.GetPrioritaet(ruf));
                     text.AddRange(this.GetKanal(ruf));
                     break;
-                case eRenbelixCallTyp.Group:
+                case eRenbelixCallTyp.GroupCall:
                     text.Add(this.GetPrioritaet(ruf));
                     text.AddRange(this.GetKanal(ruf));
                     break;
@@ -302,9 +302,9 @@ namespace M505.seiten.received
                     text.Add(this.GetPrioritaet(ruf));
                     text.AddRange(this.GetKanal(ruf));
                     break;
-                case eRenbelixCallTyp.IndividualAckn:
+                case eRenbelixCallTyp.IndividualACKN:
                     text.Add(this.GetPrioritaet(ruf));
-                    if (ruf is CallIndividualAckn && (ruf as CallIndividualAckn).Ackn == eIndAckn.AbleToComply)
+                    if (ruf is CallIndividualAckn && (ruf as CallIndividualAckn).Ackn == eIndAckn.Able)
                     {
                         text.AddRange(this.GetKanal(ruf));
                     }

@@ -13,14 +13,14 @@ namespace M505.seiten.receivingCalls
         protected override void TasteEnterNachBeepOff()
         {
             // change to working channel and switch back to the default page
-            this.Context.Voice.WechselKanal(this.Context.LastCall.Channel);
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.Voice.SwitchChannel(this.Context.LastCall.Channel);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override void TasteClrNachBeepOff()
         {
             // switch back to the default page
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override string[] getTextMitBeep()
@@ -41,13 +41,13 @@ namespace M505.seiten.receivingCalls
 
             switch (this.Context.LastCall.Typ)
             {
-                case eRenbelixCallTyp.Group:
+                case eRenbelixCallTyp.GroupCall:
                     text[4] = "Group";
                     break;
-                case eRenbelixCallTyp.AllShips:
+                case eRenbelixCallTyp.AllShipsCall:
                     text[4] = "All Ships";
                     break;
-                case eRenbelixCallTyp.Geographic:
+                case eRenbelixCallTyp.GeographicCall:
                     text[4] = "Geographic";
                     break;
             }

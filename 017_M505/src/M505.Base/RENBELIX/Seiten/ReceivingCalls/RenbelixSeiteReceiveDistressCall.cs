@@ -19,12 +19,12 @@ namespace M505.seiten.receivingCalls
 
         protected override void TasteEnterNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
 
@@ -57,7 +57,7 @@ namespace M505.seiten.receivingCalls
                 case eRenbelixCallTyp.Distress:
                     text[4] = "Distress";
                     break;
-                case eRenbelixCallTyp.DistressACK:
+                case eRenbelixCallTyp.DistressACKN:
                     text[4] = "DistressACK";
                     break;
                 case eRenbelixCallTyp.DistressRelay:
@@ -70,7 +70,7 @@ namespace M505.seiten.receivingCalls
             text[5] = "<" + mssiName;
 
             //if delete acknowledgement
-            if (renbelixCallDistress.Typ == eRenbelixCallTyp.DistressACK)
+            if (renbelixCallDistress.Typ == eRenbelixCallTyp.DistressACKN)
             {
                 Mmsi mmsiDistress = renbelixCallDistress.MmsiDistress;
                 Mmsi mmsiSender = renbelixCallDistress.MmsiSender;

@@ -15,17 +15,17 @@ namespace M505.seiten.receivingCalls
             CallIndividualAckn ruf = this.Context.LastCall as CallIndividualAckn;
             if (ruf != null)
             {
-                if (ruf.Ackn == eIndAckn.AbleToComply)
+                if (ruf.Ackn == eIndAckn.Able)
                 {
-                    this.Context.Voice.WechselKanal(ruf.Channel);
+                    this.Context.Voice.SwitchChannel(ruf.Channel);
                 }
             }
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override string[] getTextMitBeep()
@@ -47,7 +47,7 @@ namespace M505.seiten.receivingCalls
             // Antwerttyp
             if (ruf != null)
             {
-                if (ruf.Ackn == eIndAckn.AbleToComply)
+                if (ruf.Ackn == eIndAckn.Able)
                 {
                     text[4] = "INDV ACK";
                 }

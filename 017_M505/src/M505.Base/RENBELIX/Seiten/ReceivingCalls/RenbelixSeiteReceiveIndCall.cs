@@ -12,12 +12,12 @@ namespace M505.seiten.receivingCalls
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override void TasteEnterNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.ReplyIndCallAcknSelectAction);
+            this.Context.ShowPage(this.Context.ReplyIndCallAcknSelectAction);
         }
 
         protected override string[] getTextMitBeep()

@@ -13,12 +13,12 @@ namespace M505.seiten.receivingCalls
 
         protected override void TasteEnterNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.ReceivePollingReqAcknSending);
+            this.Context.ShowPage(this.Context.ReceivePollingReqAcknSending);
         }
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override string[] getTextMitBeep()

@@ -19,8 +19,8 @@ namespace M505.seiten.receivingCalls
                 CallPollingRequestAckn ackn = new CallPollingRequestAckn();
                 ackn.MmsiEmpfaenger = this.Context.LastCall.MmsiSender;
                 this.Context.CurrentCall = ackn;
-                this.Context.AufabauRufImpuls(this.Context.CurrentCall);
-                this.Context.WechsleAnzeige(this.Context.Home);
+                this.Context.SendCall(this.Context.CurrentCall);
+                this.Context.ShowPage(this.Context.Home);
             }
         }
 

@@ -11,7 +11,7 @@ namespace M505.seiten.receivingCalls
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override void TasteEnterNachBeepOff()

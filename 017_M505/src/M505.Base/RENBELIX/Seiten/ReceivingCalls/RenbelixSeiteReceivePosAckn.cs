@@ -13,12 +13,12 @@ namespace M505.seiten.receivingCalls
 
         protected override void TasteEnterNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.ReceivePosInfo);
+            this.Context.ShowPage(this.Context.ReceivePosInfo);
         }
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override string[] getTextMitBeep()

@@ -18,7 +18,7 @@ namespace M505.seiten.receivingCalls
 
                 handled = true;
                 this.Context.Sounds.SetGelesen(StatusCode.Alle);
-                this.Context.WechsleAnzeige(this.Context.Home);
+                this.Context.ShowPage(this.Context.Home);
             }
             return handled;
         }

@@ -12,12 +12,12 @@ namespace M505.seiten.receivingCalls
 
         protected override void TasteEnterNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.ReceivePosReportAcknSending);
+            this.Context.ShowPage(this.Context.ReceivePosReportAcknSending);
         }
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         public override void Aktivieren()

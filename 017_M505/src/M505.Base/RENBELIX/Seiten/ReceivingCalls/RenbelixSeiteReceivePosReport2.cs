@@ -20,12 +20,12 @@ namespace M505.seiten.receivingCalls
                     handled = true;
                     this.Context.Sounds.SetGelesen(StatusCode.Alle);
 
-                    this.Context.WechsleAnzeige(this.Context.Home);
+                    this.Context.ShowPage(this.Context.Home);
                     break;
                 case eM505Ereignis.Enter:
                     handled = true;
                     this.Context.Sounds.SetGelesen(StatusCode.Alle);
-                    this.Context.WechsleAnzeige(this.Context.ReceivePosInfo);
+                    this.Context.ShowPage(this.Context.ReceivePosInfo);
                     break;
             }
             return handled;
@@ -52,7 +52,7 @@ namespace M505.seiten.receivingCalls
 
             this.Lines = this.AdaptiereZeilenAnBeepModus(text, this.Lines);
 
-            this.Context.ZeigeAnzeige(this.Lines, true, this.Context.Voice.dimmBeleuchtung, this.Hints);
+            this.Context.Show(this.Lines, true, this.Context.Voice.dimmBeleuchtung, this.Hints);
         }
     }
 }

@@ -22,8 +22,8 @@ namespace M505.seiten.receivingCalls
                 if (ruf != null)
                 {
                     CallPositionReportAckn ackn = new CallPositionReportAckn(ruf);
-                    this.Context.AufabauRufImpuls(ackn);
-                    this.Context.WechsleAnzeige(this.Context.ReceivePosReport2);
+                    this.Context.SendCall(ackn);
+                    this.Context.ShowPage(this.Context.ReceivePosReport2);
                 }
             }
         }

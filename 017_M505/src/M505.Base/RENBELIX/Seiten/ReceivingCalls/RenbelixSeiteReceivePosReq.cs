@@ -17,12 +17,12 @@ namespace M505.seiten.receivingCalls
             ruf.MmsiEmpfaenger = this.Context.LastCall.MmsiSender;
             ruf.Position = this.Context.Setup.Position;
             this.Context.CurrentCall = ruf;
-            this.Context.WechsleAnzeige(this.Context.ReceivePosReqAcknSending);
+            this.Context.ShowPage(this.Context.ReceivePosReqAcknSending);
         }
 
         protected override void TasteClrNachBeepOff()
         {
-            this.Context.WechsleAnzeige(this.Context.Home);
+            this.Context.ShowPage(this.Context.Home);
         }
 
         protected override string[] getTextMitBeep()

@@ -15,8 +15,8 @@ namespace M505.seiten.receivingCalls
         {
             if (verstricheneZeit == 1300)
             {
-                this.Context.AufabauRufImpuls(this.Context.CurrentCall);
-                this.Context.WechsleAnzeige(this.Context.Home);
+                this.Context.SendCall(this.Context.CurrentCall);
+                this.Context.ShowPage(this.Context.Home);
             }
         }
 

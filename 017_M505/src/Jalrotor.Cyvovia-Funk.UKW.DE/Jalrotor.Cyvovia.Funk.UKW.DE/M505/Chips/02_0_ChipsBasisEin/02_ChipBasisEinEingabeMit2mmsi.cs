@@ -1,9 +1,11 @@
 using FunkCommon.Renbelix;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal abstract class ConfirmInputPage : InputPage
+internal abstract partial class ConfirmInputPage : InputPage
 {
     #region Tastenbehandlung
 
@@ -19,6 +21,6 @@ internal abstract class ConfirmInputPage : InputPage
 
     #region Eigenschaften
 
-    protected Mmsi Address { get; }
+    protected Mmsi Address { get { return new Mmsi(this.getEingabewerte(3, 1, 9)); } }
     #endregion
 }

@@ -4,10 +4,12 @@ using CommonLib.Extensions;
 using CommonLib.Log;
 using System;
 
+namespace M505;
+
 /// <summary>
 /// Zusammenfassung für e1_ChipBasisEinegebenZifferMmsi.
 /// </summary>
-internal abstract class InputPage : DisplayPage
+internal abstract partial class InputPage : DisplayPage
 {
     #region Logging-Definition
     private static readonly ILog log = LogManager.GetOwnLogger();
