@@ -23,6 +23,12 @@ internal sealed partial class FunkContext
         this.AllShipsCallSending = new seiten.RenbelixSeiteAllShipsCallSending(this);
         this.IntOffsetTime = new seiten.menuInt.IntSeiteOffsetTime(this);
         this.IntSetup = new seiten.menuInt.IntSeiteSetup(this);
+        this.BeobachteEinstellungen();
+    }
+
+    /// <summary>Jede Änderung der Einstellungen geht an die Aufgabe</summary>
+    internal void BeobachteEinstellungen()
+    {
         this.Setup.Geaendert += name => this.AufgabeAnMain(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.EinstellungenGeaendert, name, this.Setup));
     }
 }

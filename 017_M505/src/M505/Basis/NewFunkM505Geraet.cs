@@ -133,6 +133,7 @@ namespace M505
             if (einstellungen is M505.einstellungen.EinstellungenSetup setup)
             {
                 this.context.Setup = setup;
+                this.context.BeobachteEinstellungen();
                 this.context.OwnMmsi = setup.Mmsi;
                 this.context.ActiveAtis = setup.Atis;
             }
