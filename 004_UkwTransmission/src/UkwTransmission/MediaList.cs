@@ -5,7 +5,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using CommonLib.Log;
 using FunkCommon.Datenträger;
-using static CommonLib.Shared.Extensions;
 
 #endregion
 

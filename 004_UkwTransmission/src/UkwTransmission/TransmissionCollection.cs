@@ -27,4 +27,8 @@ internal sealed class TransmissionCollection : IEnumerable<TransmissionRecord> {
 	public DateTime LastUpdated { get; private set; }
 	public bool IsEmpty => _powerParameterDic.Count == 0;
 	public bool IsLoaded { get; private set; }
+
+	public IEnumerator<TransmissionRecord> GetEnumerator() => _powerParameterDic.Values.GetEnumerator();
+
+	IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }

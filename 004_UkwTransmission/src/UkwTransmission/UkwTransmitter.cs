@@ -13,7 +13,6 @@ using FunkCommon.Renbelix;
 using FunkCommon.Sprechfunk;
 using SprechfunkAudioControls;
 using UkwTransmission.Properties;
-using static CommonLib.Shared.Extensions;
 
 #endregion
 

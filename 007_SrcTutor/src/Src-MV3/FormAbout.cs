@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// Klasse für das About-Fenster.
 /// Stellt aber auch nützliche Produktinformationen bereit
 /// </summary>
-internal sealed class AboutForm : Form
+internal sealed partial class AboutForm : Form
 {
     #region Member, Enums etc
 

@@ -12,7 +12,7 @@ namespace Src_Tutor
     /// <summary>
     /// Hauptform der Anwendung
     /// </summary>
-    public class FormMain : Form
+    public partial class FormMain : Form
     {
         #region Member
 
@@ -104,7 +104,9 @@ namespace Src_Tutor
         {
             Free = 0,
             Tasks = 1,
-            Network = 2
+            Network = 2,
+            RealerAblauf = Free,
+            StaendigeFunkstelle = 3
         }
 
         #endregion
@@ -114,7 +116,7 @@ namespace Src_Tutor
         /// <summary>
         /// Statische Eigenschaften für save und restore
         /// </summary>
-        private class UserSettingsStore
+        private partial class UserSettingsStore
         {
             private const string CdMainWinStartSize = "MAINWINSTARTSIZE";
             private const string CdMainWinStartState = "MAINWINSTARTSTATE";

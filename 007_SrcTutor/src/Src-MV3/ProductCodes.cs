@@ -14,6 +14,9 @@ internal static partial class ProductCodes
         Basic = 0,
         Standard = 1,
         Professional = 2,
-        Enterprise = 3
+        Enterprise = 3,
+        AufrufVomMenue = Basic,
+        EinstellungenFenster = Standard,
+        ImSimulatorEinpflegenOhneAnruf = Professional
     }
 }

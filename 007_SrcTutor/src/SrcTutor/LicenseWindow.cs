@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace Shared.Lizenz
 {
-	public class LicenseWindow : Form
+	public partial class LicenseWindow : Form
 	{
 		private const string WrongInputMessageText = "Der eingegebene Lizenzschlüssel ist nicht gültig. Geben Sie bitte einen gültigen Schlüssel ein.";
 

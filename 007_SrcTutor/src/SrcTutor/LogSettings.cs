@@ -10,6 +10,9 @@ internal static class LogSettings
 
 	public static bool Enabled { get; set; }
 
+	/// <summary>Die Konfiguration liegt bei den Einstellungen oder beim Programm.</summary>
+	public static bool ConfigExists => File.Exists(Path1) || File.Exists(Path2);
+
 	private static string Path1 => Path.Combine(SpezProcesses.LocalSettingsFolder, "Src.exe.config");
 
 	private static string Path2

@@ -7,7 +7,7 @@ using CommonLib.Attributes;
 using CommonLib.Log;
 using CommonLib.Others;
 using CommonLib.Rechte;
-using CommonLib.Settings;
+using FunkCommon;
 using UkwTransmission;
 
 internal sealed class ModelInfo
@@ -25,4 +25,23 @@ internal sealed class ModelInfo
 	public byte Channel { get; }
 
 	public string Description { get; }
+
+	/// <summary>Ein Funkgerätemodell: die Klasse mit ihrem <see cref="FunkModel"/>-Attribut.</summary>
+	public ModelInfo(FunkModel model, Type modelType)
+	{
+		_tmode = model;
+		_tresxtype = modelType;
+		Name = model.ModelName;
+		Description = model.FullModelName;
+	}
+
+	/// <summary>Erzeugt ein neues Gerät dieses Modells.</summary>
+	public BasisFunkGeraet avx()
+	{
+		var geraet = (BasisFunkGeraet)Activator.CreateInstance(_tresxtype);
+		geraet.ModelInfo = _tmode;
+		return geraet;
+	}
+
+	public override string ToString() => Description;
 }

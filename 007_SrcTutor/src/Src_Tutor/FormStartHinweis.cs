@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Src_Tutor
 {
-    public class FormStartHinweis : Form
+    public partial class FormStartHinweis : Form
     {
         private IContainer components;
         private Button buttonOk;

@@ -1,7 +1,6 @@
 #region
 
 using System;
-using static CommonLib.Shared.Extensions;
 
 #endregion
 

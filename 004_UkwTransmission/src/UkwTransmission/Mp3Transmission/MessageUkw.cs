@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.IO;
 using FunkCommon.Datenträger;
 using SprechfunkAudioControls;
-using static CommonLib.Shared.Extensions;
 
 #endregion
 
@@ -19,5 +18,13 @@ namespace UkwTransmission {
 		public ImpulsQuality Quality { get; private set; }
 		public SoundType Type { get; private set; }
 		public override bool IsAvailable => AudioFile.Exists;
+
+		/// <summary>Eine Meldung aus ihrer Audiodatei; das Format folgt der Dateiendung.</summary>
+		public MessageUkw(FileInfo audioFile, ImpulsQuality quality) {
+			AudioFile = audioFile;
+			Quality = quality;
+			string extension = audioFile.Extension.ToLowerInvariant();
+			Type = extension == ".mp3" ? SoundType.Mp3 : extension == ".wav" ? SoundType.Wave : SoundType.Unbekannt;
+		}
 	}
 }

@@ -7,7 +7,6 @@ using System.IO;
 using Alvas.Audio;
 using FunkCommon;
 using SprechfunkAudioControls;
-using static CommonLib.Extensions;
 
 #endregion
 
@@ -16,12 +15,12 @@ namespace UkwTransmission {
 	[SuppressMessage("Style", "IDE1006")]
 	public class Mp3Transmitter {
 		private const int MESSAGE_LENGTH = 1000;
-		public event Action<MessageUkw, AudioImpuls> Data;
+		public event Action<MessageUkw, AudioObject> Data;
 		public event Action<Mp3Transmitter, MessageUkw> Done;
 		private BackgroundWorker? _backgroundWorker;
 		private BasisFunkGeraet _geraet;
 		private MessageUkw? _message;
-		private AudioImpuls? _nextdata;
+		private AudioObject? _nextdata;
 		private Stream? _stream;
 		private int _messagePos;
 		private int _mp3Pos;

@@ -138,7 +138,9 @@ namespace Src_Tutor.Properties
         public static string STR_NetConnectionNowActive => GetText("STR_NetConnectionNowActive");
         public static string STR_NetServerConnected => GetText("STR_NetServerConnected");
         public static string STR_NoCommercialUse => GetText("STR_NoCommercialUse");
+        public static string STR_OdkAutomatisch => GetText("STR_OdkAutomatisch");
         public static string STR_PleaseUseUsbStick => GetText("STR_PleaseUseUsbStick");
+        public static string STR_RadioModelRemark => GetText("STR_RadioModelRemark");
         public static string STR_ReallyChangeMode => GetText("STR_ReallyChangeMode");
         public static string STR_ReallyCloseApp => GetText("STR_ReallyCloseApp");
         public static string STR_RestartAppForChange => GetText("STR_RestartAppForChange");

@@ -1,5 +1,6 @@
 using CommonLib.Shared;
-using Src_Tutor.FormMain;
+using Src_Tutor;
+using static Src_Tutor.FormMain;
 
 internal sealed class SettingsContext {
     public IBenutzerdaten UserData { get; private set; }

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Aufgaben.Einstellungen;
 using CommonLib.Interfaces;
 using SprechfunkAudioControls;
-using Src_Tutor.FormMain;
+using static Src_Tutor.FormMain;
 using Src_Tutor.Properties;
 
 namespace Src_Tutor.Einstellungen

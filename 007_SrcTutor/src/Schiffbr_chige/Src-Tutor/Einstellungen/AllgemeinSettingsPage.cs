@@ -5,7 +5,7 @@ namespace Src_Tutor.Einstellungen
     /// <summary>
     /// Diese Form enthält alle einstellbaren Parameter für die Hauptform.
     /// </summary>
-    public class AllgemeinSettingsPage : CommonLib.Interfaces.SettingsPageBase
+    public partial class AllgemeinSettingsPage : CommonLib.Interfaces.SettingsPageBase
     {
         #region Vom Designer generierter Code
 

@@ -1,0 +1,21 @@
+/// <summary>
+/// Programmweite Schalter.
+/// </summary>
+internal static class GlobalSchalter
+{
+    /// <summary>Der Gerätetyp der simulierten Funkstelle.</summary>
+    public static EasyFunkInterface.b GeraeteTypSimulierteFunkstelle { get; set; }
+}
+
+/// <summary>
+/// Die Anbindung der simulierten Funkstelle (EasyFunk).
+/// </summary>
+internal static class EasyFunkInterface
+{
+    /// <summary>Gerätetypen der simulierten Funkstelle.</summary>
+    internal enum b
+    {
+        keiner = 0,
+        realerAblaufHessenFunk = 1
+    }
+}
