@@ -78,6 +78,8 @@ namespace M330.Annotations
     {
         private Type[] _BaseTypes;
 
+        public BaseTypeRequiredAttribute(Type baseType) { BaseTypes = new[] { baseType }; }
+
         public Type[] BaseTypes { get; private set; }
     }
 

@@ -35,6 +35,7 @@ namespace Sound
     public int Volume { get { lock (_thisLock) return _status && int.TryParse(Mci("status " + Alias + " volume"), out int v) ? v / 10 : 0; } }
     protected string Alias { get { return "snd" + _name.Replace(' ', '_') + "_" + GetHashCode(); } }
     public bool IsLoop { get { return _repeat; } set { _repeat = value; } }
+    public M330.Soundkarte SoundKanal { get; set; }
     private Control Parent { get { return _parent; } set { _parent = value; } }
 
     static SoundDatei()

@@ -19,7 +19,7 @@ namespace M330.Gui {
 
         internal M330Einstellungen Settings {
             get {
-                return (M330Einstellungen)base.GeraeteEinstellungen;
+                return (M330Einstellungen)base.Einstellungen;
             }
         }
 

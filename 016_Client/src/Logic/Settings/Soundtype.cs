@@ -14,5 +14,6 @@ namespace M330.Logic {
         PttUp,
         EnterTurn,
         PhoneRing,
+        PttReleased, FrqUpDown, NormalKey, EscapeKey, VerbindungssignalUebertragen, VerbindungssignalEmpfangen, OperatingMessage, Connecting, Connected, Ring, ErrorTone, SoftKeyLoud, SoftKeySoft, Antwortruf, ShortEvent, NumberInput,
     }
 }

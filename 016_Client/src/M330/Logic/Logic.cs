@@ -1,12 +1,11 @@
 using CommonLib.Log;
 using FunkCommon;
 using M330.Logic;
-using Plugins;
 using Sound;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Funk.Logic;
+namespace M330;
 
 internal sealed partial class SoundManager : ISoundController
 {
@@ -87,9 +86,9 @@ internal sealed partial class SoundManager : ISoundController
 
     private static readonly Dictionary<KeyOption, string> SoundStatusFiles = new Dictionary<KeyOption, string>()
         {
-            { KeyOption.G1, "G1.ogg" },
-            { KeyOption.G2, "G2.ogg" },
-            { KeyOption.G3, "G3.ogg" }
+            { KeyOption.Option1, "G1.ogg" },
+            { KeyOption.Option2, "G2.ogg" },
+            { KeyOption.Option3, "G3.ogg" }
         };
 
     private static void LoadStatusSounds()

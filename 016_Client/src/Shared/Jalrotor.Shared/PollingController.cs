@@ -1,7 +1,7 @@
 using System;
 using CommonLib.Log;
-using CommonLib.Tools;
 using System.Windows.Forms;
+namespace M330;
 
 internal sealed class PollingController
 {

@@ -1,5 +1,6 @@
 using System;
 using FunkCommon.Renbelix;
+namespace M330;
 
 internal interface ICallRouter
 {

@@ -1,3 +1,4 @@
+namespace M330;
 internal interface IGroupedPage
 {
     void Activate();

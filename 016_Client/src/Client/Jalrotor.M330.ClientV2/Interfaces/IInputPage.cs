@@ -3,6 +3,7 @@ using System;
 using MisaTor.Advanced;
 
 using M330.Display;
+namespace M330;
 
 internal interface IInputPage : IDisplayPage
 {

@@ -1,6 +1,7 @@
 using MisaTor.Advanced;
 using M330.Display;
 using M330.Interfaces;
+namespace M330;
 
 internal interface IListPage : IDisplayPage
 {

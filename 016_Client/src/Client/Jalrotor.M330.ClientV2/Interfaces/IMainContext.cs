@@ -5,6 +5,7 @@ using FunkCommon.GPS;
 using FunkCommon.Sprechfunk;
 using M330.Display;
 using M330.Logic;
+namespace M330;
 
 internal interface IMainContext
 {

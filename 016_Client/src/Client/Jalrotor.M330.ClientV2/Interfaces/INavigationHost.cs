@@ -1,4 +1,5 @@
 using System;
+namespace M330;
 
 internal interface INavigationHost
 {

@@ -5,6 +5,7 @@ using MisaTor.Advanced;
 using FunkCommon.Renbelix;
 using FunkCommon.GPS;
 using FunkCommon.Sprechfunk;
+namespace M330;
 
 internal interface IRadioPanel
 {

@@ -1,4 +1,5 @@
 using M330.Logic;
+namespace M330;
 
 internal interface ISoundController
 {

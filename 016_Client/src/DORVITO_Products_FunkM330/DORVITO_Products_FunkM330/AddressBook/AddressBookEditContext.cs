@@ -1,6 +1,7 @@
 using System;
 using FunkCommon;
 using FunkCommon.RufSpeicher;
+namespace M330;
 
 internal sealed class AddressBookEditContext {
     public const string ContextId = "RenbelixAddressBookContext.ID";

@@ -1,5 +1,6 @@
 using System;
 using FunkCommon.RufSpeicher;
+namespace M330;
 
 internal sealed class AddressBookListPage : PagePresenterBase {
     protected override Adressbuch AddressBook {

@@ -1,5 +1,6 @@
 using System;
 using FunkCommon.RufSpeicher;
+namespace M330;
 
 internal sealed class AddressBookSearchPage : PagePresenterBase {
     protected override Adressbuch AddressBook {

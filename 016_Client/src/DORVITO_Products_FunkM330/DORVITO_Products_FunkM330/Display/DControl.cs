@@ -14,5 +14,12 @@ namespace M330.Display {
             get { return this.text; }
             set { this.text = value; }
         }
+
+        /// <summary>Meldet, dass das Control neu gezeichnet werden muss.</summary>
+        public event System.Action Paint;
+
+        public void Invalidate() {
+            this.Paint?.Invoke();
+        }
     }
 }

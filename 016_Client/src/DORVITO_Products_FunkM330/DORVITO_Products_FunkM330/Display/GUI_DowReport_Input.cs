@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using M330.Display;
 using MisaTor.Advanced;
+namespace M330;
 
 internal sealed class InputPage2 : TitledPage, IInputPage, MisaTor.Advanced.IDisplayPage {
     public event Action<string> Finished;
@@ -114,5 +115,61 @@ internal sealed class InputPage2 : TitledPage, IInputPage, MisaTor.Advanced.IDis
         Numeric,
         List,
         Toggle
+    }
+
+    public InputPage2() {
+        _numericSigns = new[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9" };
+        _signs = new List<string>(_numericSigns);
+        _textBox = new DTextInput();
+        _inputText = "";
+        selectedSign = _signs[0];
+    }
+
+    /// <summary>Cursor ein Zeichen nach rechts.</summary>
+    public void GoToNext() {
+        TextBox.CursorPosition = TextBox.CursorPosition + 1;
+        CursorPosition = TextBox.CursorPosition;
+    }
+
+    /// <summary>Cursor ein Zeichen nach links.</summary>
+    public void GoToPrevious() {
+        TextBox.CursorPosition = TextBox.CursorPosition - 1;
+        CursorPosition = TextBox.CursorPosition;
+    }
+
+    /// <summary>Nächstes Zeichen der Auswahl.</summary>
+    public void GoUp() {
+        selectedSign = _signs[(_signs.IndexOf(selectedSign) + 1) % _signs.Count];
+        Invalidate();
+    }
+
+    /// <summary>Vorheriges Zeichen der Auswahl.</summary>
+    public void GoDown() {
+        selectedSign = _signs[(_signs.IndexOf(selectedSign) + _signs.Count - 1) % _signs.Count];
+        Invalidate();
+    }
+
+    /// <summary>Übernimmt das gewählte Zeichen an der Cursorposition.</summary>
+    public void Enter() {
+        var text = TextBox.Text ?? "";
+        var pos = Math.Max(0, Math.Min(TextBox.CursorPosition, text.Length));
+        text = text.Substring(0, pos) + selectedSign + (pos < text.Length ? text.Substring(pos + 1) : "");
+        TextBox.Text = text;
+        InputText = TextBox.Text;
+        GoToNext();
+    }
+
+    /// <summary>Schließt die Eingabe ab: gültig oder ungültig, dann fertig.</summary>
+    public void ExecuteFinish() {
+        InputText = TextBox.Text;
+        if (TextBox.IsInputValid)
+            ValidInput?.Invoke(InputText);
+        else
+            InvalidInput?.Invoke(InputText);
+        Finished?.Invoke(InputText);
+    }
+
+    protected override string[] Zeilen {
+        get { return new[] { _label ?? "", TextBox.Text ?? "", selectedSign }; }
     }
 }

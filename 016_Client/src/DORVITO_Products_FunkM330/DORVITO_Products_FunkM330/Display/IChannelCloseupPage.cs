@@ -1,6 +1,6 @@
 using MisaTor.Advanced;
 using M330.Interfaces;
-using DController = MisaTor.Advanced.DController;
+namespace M330;
 
 internal sealed class ChannelCloseup : DPage, IChannelCloseupPage, MisaTor.Advanced.IDisplayPage {
     private int channel;
@@ -34,4 +34,13 @@ internal sealed class ChannelCloseup : DPage, IChannelCloseupPage, MisaTor.Advan
         get { return this._showChannelNumber20; }
         set { this._showChannelNumber20 = value; }
     }        
+
+    /// <summary>Großanzeige: Kanalnummer und Kanalname.</summary>
+    protected override Raster GetRasterForDisplay() {
+        var raster = new Raster(SoftKeyPage2.RasterBreite, SoftKeyPage2.RasterHoehe);
+        var kanal = channel.ToString("00") + (_showChannelNumberA ? "A" : _showChannelNumberB ? "B" : "");
+        raster.DrawRaster(RasterCache.Instance.GetText("CH " + kanal), new System.Drawing.Point(0, 16));
+        raster.DrawRaster(RasterCache.Instance.GetText(_channelName), new System.Drawing.Point(0, 32));
+        return raster;
+    }
 }

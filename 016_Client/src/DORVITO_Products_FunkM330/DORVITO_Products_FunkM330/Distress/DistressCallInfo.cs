@@ -1,4 +1,5 @@
 using FunkCommon.Renbelix;
+namespace M330;
 
 internal sealed class DistressCallInfo {
     internal Position Location {

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class DistressCodeTable : CallingPageBase {
     public const string DistressSendSoftKeysKey = "RenbelixCallDistressSendBeforeAcknCallingSeiteSoftKeys";
 

@@ -2,6 +2,7 @@ using System;
 using MisaTor.Advanced;
 using MisaTor.PaintControls;
 using M330.Gui;
+namespace M330;
 
 internal sealed class RadioControlsPanel : PaintUserControl {
     private System.ComponentModel.IContainer components;

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class CallControlPage : DisplayPageBase {
     private readonly PollingScheduler _scheduler;
     private bool _isDialing;

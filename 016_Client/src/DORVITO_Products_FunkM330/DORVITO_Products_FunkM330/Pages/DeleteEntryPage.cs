@@ -1,4 +1,5 @@
 using FunkCommon.RufSpeicher;
+namespace M330;
 
 internal abstract class DeleteEntryPage : OptionsPageBase {
     private readonly string _caption;

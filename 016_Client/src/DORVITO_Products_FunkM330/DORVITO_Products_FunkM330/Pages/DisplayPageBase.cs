@@ -1,4 +1,5 @@
 using System;
+namespace M330;
 
 internal abstract class DisplayPageBase : DisplayHostBase<MisaTor.Advanced.IDisplayPage> {
     private static readonly CommonLib.Log.ILog Log = CommonLib.Log.LogFactory.LoggerFactory();

@@ -1,3 +1,4 @@
+namespace M330;
 internal abstract class IndexedPageBase : PageBase<DisplaySettingsPage> {
     private readonly bool _wrapAround;
 

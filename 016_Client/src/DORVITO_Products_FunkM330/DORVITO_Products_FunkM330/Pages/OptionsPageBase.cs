@@ -1,3 +1,4 @@
+namespace M330;
 internal abstract class OptionsPageBase : PageBase<IListPage>, IValidatable {
     private int _selectedIndex;
 
@@ -11,5 +12,8 @@ internal abstract class OptionsPageBase : PageBase<IListPage>, IValidatable {
     public enum OptionMode {
         Disabled,
         Enabled
+    }
+
+    public virtual void Validate() {
     }
 }

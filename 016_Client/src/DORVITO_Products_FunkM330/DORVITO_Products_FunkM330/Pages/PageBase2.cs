@@ -1,3 +1,4 @@
+namespace M330;
 internal abstract class PageBase2 {
     public abstract void Activate();
 
@@ -22,5 +23,16 @@ internal abstract class PageBase2 {
 
     internal bool IsReady {
         get;
+    }
+
+    /// <summary>Der Kontext, mit dem die Seite aufgerufen wurde (Navigate(type, context)).</summary>
+    internal object Context {
+        get;
+        set;
+    }
+
+    /// <summary>Bindet die Seite an das Gerät und übergibt ihr den Kontext.</summary>
+    internal virtual void Attach(IMainContext host, object context) {
+        Context = context;
     }
 }

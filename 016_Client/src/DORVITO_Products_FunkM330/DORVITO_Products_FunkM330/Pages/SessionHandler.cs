@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class SessionHandler : SoftKeyPageBase {
     private RenbelixCallParameters CallParameters {
         get;

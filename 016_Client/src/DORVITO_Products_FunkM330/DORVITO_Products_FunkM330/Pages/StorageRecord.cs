@@ -1,4 +1,5 @@
 using FunkCommon.RufSpeicher;
+namespace M330;
 
 internal sealed class StorageRecord {
     public RufSpeicherEintrag Entry {

@@ -1,3 +1,4 @@
+namespace M330;
 internal abstract class TimedPage : DisplayPageBase {
     private static readonly CommonLib.Log.ILog Log = CommonLib.Log.LogFactory.LoggerFactory();
 

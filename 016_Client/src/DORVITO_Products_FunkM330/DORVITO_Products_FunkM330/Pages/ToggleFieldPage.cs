@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class ToggleFieldPage : IndexedPageBase {
     private bool _isOn;
 

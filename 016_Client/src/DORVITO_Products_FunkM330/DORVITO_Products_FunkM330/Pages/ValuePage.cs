@@ -1,3 +1,4 @@
+namespace M330;
 internal abstract class ValuePage<T> : PageBase<IListPage>, IValidatable {
     private readonly bool _isReadOnly;
     private PageLoader _loader;
@@ -12,5 +13,8 @@ internal abstract class ValuePage<T> : PageBase<IListPage>, IValidatable {
     private T OriginalValue {
         get;
         set;
+    }
+
+    public virtual void Validate() {
     }
 }

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class ActiveScanState : ScanStateBase {
     private RenbelixCallContext CallContext {
         get;

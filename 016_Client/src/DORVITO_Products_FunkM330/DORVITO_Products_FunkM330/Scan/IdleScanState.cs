@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class IdleScanState : ScanStateBase {
     private RenbelixCallParameters CallParameters {
         get;

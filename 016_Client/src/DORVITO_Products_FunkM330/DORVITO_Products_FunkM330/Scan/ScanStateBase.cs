@@ -1,3 +1,4 @@
+namespace M330;
 internal abstract class ScanStateBase : PageBase<ChannelSelectPage> {
     private int _currentIndex;
     private ScanStateBase.ScanItem[] _items;

@@ -1,4 +1,5 @@
 using System;
+namespace M330;
 
 internal sealed class PeriodicTrigger : IDisposable {
     private static readonly CommonLib.Log.ILog Log = CommonLib.Log.LogFactory.LoggerFactory();
@@ -22,5 +23,10 @@ internal sealed class PeriodicTrigger : IDisposable {
             get;
             private set;
         }
+    }
+
+    public void Dispose() {
+        _timer?.Dispose();
+        IsRunning = false;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+namespace M330;
 
 internal sealed class RandomizedTimer {
     private static readonly CommonLib.Log.ILog Log = CommonLib.Log.LogFactory.LoggerFactory();

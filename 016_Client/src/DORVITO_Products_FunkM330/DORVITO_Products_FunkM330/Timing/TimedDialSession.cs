@@ -1,5 +1,6 @@
 using System;
 using FunkCommon.RufSpeicher;
+namespace M330;
 
 internal sealed class TimedDialSession : IDisposable {
     private static readonly CommonLib.Log.ILog Log = CommonLib.Log.LogFactory.LoggerFactory();
@@ -26,5 +27,10 @@ internal sealed class TimedDialSession : IDisposable {
     public PeriodicTrigger Trigger {
         get;
         private set;
+    }
+
+    public void Dispose() {
+        Trigger?.Dispose();
+        IsActive = false;
     }
 }

@@ -493,7 +493,7 @@ namespace M330.Logic
 
         public SettingsDeviceType DeviceType
         {
-            get { return SettingsDeviceType.M330; }
+            get { return SettingsDeviceType.Ukw; }
         }
     }
 }

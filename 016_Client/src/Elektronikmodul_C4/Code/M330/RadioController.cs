@@ -12,6 +12,7 @@ using FunkCommon.Renbelix;
 using FunkCommon.GPS;
 using FunkCommon.Sprechfunk;
 using FunkCommon.RufSpeicher;
+namespace M330;
 
 #endregion
 
@@ -51,7 +52,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     ///     Gibt den aktuellen Zustand der Zustandsmaschine zurück.
     /// </summary>
-    public PageBase2 Handler
+    public PageBase2 CurrentPage
     {
         get
         {
@@ -68,7 +69,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Gibt die Eingaben für den Empfang an, bzw. steuert sie.
     /// </summary>
-    public RadioState State
+    public RadioState Navigator
     {
         get { return _empfangsController; }
         private set { _empfangsController = value; }
@@ -77,7 +78,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Gibt die Eingaben für stille Notrufe an, bzw. steuert sie.
     /// </summary>
-    public IRadioPanel Response
+    public IRadioPanel Radio
     {
         get { return _sendeController; }
         private set
@@ -89,13 +90,13 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Gibt den eigentlichen Controller, der das Control für Benutzereingaben enthält.
     /// </summary>
-    public Control Display { get { return _disposed ? null : (Control)_sendeController; } }
+    public Control HostControl { get { return _disposed ? null : (Control)_sendeController; } }
 
 
     /// <summary>
     /// Implementiert die MVC-Schnittstelle zum RENBELIX-Modell.
     /// </summary>
-    public INavigationHost Source
+    public INavigationHost Navigation
     {
         get { return this; }
     }
@@ -103,7 +104,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Gibt die Eingaben für Nodistress an, bzw. steuert sie.
     /// </summary>
-    public ISoundController DataSource
+    public ISoundController Sound
     {
         get { return _distressController; }
         private set
@@ -115,7 +116,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Das Device, welches die Statemachine ausführen soll.
     /// </summary>
-    public object LastState
+    public object Tag
     {
         get { return _device; }
         set { _device = value; }
@@ -125,18 +126,18 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// Gibt die Parameters des RENBELIX Models zurück. Über diesen Parameter können alle Events aus dem MVC-Pattern
     /// Daten übergeben.
     /// </summary>
-    public IDictionary<string, object> SettingsTable { get { return _parametersDictionary; } }
+    public IDictionary<string, object> Properties { get { return _parametersDictionary; } }
 
     /// <summary>
     /// Gibt den Inaktivitätscontroller an, bzw. steuert ihn.
     /// </summary>
-    public TimedDialSession Renbelix
+    public TimedDialSession ActiveItem
     {
         get { return _inactivityController; }
         set { _inactivityController = value; }
     }
 
-    public RandomizedTimer Scanner
+    public RandomizedTimer Keypad
     {
         get
         {
@@ -158,11 +159,11 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     {
         get
         {
-            return _distressController.IstDistressAktiv;
+            return _aktuelleDistressZeit != default(DateTime);
         }
     }
 
-    public ICallRouter Target
+    public ICallRouter CallRouter
     {
         get
         {
@@ -178,7 +179,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Gibt die eigene MMSI an bzw. stellt die Einstellung dem App Layer zur Verfügung.
     /// </summary>
-    public Mmsi Mmsi
+    public Mmsi OwnMmsi
     {
         get
         {
@@ -206,7 +207,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Gibt den ATIS Kanal an.
     /// </summary>
-    public Atis Atis
+    public Atis AtisInfo
     {
         get
         {
@@ -233,7 +234,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Gibt die Einstellungen des Geräts zurück bzw. setzt sie.
     /// </summary>
-    public M330Einstellungen Config
+    public M330Einstellungen AppSettings
     {
         get
         {
@@ -260,16 +261,16 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
     /// <summary>
     /// Der GPS Geraet gibt die Schnittstelle an den Statemachines weiter.
     /// </summary>
-    public IGPSGeraet GpsDevice
+    public IGPSGeraet Gps
     {
         get
         {
-            return GPS.GPSGeraet;
+            return Radio.GPSGeraet;
         }
     }
 
     /// <summary>  Gibt an ob die zu sendende RENBELIX Nachricht maximal 30 Sekunden bereit stehen kann.  </summary>
-    internal bool IsReady2 { get { return _isActive; } }
+    public bool IsReady { get { return _isActive; } }
 
     public event SendDataEventHandler SendData
     {
@@ -277,7 +278,7 @@ internal sealed partial class RadioController : IMainContext, INavigationHost, I
         remove { _dataSent -= value; }
     }
 
-    public int[] ChannelIds { set { _renbelixListController.WerteFarben = value; } }
+    public int[] ChannelIds { set { _channelIds = value; } }
 
     private sealed class PendingRequest
     {

@@ -2,8 +2,8 @@
 
 using System.Windows.Forms;
 using CommonLib.Log;
-using CommonLib.Windows;
 using FunkCommon;
+namespace M330;
 
 #endregion
 

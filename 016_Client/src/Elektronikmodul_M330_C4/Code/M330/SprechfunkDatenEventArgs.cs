@@ -2,6 +2,7 @@
 
 using System;
 using FunkCommon.Sprechfunk;
+namespace M330;
 
 #endregion
 

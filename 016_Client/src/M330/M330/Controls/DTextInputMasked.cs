@@ -27,5 +27,18 @@ namespace M330.Display
                 base.CursorPosition = value + i;
             }
         }
+
+        /// <summary>
+        /// Gibt die Stelle im Text zurück, an der das index-te eingegebene Zeichen steht (Maskenstellen '-').
+        /// </summary>
+        protected int GetRealIndex(int index)
+        {
+            var mask = Mask ?? Text;
+            var n = -1;
+            for (var i = 0; i < mask.Length; i++)
+                if (mask[i] == MaskChar && ++n == index)
+                    return i;
+            return mask.Length - 1;
+        }
     }
 }

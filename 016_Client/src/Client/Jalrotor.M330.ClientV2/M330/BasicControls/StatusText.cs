@@ -1,6 +1,7 @@
 using CommonLib.Config;
 using CommonLib.Log;
 using M330.Interfaces;
+namespace M330;
 
 internal static class StatusText
 {

@@ -1,8 +1,8 @@
 using CommonLib.Log;
-using CommonLib.WinForm;
 using FunkCommon;
 using System;
 using System.Collections.Generic;
+namespace M330;
 
 internal static class TypeRegistry
 {

@@ -1,3 +1,4 @@
+namespace M330;
 internal enum ByteCode : byte
 {
     Op0 = 0,

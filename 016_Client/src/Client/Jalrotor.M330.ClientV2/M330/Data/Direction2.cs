@@ -1,3 +1,4 @@
+namespace M330;
 internal static class Direction2
 {
     public enum Direction

@@ -1,4 +1,5 @@
 using System;
+namespace M330;
 
 [Flags]
 internal enum Flags2

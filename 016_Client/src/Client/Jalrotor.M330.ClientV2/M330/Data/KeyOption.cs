@@ -1,3 +1,4 @@
+namespace M330;
 internal enum KeyOption
 {
     Option0 = 0,

@@ -1,3 +1,4 @@
+namespace M330;
 internal enum Kind
 {
     Value0 = 0,

@@ -1,3 +1,4 @@
+namespace M330;
 internal static class LookupTables
 {
     public static int[] Table01;

@@ -1,3 +1,4 @@
+namespace M330;
 internal struct Position2
 {
     public int X;

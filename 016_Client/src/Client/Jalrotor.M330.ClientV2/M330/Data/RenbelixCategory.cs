@@ -1,3 +1,4 @@
+namespace M330;
 internal enum RenbelixCategory
 {
     Category0 = 0,

@@ -1,3 +1,4 @@
+namespace M330;
 internal enum ResourceId
 {
     Id10000 = 10000,

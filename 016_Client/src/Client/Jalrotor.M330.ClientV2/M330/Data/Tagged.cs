@@ -1,3 +1,4 @@
+namespace M330;
 internal struct Tagged
 {
     public Kind Kind;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+namespace M330;
 
 internal static class KeyLabels
 {

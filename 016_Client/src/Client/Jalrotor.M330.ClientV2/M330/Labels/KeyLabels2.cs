@@ -1,3 +1,4 @@
+namespace M330;
 internal static class KeyLabels2
 {
     public const string Call = "CALL";

@@ -1,3 +1,4 @@
+namespace M330;
 internal static class SoundLabels
 {
     public const string Volume = "VOL";

@@ -1,3 +1,4 @@
+namespace M330;
 internal class BaseView : CallingPageBase
 {
     private bool _isActive;

@@ -1,3 +1,4 @@
+namespace M330;
 internal abstract class CallingPageBase : RenbelixCallRetryBase
 {
     private int _retryCount;

@@ -1,5 +1,6 @@
 using CommonLib.Log;
 using M330.Interfaces;
+namespace M330;
 
 internal sealed class ChannelCloseupPage : PageBase<IChannelCloseupPage>
 {

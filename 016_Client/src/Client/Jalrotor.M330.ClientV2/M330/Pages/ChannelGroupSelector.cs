@@ -1,4 +1,5 @@
 using FunkCommon;
+namespace M330;
 
 internal sealed class ChannelGroupSelector : OptionsPageBase
 {

@@ -1,4 +1,5 @@
 using System;
+namespace M330;
 
 internal sealed class DelayedAction : TimedPage
 {

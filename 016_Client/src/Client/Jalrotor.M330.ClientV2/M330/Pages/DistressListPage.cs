@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class DistressListPage : OptionsPageBase
 {
     public const string ResetDistressListIndex = "ResetDistressListIndex";

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class FlagPage : CallTimerBase
 {
     private bool _isSet;

@@ -1,5 +1,6 @@
 using System.Threading;
 using CommonLib.Log;
+namespace M330;
 
 internal sealed class InputPage : PageBase<DistressPage>
 {

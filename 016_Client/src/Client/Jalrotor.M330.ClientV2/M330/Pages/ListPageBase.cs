@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+namespace M330;
 
 internal sealed class ListPageBase : PageBase<ChannelTagPage>
 {

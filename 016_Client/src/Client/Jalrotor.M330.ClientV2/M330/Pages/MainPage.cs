@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using CommonLib.Log;
 using M330.Interfaces;
+namespace M330;
 
 internal sealed class MainPage : PageBase<IMainPage>
 {

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class PositionLatPage : SoftKeyPageBase
 {
     public const string ContextPositionLat = "ContextPositionLat";

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class PositionLongPage : SoftKeyPageBase
 {
     public const string ContextPositionLong = "ContextPositionLong";

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class ReceiverPage : ReceiverPageBase
 {
     private System.Timers.Timer _timer;

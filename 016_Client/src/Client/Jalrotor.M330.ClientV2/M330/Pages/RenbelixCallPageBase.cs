@@ -1,6 +1,7 @@
 using System;
 using CommonLib.Log;
 using FunkCommon.Renbelix;
+namespace M330;
 
 internal abstract class RenbelixCallPageBase : CallTimerBase
 {

@@ -1,3 +1,4 @@
+namespace M330;
 internal sealed class SimplePage : OptionsPageBase
 {
     private bool _isSelected;

@@ -1,5 +1,6 @@
 using CommonLib.Log;
 using M330.Display;
+namespace M330;
 
 internal sealed class SoftKeyPage : DisplayPageBase
 {

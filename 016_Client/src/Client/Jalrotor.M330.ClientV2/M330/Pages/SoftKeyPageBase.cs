@@ -1,4 +1,5 @@
 using M330.Display;
+namespace M330;
 
 internal abstract partial class SoftKeyPageBase : PageBase<IInputPage>, IValidatable
 {
@@ -7,4 +8,7 @@ internal abstract partial class SoftKeyPageBase : PageBase<IInputPage>, IValidat
     protected readonly DSoftKey softKey;
 
     protected abstract void SetText(string text);
+
+    public virtual void Validate() {
+    }
 }

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+namespace M330;
 
 internal sealed class TagDeletePage : CallTimerBase
 {

@@ -1,5 +1,6 @@
 using System;
 using CommonLib.Log;
+namespace M330;
 
 internal sealed class PageLoader
 {

@@ -1,4 +1,5 @@
 using CommonLib.Log;
+namespace M330;
 
 internal static class PageRegistry
 {

@@ -8,9 +8,9 @@ using CommonLib.Log;
 using FunkCommon;
 using FunkCommon.Renbelix;
 using FunkCommon.FunkShared;
-using FunkCommon.Key;
 using FunkCommon.Sprechfunk;
 using M330.Logic;
+namespace M330;
 
 #endregion
 
@@ -70,7 +70,7 @@ internal sealed partial class RadioState : INotifyPropertyChanged
     /// <summary>
     /// Gibt an ob der Sprechfunk im Modus Kanal 16 ist.
     /// </summary>
-    internal bool IsIdle { get { return VoiceOutput.IstCh16Aktiv; } }
+    internal bool IsIdle { get { return ChannelNumber == 16; } }
 
     internal bool IsBusyState { get { return _isBusy; } }
 
@@ -79,7 +79,7 @@ internal sealed partial class RadioState : INotifyPropertyChanged
     /// <summary>
     /// Gibt an ob der Sprechfunk im Modus Kanal 70 ist.
     /// </summary>
-    internal bool IsLocked { get { return VoiceOutput.IstCh70Aktiv; } }
+    internal bool IsLocked { get { return ChannelNumber == 70; } }
 
     internal bool IsScanning
     {
@@ -117,7 +117,7 @@ internal sealed partial class RadioState : INotifyPropertyChanged
     /// </summary>
     internal int ChannelNumber
     {
-        get { return _context.Config.ChannelListe[Group][_empfang.Index].ChannelNumber; }
+        get { return _context.AppSettings.ChannelListe[Group][ChannelIndex].Nr; }
     }
 
     internal string StatusText { get; set; }
@@ -130,14 +130,14 @@ internal sealed partial class RadioState : INotifyPropertyChanged
     {
         get
         {
-            return _context.Config.Kanalgruppe;
+            return _context.AppSettings.Kanalgruppe;
         }
 
         set
         {
-            if (_context.Config.Kanalgruppe == value) return;
+            if (_context.AppSettings.Kanalgruppe == value) return;
 
-            _context.Config.Kanalgruppe = value;
+            _context.AppSettings.Kanalgruppe = value;
 
             OnPropertyChanged(StaticPropertyChangedEventArgs.KanalgruppeChanged);
         }

@@ -3,10 +3,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonLib;
 using CommonLib.Log;
-using CommonLib.Windows;
 using FunkCommon;
 using FunkCommon.Renbelix;
-using FunkCommon.Key;
+namespace M330;
 
 internal static class RenbelixCallListing
 {

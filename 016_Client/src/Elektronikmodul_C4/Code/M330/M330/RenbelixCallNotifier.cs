@@ -1,9 +1,8 @@
 using System.Windows.Forms;
 using CommonLib;
 using CommonLib.Log;
-using CommonLib.Windows;
 using FunkCommon;
-using FunkCommon.Key;
+namespace M330;
 
 sealed class RenbelixCallNotifier : OptionsPageBase
 {

@@ -1,5 +1,6 @@
 using CommonLib.Log;
 using FunkCommon;
+namespace M330;
 
 internal sealed class RenbelixCallRetryHandler : RenbelixCallRetryBase
 {

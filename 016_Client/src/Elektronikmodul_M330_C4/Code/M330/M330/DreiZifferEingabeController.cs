@@ -1,8 +1,8 @@
 using System.Windows.Forms;
 using CommonLib;
 using CommonLib.Log;
-using CommonLib.Windows;
 using FunkCommon;
+namespace M330;
 
 internal sealed class CounterSetting : IndexedPageBase
 {

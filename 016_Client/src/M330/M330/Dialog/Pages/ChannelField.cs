@@ -1,3 +1,4 @@
+namespace M330;
 sealed class ChannelField : SettingsPageBase
 {
     private const string ChannelLabel = "CHAN:";

@@ -1,4 +1,5 @@
 using M330.Display;
+namespace M330;
 
 sealed class ChannelSelectPage : TitledPage
 {

@@ -1,3 +1,4 @@
+namespace M330;
 sealed class EditableFlagPage : EditableValuePage
 {
     private bool _flag;

@@ -1,3 +1,4 @@
+namespace M330;
 class EditableValuePage : TitledPage
 {
     private string _caption;

@@ -1,5 +1,6 @@
 using System;
 using M330.Display.Controls;
+namespace M330;
 
 sealed class OffsetPage : TitledPage
 {

@@ -1,3 +1,4 @@
+namespace M330;
 sealed class OptionPage : SoftKeyPage2
 {
     private OnOffChoice _choice;

@@ -1,3 +1,4 @@
+namespace M330;
 sealed class RemoteIdPage : TitledPage
 {
     private const string TitleText = "REMOTE ID";

@@ -1,3 +1,4 @@
+namespace M330;
 class SelectorPage : SoftKeyPage2
 {
     private ClockSelectionControl _selector;

@@ -1,5 +1,6 @@
 using System;
 using MisaTor.Advanced;
+namespace M330;
 
 sealed class StatusTextPage : DPage
 {
@@ -26,5 +27,14 @@ sealed class StatusTextPage : DPage
     {
         get { return _thirdLine; }
         private set { _thirdLine = value; }
+    }
+
+    protected override Raster GetRasterForDisplay()
+    {
+        var raster = new Raster(SoftKeyPage2.RasterBreite, SoftKeyPage2.RasterHoehe);
+        var zeilen = new[] { _firstLine, _secondLine, _thirdLine };
+        for (var i = 0; i < zeilen.Length; i++)
+            raster.DrawRaster(RasterCache.Instance.GetText(zeilen[i]), new System.Drawing.Point(0, 16 + i * RasterCache.ZeichenHoehe));
+        return raster;
     }
 }

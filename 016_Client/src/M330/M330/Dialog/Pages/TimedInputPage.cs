@@ -1,4 +1,5 @@
 using System;
+namespace M330;
 
 sealed class TimedInputPage : SoftKeyPage2
 {

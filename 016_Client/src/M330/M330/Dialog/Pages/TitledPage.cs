@@ -1,3 +1,4 @@
+namespace M330;
 class TitledPage : SoftKeyPage2
 {
     private string _title;
@@ -6,5 +7,10 @@ class TitledPage : SoftKeyPage2
     {
         get { return _title; }
         set { _title = value; }
+    }
+
+    protected override string[] Zeilen
+    {
+        get { return new[] { _title ?? "" }; }
     }
 }

@@ -1,3 +1,4 @@
+namespace M330;
 sealed class ClockSelectionControl : SelectionControl
 {
     private readonly ClockControl _clock;

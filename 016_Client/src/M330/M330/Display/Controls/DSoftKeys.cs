@@ -40,5 +40,20 @@ namespace M330.Display
         private int dividerForFourColumns => _silencedCounter > 0 ? 4 : 5;
 
         private int easterEggCounter { get; set; }
+
+        public IEnumerator GetEnumerator()
+        {
+            return _softKeys.GetEnumerator();
+        }
+
+        public DSoftKeys()
+        {
+            _lock = new object();
+            SoftKey1 = new DSoftKey();
+            SoftKey2 = new DSoftKey();
+            SoftKey3 = new DSoftKey();
+            SoftKey4 = new DSoftKey();
+            _softKeys = new List<DSoftKey> { SoftKey1, SoftKey2, SoftKey3, SoftKey4 };
+        }
     }
 }

@@ -70,5 +70,12 @@ namespace M330.Display
             get { return true; }
         }
 
+
+        public DTextInput()
+        {
+            AnzahlZeichen = 21;
+            BoxSize = 6;
+            _text = "";
+        }
     }
 }

@@ -35,5 +35,12 @@ namespace M330.Display
         {
             get { return Math.Abs(GeoLib.FromNMEA50(RealText).latitude) != 90000000; }
         }
+
+        /// <summary>Breite und Länge in einem Feld: "--°--.----N  ---°--.----W".</summary>
+        public DTextInputGps()
+        {
+            Mask = InitMaskLatitude + "  " + InitMaskLongitude;
+            Text = Mask;
+        }
     }
 }

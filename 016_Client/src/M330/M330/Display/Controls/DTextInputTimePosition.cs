@@ -35,5 +35,11 @@ namespace M330.Display
         {
             get { return TimeSpan.Parse(RealText).TotalMinutes <= (24 * 60 - 1); }
         }
+
+        public DTextInputTime()
+        {
+            Mask = InitMask;
+            Text = InitMask;
+        }
     }
 }

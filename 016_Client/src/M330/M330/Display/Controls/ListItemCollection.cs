@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using M330.Interfaces;
+namespace M330;
 
 sealed class ListItemCollection : List<IListViewItem>
 {

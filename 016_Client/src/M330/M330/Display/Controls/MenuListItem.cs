@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using M330.Display;
 using M330.Interfaces;
+namespace M330;
 
 /// <summary>
 /// Control für Listeneinträge
@@ -13,7 +14,7 @@ sealed class MenuListItem : DControl, IListViewItem, IControl
     private bool _hasPfeil;
     private bool _isChecked;
     private string _shortInfo;
-    private DItemIcon _itemIcon = DItemIcon.Empty;
+    private DItemIcon _itemIcon = DItemIcon.None;
 
     private ListPage Owner
     {
@@ -72,5 +73,25 @@ sealed class MenuListItem : DControl, IListViewItem, IControl
     {
         get { return _isChecked; }
         set { _isChecked = value; }
+    }
+
+    public void Select()
+    {
+        if (Owner != null)
+            foreach (var item in Owner.Items)
+                if (item is MenuListItem other && other != this) other.IsSelected = false;
+        IsSelected = true;
+        Invalidate();
+    }
+
+    public void SetChecked()
+    {
+        IsChecked = !IsChecked;
+        Invalidate();
+    }
+
+    public void Repaint()
+    {
+        Invalidate();
     }
 }

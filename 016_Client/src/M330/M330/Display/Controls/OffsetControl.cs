@@ -1,6 +1,7 @@
 using System;
 using M330.Display;
 using M330.Display.Controls;
+namespace M330;
 
 sealed class OffsetControl : DControl
 {

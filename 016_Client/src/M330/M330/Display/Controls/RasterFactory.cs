@@ -1,8 +1,6 @@
 using CommonLib;
 using CommonLib.Log;
-using M330.Dialog.Rlp;
 using M330.Display.Controls;
-using SprechfunkControls;
 
 namespace M330.Display
 {

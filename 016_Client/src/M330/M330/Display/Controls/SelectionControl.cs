@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using M330.Display;
+namespace M330;
 
 class SelectionControl : DControl
 {

@@ -1,3 +1,4 @@
+namespace M330;
 sealed class SelectionItem
 {
     private string _label;

@@ -2,6 +2,7 @@ using CommonLib;
 using CommonLib.Log;
 using FunkCommon;
 using FunkCommon.Renbelix;
+namespace M330;
 
 /// <summary>
 /// Entity Input Telegramm für die interne Liste.

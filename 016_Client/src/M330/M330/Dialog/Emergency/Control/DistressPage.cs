@@ -1,3 +1,4 @@
+namespace M330;
 sealed class DistressPage : EditableValuePage
 {
     private const string DistressText = "! ! DISTRESS ! !";

@@ -1,5 +1,6 @@
 using System;
 using M330.Display;
+namespace M330;
 
 sealed class DisplaySettingsPage : TitledPage
 {

@@ -36,6 +36,7 @@ namespace M330.Display
 
         public DTextInputMmsi()
         {
+            Mask = _initMask;
             Text = _initMask;
         }
     }

@@ -3,6 +3,7 @@ using CommonLib.Log;
 using CommonLib;
 using M330.Interfaces;
 using MisaTor.Advanced;
+namespace M330;
 
 /// <summary>
 /// Liste die in der FunkGerätDisplay angezeigt wird
@@ -38,5 +39,54 @@ class ListPage : TitledPage, IListPage, IDisplayPage
         Plain,
         WithIcon,
         WithCheck
+    }
+
+    public IListViewItem SelectFirstItem()
+    {
+        return SelectItem(0);
+    }
+
+    public bool SelectNextItem()
+    {
+        if (_items == null || _selectedIndex + 1 >= _items.Count) return false;
+        SelectItem(_selectedIndex + 1);
+        return true;
+    }
+
+    public bool SelectPreviousItem()
+    {
+        if (_items == null || _selectedIndex <= 0) return false;
+        SelectItem(_selectedIndex - 1);
+        return true;
+    }
+
+    public IListViewItem SelectItem(int index)
+    {
+        if (_items == null || index < 0 || index >= _items.Count) return null;
+        _selectedIndex = index;
+        _items[index].Select();
+        Invalidate();
+        return _items[index];
+    }
+
+    public void ScrollUp()
+    {
+        SelectPreviousItem();
+    }
+
+    public void ScrollDown()
+    {
+        SelectNextItem();
+    }
+
+    public void EnsureVisible(IListViewItem item)
+    {
+        var index = GetIndexOf(item);
+        if (index >= 0) SelectItem(index);
+    }
+
+    public int GetIndexOf(IListViewItem item)
+    {
+        return _items == null ? -1 : _items.IndexOf(item);
     }
 }

@@ -5,13 +5,11 @@ using CommonLib.Log;
 using M330.Display;
 using M330.Display.Controls;
 using M330.Interfaces;
-using CommonLib.C;
 using System.Collections.Concurrent;
-using Messages;
 using MisaTor;
 using MisaTor.Advanced;
 using System.Threading;
-using M330.Message;
+namespace M330;
 
 /// <summary>
 /// Startdisplay im FunkGerät

@@ -4,13 +4,11 @@ using CommonLib.Log;
 using M330.Display;
 using M330.Display.Controls;
 using M330.Interfaces;
-using CommonLib.C;
 using System.Collections.Concurrent;
-using Messages;
 using MisaTor;
 using MisaTor.Advanced;
 using System.Threading;
-using M330.Message;
+namespace M330;
 
 
 /// <summary>
@@ -35,5 +33,26 @@ sealed partial class MainRadioPage : SoftKeyPage2, IMainPage, IDisplayPage
     {
         _timer.Stop();
         base.OnLeave(freeOwnSoftKeys);
+    }
+
+    /// <summary>Kanalgruppe und Status, darunter die Kanalnummer, daneben Position und Zeitzone.</summary>
+    protected override string[] Zeilen
+    {
+        get
+        {
+            var status = !_isCypher ? (_status == StatusIcon.None ? "" : _status.ToString().ToUpper())
+                : _isCypherLockedOut ? "CYPHER LOCKED OUT" : "CYPHER";
+            var kanal = _channel.ToString("00") + (_showChannelNumberA ? "A" : _showChannelNumberB ? "B" : "");
+            return new[]
+            {
+                _channelGroup + " " + status,
+                "",
+                "CH " + kanal + (_showIsDuplex ? " DUP" : ""),
+                "",
+                _latitude ?? "",
+                _longitude ?? "",
+                _timeZone ?? ""
+            };
+        }
     }
 }
