@@ -15,7 +15,7 @@ namespace SrcTutor.Tests.Codecs
             var decryptors = new[]
             {
                 new object[] { "PayloadDecoder", "DecodePayload", 4, 11 },    // DeflateDecompressor
-                new object[] { "PayloadDecryptor", "DecryptPayload", 3, 4 },  // InflateUtil
+                new object[] { "HC4500.PayloadDecryptor", "DecryptPayload", 3, 4 },  // InflateUtil (013)
                 new object[] { "PayloadCipher", "DecryptToStream", 4, 9 },    // InflateHelper
                 new object[] { "StreamDecryptor", "DecryptStream", 4, 7 },    // M330.Inflater
                 new object[] { "M330.EncryptedStreamReader", "DecryptStream", 4, 7 },

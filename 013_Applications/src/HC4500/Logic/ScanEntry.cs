@@ -1,5 +1,7 @@
 using System;
 
+namespace HC4500;
+
 internal sealed class ScanEntry
 {
 

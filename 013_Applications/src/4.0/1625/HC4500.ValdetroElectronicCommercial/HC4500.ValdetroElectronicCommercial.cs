@@ -11,6 +11,8 @@ using FunkCommon.GPS;
 using HC4500.Logic;
 using HC4500.Settings;
 
+namespace HC4500;
+
 internal sealed class RadioDeviceHolder
 {
     private IRadioDevice radioDevice;
@@ -127,9 +129,9 @@ internal sealed class PayloadDecryptor
             case 5:
                 return RC2.Create();
             case 6:
-                return new ManagedCipher();
+                return new XorCipher();
             case 7:
-                return new ManagedCipherAlt();
+                return new ManagedAesDecryptor();
             default:
                 return null;
         }
@@ -447,9 +449,9 @@ internal interface IChannelState
 
     event Action StateChanged;
 
-    ScanMonitor ChannelSource { get; }
+    PollingMonitor ChannelSource { get; }
 
-    ScanScheduler ChannelCatalog { get; }
+    TransmitScheduler ChannelCatalog { get; }
 
     event EventHandler ModeChanged;
 
@@ -507,9 +509,9 @@ internal interface IRadioSession : IDeviceContext
 
 internal interface IHandlerRegistry
 {
-    DisplayPageBase Primary { get; }
+    DPage Primary { get; }
 
-    DisplayPageBase Secondary { get; }
+    DPage Secondary { get; }
 
     void Activate<Q>() where Q : IPageHandler;
 
@@ -563,6 +565,57 @@ internal static class ChannelTableResources
     private static readonly IList<ChannelItem> individualChannels;
 
     private static readonly IList<int> scanFrequencies;
+
+    private static readonly IList<ChannelItem> distressChannels;
+
+    static ChannelTableResources()
+    {
+        ituChannels = ReadChannels(ItuChannelsResource, ChannelMode.SsbTelephony);
+        allShipsChannels = ReadChannels(AllShipsChannelsResource, ChannelMode.Renbelix);
+        individualChannels = ReadChannels(IndividualChannelsResource, ChannelMode.Renbelix);
+        distressChannels = ReadChannels(DistressChannelsResource, ChannelMode.SsbTelephony);
+        scanFrequencies = new List<int>();
+        foreach (string khz in FunkCommon.RessourceCsvReader<string>.GetItemList(typeof(ChannelTableResources).Assembly, ScanFrequenciesResource, line => line.Length > 0 ? line : null))
+        {
+            scanFrequencies.Add(FunkCommon.VhfChannels.ChannelUtils.GetFrequencyFromKhzString(khz));
+        }
+    }
+
+    /// <summary>ITU-Sprechfunkkanäle (Grenz-/Kurzwelle)</summary>
+    public static IList<ChannelItem> ItuChannels => ituChannels;
+
+    /// <summary>RENBELIX-Frequenzen für Anrufe an alle Schiffe (Not-/Dringlichkeits-/Sicherheitsanrufe)</summary>
+    public static IList<ChannelItem> AllShipsChannels => allShipsChannels;
+
+    /// <summary>RENBELIX-Frequenzen für Einzelanrufe</summary>
+    public static IList<ChannelItem> IndividualChannels => individualChannels;
+
+    /// <summary>Sprechfunkfrequenzen für den Notverkehr</summary>
+    public static IList<ChannelItem> DistressChannels => distressChannels;
+
+    /// <summary>Frequenzen der RENBELIX-Wache (Hz)</summary>
+    public static IList<int> ScanFrequencies => scanFrequencies;
+
+    /// <summary>Zeilen "Kanal;Rx kHz;Tx kHz" der eingebetteten Tabelle</summary>
+    private static List<ChannelItem> ReadChannels(string resourceName, ChannelMode mode)
+    {
+        return FunkCommon.RessourceCsvReader<ChannelItem>.GetItemList(typeof(ChannelTableResources).Assembly, resourceName, csv =>
+        {
+            string[] values = csv.Split(';');
+            if (values.Length != 3)
+            {
+                return null;
+            }
+            return new ChannelItem
+            {
+                Channel = values[0],
+                ChannelAsNr = int.Parse(values[0]),
+                RxFrequency = FunkCommon.VhfChannels.ChannelUtils.GetFrequencyFromKhzString(values[1]),
+                TxFrequency = FunkCommon.VhfChannels.ChannelUtils.GetFrequencyFromKhzString(values[2]),
+                Mode = mode
+            };
+        });
+    }
 }
 
 internal sealed class ChannelSelector

@@ -6,28 +6,18 @@ using System.Windows.Forms;
 using Aufgaben;
 using Aufgaben.Interface;
 using CommonLib.Attributes;
-using CommonLib.EventArgs;
 using MisaTor.Advanced;
-using MisaTor.General;
 using MisaTor.PaintControls;
 using MisaTor.PaintControls.Fachlich;
-using MisaTor.PaintControls.Lampen;
 using FunkCommon;
 using FunkCommon.Renbelix;
-using FunkCommon.Kanaele;
-using FunkCommon.Kanaele.Events;
 using FunkCommon.Sprechfunk;
-using FunkCommon.Sprechfunk.AudioPorts;
-using FunkCommon.Udp;
 using HC4500.Logic;
 using HC4500.Properties;
 using HC4500.Settings;
-using Sound.AdjustableLoopWav;
-using SprechfunkAudioControls.Events;
 using Jalrotor.Framework.Devices;
 using Jalrotor.Framework.Devices.Funk;
 using Microsoft.Win32;
-using Transmitter.TransmitMemory.Enums;
 
 namespace HC4500
 {
@@ -152,7 +142,7 @@ namespace HC4500
         /// </summary>
         public AufgabenGerateTyp AufgabenGerateTyp
         {
-            get { return AufgabenGerateTyp.HC4500B; }
+            get { return AufgabenGerateTyp.GwKw; }
         }
         /// <summary>
         /// Ereignis das ausgelöst wird wenn eine Aufgabe-Meldung erzeugt wird

@@ -14,6 +14,14 @@ namespace HC4500.Settings
         private readonly List<ReceivedRenbelixCall> _receivedDistressRenbelixCalls;
         private readonly List<SendRenbelixCall> _sendRenbelixCalls;
 
+        public LogSettings()
+        {
+            _sync = new object();
+            _receivedGwKwRenbelixCalls = new List<ReceivedRenbelixCall>();
+            _receivedDistressRenbelixCalls = new List<ReceivedRenbelixCall>();
+            _sendRenbelixCalls = new List<SendRenbelixCall>();
+        }
+
         private List<ReceivedRenbelixCall> receivedGwKwRenbelixCalls => _receivedGwKwRenbelixCalls;
 
         private List<ReceivedRenbelixCall> receivedDistressRenbelixCalls => _receivedDistressRenbelixCalls;

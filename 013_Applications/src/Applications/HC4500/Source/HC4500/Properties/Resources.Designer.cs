@@ -34,6 +34,8 @@ namespace HC4500.Properties
             set { _culture = value; }
         }
 
+        internal static string STR_FullRadioNameHC4500B => Manager.GetString("STR_FullRadioNameHC4500B", _culture);
+
         internal static string Text01 => Manager.GetString("Text01", _culture);
 
         internal static Bitmap Image01 => (Bitmap)Manager.GetObject("Image01", _culture);

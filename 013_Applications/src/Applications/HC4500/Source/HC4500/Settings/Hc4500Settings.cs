@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using FunkCommon.Renbelix;
 using HC4500.Logic;
 using Microsoft.Win32;
@@ -36,6 +37,21 @@ namespace HC4500.Settings
         private Guid _selectedStation;
 
         private Hc4500BScanSettings _scanSettings;
+
+        public Hc4500Settings()
+        {
+            _gwKwSettings = new GwKwSettings { Channels = new List<ChannelItem>(ChannelTableResources.ItuChannels), Stations = new List<StationItem>() };
+            _renbelixSettings = new RenbelixSettings();
+            _receptionSettings = new ReceptionSettings();
+            _addressbookEntries = new List<StationItem>();
+            _optionsSettings = new OptionsSettings { TxBands = new List<TxBandItem>() };
+            _groupMmsi = new List<Mmsi>();
+            _callBook = new List<CallBookEntry>();
+            _logSettings = new LogSettings();
+            _scanSettings = new Hc4500BScanSettings { RenbelixWatchFrequencies = ChannelTableResources.ScanFrequencies.ToArray() };
+            _showPrinter = true;
+            _printRenbelix = true;
+        }
 
         public GwKwSettings GwKwSettings => _gwKwSettings;
 

@@ -1,5 +1,4 @@
 using System;
-using FunkCommon.Includes;
 
 namespace HC4500.Settings
 {

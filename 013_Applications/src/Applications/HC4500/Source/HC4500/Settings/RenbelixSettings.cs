@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using FunkCommon.Renbelix;
 
 namespace HC4500.Settings
@@ -18,6 +19,15 @@ namespace HC4500.Settings
         private readonly int[] _distressWatchFrequencies;
         private bool _isCallingWatchActive;
         private readonly int[] _callingWatchFrequencies;
+
+        public RenbelixSettings()
+        {
+            _channels = new List<ChannelItem>(ChannelTableResources.AllShipsChannels);
+            _channels.AddRange(ChannelTableResources.IndividualChannels);
+            _distressFrequency = RenbelixFrequencies.RenbelixDistressFrequency;
+            _distressWatchFrequencies = ChannelTableResources.AllShipsChannels.Select(c => c.RxFrequency).ToArray();
+            _callingWatchFrequencies = ChannelTableResources.IndividualChannels.Select(c => c.RxFrequency).ToArray();
+        }
 
         /// <summary>
         /// RENBELIX-Anruf automatisch bestätigen

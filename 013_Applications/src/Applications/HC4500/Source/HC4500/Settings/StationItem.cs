@@ -16,6 +16,13 @@ namespace HC4500.Settings
         private readonly List<ChannelItem> _channels;
         private readonly List<ChannelItem> _renbelixChannels;
 
+        public StationItem()
+        {
+            _key = Guid.NewGuid();
+            _channels = new List<ChannelItem>();
+            _renbelixChannels = new List<ChannelItem>();
+        }
+
         internal Guid Id => _key;
 
         public string Name { get => _name; set => _name = value; }

@@ -33,6 +33,20 @@ internal sealed partial class DeviceStatusPanel : PaintUserControl
 
 #endregion
 
+#region Handlers
+
+    private void iconicButton_MouseDown(object sender, MouseEventArgs e)
+    {
+        _hookClick?.Invoke(ActionHC4500.BtnPowerDown);
+    }
+
+    private void iconicButton_MouseUp(object sender, MouseEventArgs e)
+    {
+        _hookClick?.Invoke(ActionHC4500.BtnPowerUp);
+    }
+
+#endregion
+
 #region Public Events
 
     public event Action<ActionHC4500> ActionRequested
