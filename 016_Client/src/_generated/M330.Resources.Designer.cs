@@ -2272,5 +2272,11 @@ namespace M330.Properties {
                 return ResourceSource.GetString("Text338", resourceCulture);
             }
         }
+        
+        internal static string STR_FullRadioNameM330 {
+            get {
+                return ResourceSource.GetString("STR_FullRadioNameM330", resourceCulture);
+            }
+        }
     }
 }

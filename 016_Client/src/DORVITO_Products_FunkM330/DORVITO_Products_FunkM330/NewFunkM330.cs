@@ -68,7 +68,7 @@ namespace M330.Gui {
         /// Ruft ab, ob Strom an ist oder legt diesen fest.
         /// </summary>
         public override bool IsPowerOn {
-            get;
+            get { return _isPowerOn; }
         }
 
         public int Brightness {
@@ -82,7 +82,7 @@ namespace M330.Gui {
         }        
 
         public IDisplayPage CurrentPage {
-            get;
+            get { return lcd.CurrentPage; }
         }
 
         public override bool IsOwnNumberVisible {
@@ -135,7 +135,7 @@ namespace M330.Gui {
 
         public AufgabenGerateTyp AufgabenGerateTyp {
             get {
-                return AufgabenGerateTyp.FunkStation;
+                return AufgabenGerateTyp.Ukw;
             }
         }
 
@@ -203,5 +203,143 @@ namespace M330.Gui {
         }
 
         #endregion /* Properties */
+
+        private LcdM330 lcd;
+        private bool _isPowerOn;
+        private ISprechfunkEingabe _sprechfunkEingabe;
+        private readonly System.Collections.Generic.List<ISprechfunkAusgabe> _sprechfunkAusgaben = new System.Collections.Generic.List<ISprechfunkAusgabe>();
+
+        public NewFunkM330() {
+            InitializeComponent();
+            _backingObject = new RadioController(this, new M330.Logic.M330Einstellungen());
+            guiM330Panel.ActionRequested += action => _backingObject.HandleKey((int)action, true);
+        }
+
+        private void InitializeComponent() {
+            this.components = new System.ComponentModel.Container();
+            this.guiM330Panel = new RadioControlsPanel();
+            this.lcd = new LcdM330();
+            this.timer1 = new Timer(this.components);
+            this.SuspendLayout();
+            this.lcd.Location = new Point(40, 30);
+            this.lcd.Name = "lcd";
+            this.guiM330Panel.Location = new Point(0, 0);
+            this.guiM330Panel.Size = new Size(336, 220);
+            this.guiM330Panel.Name = "guiM330Panel";
+            this.timer1.Interval = 1000;
+            this.timer1.Tick += (sender, e) => _backingObject.Refresh();
+            this.ClientSize = new Size(336, 220);
+            this.Controls.Add(this.lcd);
+            this.Controls.Add(this.guiM330Panel);
+            this.lcd.BringToFront();
+            this.Name = "NewFunkM330";
+            this.Text = "M330";
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>Der Controller des Geräts.</summary>
+        internal RadioController Controller {
+            get { return _backingObject; }
+        }
+
+        public void PowerOn() {
+            SetIsPowerOn(true, false);
+        }
+
+        public void PowerOff() {
+            SetIsPowerOn(false, false);
+        }
+
+        public void SetIsPowerOn(bool isPowerOn) {
+            SetIsPowerOn(isPowerOn, false);
+        }
+
+        /// <summary>Schaltet das Gerät ein (Hauptseite) oder aus (Display leer) und meldet den Zustand dem Aufgabensystem.</summary>
+        public void SetIsPowerOn(bool isPoweron, bool isTestmode) {
+            if (_isPowerOn == isPoweron)
+                return;
+            _isPowerOn = isPoweron;
+            lcd.IsPowerOn = isPoweron;
+            if (isPoweron) {
+                _backingObject.GoHome();
+                timer1.Start();
+            } else {
+                timer1.Stop();
+                _backingObject.CurrentPage?.Deactivate();
+                lcd.ShowPage(null);
+            }
+            lcd.Invalidate();
+            WerfeAlleAufgabenWarteEreignisse();
+        }
+
+        public void ShowPage(IDisplayPage page) {
+            lcd.ShowPage(page);
+        }
+
+        public void SetMmsiLabel(string mmsi) {
+            this.Text = "M330 " + mmsi;
+        }
+
+        public Form AsWinForm() {
+            return this;
+        }
+
+        public void WerfeAufgabenEreignis(AufgabenEreignisEventArgs args) {
+            _aufgabenEreignis?.Invoke(this, args);
+        }
+
+        public void WerfeAufgabenWarteEreignis(AufgabenWarteEreignisEventArgs args) {
+            _aufgabenWarteEreignis?.Invoke(this, args);
+        }
+
+        public void WerfeAlleAufgabenWarteEreignisse() {
+            WerfeAufgabenWarteEreignis(AufgabenTest(Kennung));
+        }
+
+        public void AlleTastenErlauben() {
+            ErlaubteTasten = null;
+        }
+
+        public System.Collections.Generic.ICollection<Src_Tutor.Aufgaben.AufgabenCollection> GetAufgabenCollectionList() {
+            return new System.Collections.Generic.List<Src_Tutor.Aufgaben.AufgabenCollection>();
+        }
+
+        public void SetOnlyInternalEinstellungen(object einstellungen) {
+            if (einstellungen is M330.Logic.M330Einstellungen settings)
+                _backingObject.AppSettings = settings;
+        }
+
+        public void SetChannelGroup(eKanalgruppe channelGroup) {
+            _backingObject.Navigator.Group = channelGroup;
+        }
+
+        public void SetSprechfunkEingabeControl(ISprechfunkEingabe value) {
+            _sprechfunkEingabe = value;
+            _backingObject.Navigator.VoiceInput = value;
+        }
+
+        public ISprechfunkEingabe GetSprechfunkEingabeControl() {
+            return _sprechfunkEingabe;
+        }
+
+        public void AddSprechfunkAusgabenControl(ISprechfunkAusgabe value) {
+            _sprechfunkAusgaben.Add(value);
+        }
+
+        public void SprechMuschelDeviceTxButtonUp() {
+            _backingObject.HandleKey((int)ActionM330.MicTx_Up, true);
+        }
+
+        public void SprechMuschelDeviceTxButtonDown() {
+            _backingObject.HandleKey((int)ActionM330.MicTx_Down, true);
+        }
+
+        public void SprechMuschelDeviceChannelUp() {
+            _backingObject.HandleKey((int)ActionM330.MicChUp, true);
+        }
+
+        public void SprechMuschelDeviceChannelDown() {
+            _backingObject.HandleKey((int)ActionM330.MicChDown, true);
+        }
     }
 }

@@ -10,4 +10,9 @@ internal sealed class AddressBookListPage : PagePresenterBase {
     protected override Type ItemType {
         get;
     }
+
+    protected override MenuListItem[] GetOptions()
+    {
+        return new MenuListItem[0];
+    }
 }

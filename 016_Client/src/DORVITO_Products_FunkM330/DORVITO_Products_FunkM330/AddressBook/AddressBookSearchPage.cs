@@ -10,4 +10,9 @@ internal sealed class AddressBookSearchPage : PagePresenterBase {
     protected override Type ItemType {
         get;
     }
+
+    protected override MenuListItem[] GetOptions()
+    {
+        return new MenuListItem[0];
+    }
 }

@@ -27,10 +27,12 @@ internal abstract class DisplayHostBase<T> : PageBase2, IDisposable where T : Mi
         IsFocused = true;
         if (Page != null)
             Host?.Radio?.ShowPage(Page);
+        ((object)Page as SoftKeyPage2)?.Enter();
     }
 
     public override void Deactivate() {
         IsFocused = false;
+        ((object)Page as SoftKeyPage2)?.Leave(false);
     }
 
     internal override void HandleAction(M330.Gui.ActionM330 action, out bool handled, ref Aufgaben.AufgabenWarteEreignisEventArgs waitEvent) {

@@ -3,4 +3,9 @@ internal sealed class ListSelectionPage : OptionsPageBase {
     public RenbelixCallParameters Options {
         get;
     }
+
+    protected override MenuListItem[] GetOptions()
+    {
+        return new MenuListItem[0];
+    }
 }

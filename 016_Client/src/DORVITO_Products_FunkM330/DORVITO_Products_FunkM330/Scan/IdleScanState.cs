@@ -12,4 +12,9 @@ internal sealed class IdleScanState : ScanStateBase {
     protected override ScanKind2 ScanKind {
         get;
     }
+
+    protected override bool TryAdvance()
+    {
+        return false;
+    }
 }

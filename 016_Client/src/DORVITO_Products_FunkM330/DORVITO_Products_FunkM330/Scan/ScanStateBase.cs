@@ -40,7 +40,8 @@ internal abstract class ScanStateBase : PageBase<ChannelSelectPage> {
         Scanning,
         Paused,
         Locked,
-        Done
+        Done,
+        Zweiziffernblock
     }
 
     internal enum ScanPriority {

@@ -12,4 +12,13 @@ internal sealed class MainPage : PageBase<IMainPage>
     private static readonly ILog Log;
     private PageLoader _pageLoader;
     private readonly ManualResetEvent _loadedEvent;
+
+    /// <summary>Übernimmt Kanal und Kanalgruppe des Empfangs in die Hauptseite und zeichnet sie neu.</summary>
+    internal override void Refresh()
+    {
+        var state = Host?.Navigator;
+        if (Page != null && state != null && Host.AppSettings.ChannelListe != null && Host.AppSettings.ChannelListe.ContainsKey(state.Group))
+            Page.Channel = state.ChannelNumber;
+        base.Refresh();
+    }
 }

@@ -4,4 +4,8 @@ namespace M330;
 internal sealed class RetryAction : TimedPage
 {
     private static readonly TimeSpan RetryDelay;
+
+    protected override void SetPolling(bool enabled)
+    {
+    }
 }

@@ -8,4 +8,9 @@ sealed class RenbelixCallNotifier : OptionsPageBase
 {
     private RenbelixCallContext UserInputHelper { get { return Context as RenbelixCallContext; } }
 
+
+    protected override MenuListItem[] GetOptions()
+    {
+        return new MenuListItem[0];
+    }
 }

@@ -21,4 +21,9 @@ internal sealed class SettingsListItem : ScanStateBase
     /// Der ZiffernblockType zeigt den Ziffernblocktyp an.
     /// </summary>
     protected override ScanKind2 ScanKind { get { return ScanKind2.Zweiziffernblock; } }
+
+    protected override bool TryAdvance()
+    {
+        return false;
+    }
 }

@@ -47,14 +47,22 @@ abstract class SoftKeyPage2 : DPage
     /// <summary>Die Seite wird angezeigt.</summary>
     protected virtual void OnEntered()
     {
-        AllowRepaint = true;
         Invalidate();
     }
 
     /// <summary>Die Seite wird verlassen.</summary>
     protected virtual void OnLeave(bool freeOwnSoftKeys)
     {
-        AllowRepaint = false;
+    }
+
+    internal void Enter()
+    {
+        OnEntered();
+    }
+
+    internal void Leave(bool freeOwnSoftKeys)
+    {
+        OnLeave(freeOwnSoftKeys);
     }
 
     /// <summary>Zeichnet die Seite neu.</summary>

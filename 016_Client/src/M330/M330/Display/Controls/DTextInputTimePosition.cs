@@ -33,7 +33,7 @@ namespace M330.Display
 
         public override bool IsInputValid
         {
-            get { return TimeSpan.Parse(RealText).TotalMinutes <= (24 * 60 - 1); }
+            get { return TimeSpan.TryParse(RealText, out var zeit) && zeit.TotalMinutes <= (24 * 60 - 1); }
         }
 
         public DTextInputTime()

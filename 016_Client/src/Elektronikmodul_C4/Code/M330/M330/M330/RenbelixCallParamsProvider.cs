@@ -10,11 +10,20 @@ namespace M330;
 internal sealed class RenbelixCallParamsProvider : OptionsPageBase
 {
     public RenbelixCallParameters Parameters { get; }
+
+    protected override MenuListItem[] GetOptions()
+    {
+        return new MenuListItem[0];
+    }
 }
 
 internal sealed class RenbelixCallParamsViewer : SoftKeyPageBase
 {
     private RenbelixCallParameters OtherRenbelixListDataArgs { get; }
+
+    protected override void SetText(string text)
+    {
+    }
 }
 
 internal sealed class ResetListIndexCommand : OptionsPageBase
@@ -22,4 +31,9 @@ internal sealed class ResetListIndexCommand : OptionsPageBase
     public const string ResetOtherListIndexKey = "ResetOtherRenbelixListIndex";
 
     private RenbelixCallParameters OtherRenbelixListDataArgs { get; }
+
+    protected override MenuListItem[] GetOptions()
+    {
+        return new MenuListItem[0];
+    }
 }
