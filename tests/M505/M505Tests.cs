@@ -249,6 +249,12 @@ namespace SrcTutor.Tests.M505
             Assert.IsType<global::M505.seiten.RenbelixSeiteDistressWaitAck>(this.Context.CurrentPage);
             Assert.StartsWith("Wait ACK", this.Lcd[4]);
             Assert.StartsWith("Cancel ACK>", this.Lcd[7]);
+
+            this.Taste(eM505Ereignis.Clr);                                 // Notruf aufheben
+            this.Zeit(2000);
+            Assert.True(Assert.IsType<CallDistressACKN>(this.gesendet.Last()).IsCancel);
+            Assert.False(this.Context.IsDistressActive);
+            Assert.Contains("Complete", this.Lcd);
         }
 
         [Fact]
@@ -263,6 +269,13 @@ namespace SrcTutor.Tests.M505
             this.Taste(eM505Ereignis.Enter);
             Assert.Contains(">Able to Comply", this.Lcd);
             Assert.Single(this.Context.Setup.RufSpeicherAlle.GetListe());
+
+            this.Taste(eM505Ereignis.Enter);
+            this.Zeit(1300);
+            CallIndividualAckn antwort = Assert.IsType<CallIndividualAckn>(Assert.Single(this.gesendet));
+            Assert.Equal(eIndAckn.Able, antwort.Ackn);
+            Assert.Equal(Anderer, antwort.MmsiEmpfaenger);
+            Assert.Equal(72, this.Context.ChannelNumber);
         }
 
         [Theory]
