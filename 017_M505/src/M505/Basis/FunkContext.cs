@@ -182,6 +182,7 @@ internal sealed partial class FunkContext
     {
         this.refreshActive = true;
         this.currentPage = null;
+        this.Voice.Einschalten();
         this.Voice.SwitchChannel(this.ChannelNumber == 0 ? 16 : this.ChannelNumber);
         this.ShowPage(this.Splash);
     }
@@ -192,6 +193,7 @@ internal sealed partial class FunkContext
         this.currentPage?.Deaktivieren();
         this.currentPage = null;
         this.Sounds.Stop();
+        this.Voice.Ausschalten();
         this.blinkTimer.Enabled = false;
         this.display.StopTextBlinking();
         this.display.WriteData(new string[DisplayPage.LineCount].Select(z => string.Empty).ToArray());

@@ -15,8 +15,6 @@ namespace M505
     /// </summary>
     public partial class FunkM505
     {
-        private readonly List<ISprechfunkAusgabe> ausgaben = new List<ISprechfunkAusgabe>();
-
         public FunkM505()
         {
             this.InitializeComponent();
@@ -155,6 +153,11 @@ namespace M505
             this.context.Empfange(ruf);
         }
 
+        protected override void Receive(SprechfunkDaten meldung)
+        {
+            this.context.Voice.Empfange(meldung, this.displayBounds);
+        }
+
         public void WerfeAlleAufgabenWarteEreignisse()
         {
             this.WerfeAufgabenEreignis(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.PowerChanged, this.IsPowerOn));
@@ -204,7 +207,7 @@ namespace M505
 
         public void AddSprechfunkAusgabenControl(ISprechfunkAusgabe value)
         {
-            this.ausgaben.Add(value);
+            this.context.Voice.AddAusgabe(value);
         }
 
         public void SprechMuschelDeviceTxButtonUp()

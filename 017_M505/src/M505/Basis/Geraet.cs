@@ -40,6 +40,34 @@ internal sealed partial class VoiceController
     internal VoiceController(FunkContext context)
     {
         this.context = context;
+        this.receiveController = new FunkCommon.FunkShared.EmpfangsControllerM505(1, null);
+    }
+
+    /// <summary>Strom an: Empfang mit Lautstärke und Squelch der Einstellungen</summary>
+    internal void Einschalten()
+    {
+        this.powerSupplied = true;
+        this.receiveController.SetVolume(this.Setup.Volume);
+        this.receiveController.SetSQL(this.Setup.Sql);
+        this.receiveController.Start();
+    }
+
+    internal void Ausschalten()
+    {
+        this.powerSupplied = false;
+        this.IsRunning = false;
+        this.receiveController.Stop();
+    }
+
+    /// <summary>Sprechfunk auf dem eingestellten Kanal empfangen</summary>
+    internal void Empfange(FunkCommon.Sprechfunk.SprechfunkDaten meldung, System.Drawing.Rectangle anzeige)
+    {
+        this.receiveController.EmpfangeDaten(meldung, anzeige);
+    }
+
+    internal void AddAusgabe(FunkCommon.Sprechfunk.ISprechfunkAusgabe ausgabe)
+    {
+        this.receiveController.AddAusgabeControl(ausgabe);
     }
 
     /// <summary>Sendeleistung niedrig (1 W)</summary>
@@ -55,6 +83,7 @@ internal sealed partial class VoiceController
     internal void SwitchChannel(int kanal)
     {
         this.context.ChannelNumber = kanal;
+        this.receiveController.SetCurrentChannel(kanal);
         this.ChannelName = kanaele.Find(k => k.Nr == kanal)?.Beschreibung ?? string.Empty;
         this.IsRunning = true;
         this.Scanning = this.scanStarted = this.dualWatch = this.triWatch = false;
