@@ -188,6 +188,24 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
+        public void Job3_GruppenrufAusDemAdressbuch()
+        {
+            this.Einschalten();
+            Mmsi gruppe = new Mmsi("021100000");
+            this.Context.Setup.AdressenGroup.Add(new AdressbuchEintrag("FLOTTE", gruppe));
+            this.Hauptmenu("Group Call");
+            Assert.Contains(">Manual", this.Lcd);
+            this.Taste(eM505Ereignis.Down, eM505Ereignis.Enter, eM505Ereignis.Enter, eM505Ereignis.Enter);
+            Assert.Contains("   Group Call Ready", this.Lcd);
+            this.Taste(eM505Ereignis.Enter);
+            this.Zeit(1300);
+
+            CallGroup ruf = Assert.IsType<CallGroup>(Assert.Single(this.gesendet));
+            Assert.Equal(gruppe, ruf.MmsiEmpfaenger);
+            Assert.Equal(6, ruf.Channel);
+        }
+
+        [Fact]
         public void Job4_PositionsanfrageSendenUndBeantworten()
         {
             this.Einschalten();
