@@ -200,12 +200,13 @@ internal sealed partial class FunkContext
         this.refreshActive = false;
     }
 
+    private bool lampeAn;
+
+    /// <summary>Die Lampe blinkt (Ruf eingegangen)</summary>
     private void BlinkTimerTick(object sender, EventArgs e)
     {
-        if (this.Radio != null)
-        {
-            this.Radio.BeleuchtungsBlinker = !this.Radio.BeleuchtungsBlinker;
-        }
+        this.lampeAn = !this.lampeAn;
+        this.Radio?.SetComponentLight(this.lampeAn ? 2 : 0);
     }
 
     private void MuteToneTimerTick(object sender, EventArgs e)
