@@ -294,6 +294,13 @@ namespace SrcTutor.Tests.M505
             Assert.Equal(eIndAckn.Able, antwort.Ackn);
             Assert.Equal(Anderer, antwort.MmsiEmpfaenger);
             Assert.Equal(72, this.Context.ChannelNumber);
+
+            this.Hauptmenu("Received Calls");
+            this.Taste(eM505Ereignis.Down, eM505Ereignis.Enter);           // Other
+            Assert.Contains("Individual Call", this.Lcd);
+            this.Taste(eM505Ereignis.Enter);
+            Assert.Equal("Individual Call", this.Lcd[1]);
+            Assert.Contains("CH72", this.Lcd);
         }
 
         [Theory]

@@ -55,14 +55,22 @@ internal sealed partial class FunkContext
         }
     }
 
-    /// <summary>Zeilen aufs Display, Hinweiszeilen blinken</summary>
+    /// <summary>Zeilen aufs Display; Hinweiszeilen blinken (eine Hinweiszeile mit Text auf einer leeren Zeile wird blinkend gezeigt)</summary>
     internal void Show(string[] zeilen, string[] hinweise)
     {
         if (!this.refreshActive)
         {
             return;
         }
-        this.display.WriteData(zeilen.Select(z => z ?? string.Empty).ToArray());
+        string[] anzeige = zeilen.Select(z => z ?? string.Empty).ToArray();
+        for (int i = 0; hinweise != null && i < anzeige.Length && i < hinweise.Length; i++)
+        {
+            if (anzeige[i].Length == 0 && !string.IsNullOrWhiteSpace(hinweise[i]) && hinweise[i].Trim('X', ' ').Length > 0)
+            {
+                anzeige[i] = hinweise[i];
+            }
+        }
+        this.display.WriteData(anzeige);
         if (hinweise != null && hinweise.Any(h => !string.IsNullOrWhiteSpace(h)))
         {
             this.display.StartTextBlinking(hinweise.Select(h => h ?? string.Empty).ToArray());
