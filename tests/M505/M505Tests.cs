@@ -99,6 +99,8 @@ namespace SrcTutor.Tests.M505
         public void Job1_FensterOeffnetUndSchaltetEinUndAus()
         {
             Assert.True(this.radio.Visible);
+            FunkModel modell = (FunkModel)Attribute.GetCustomAttribute(this.radio.GetType(), typeof(FunkModel));
+            Assert.Equal("M505 UKW-Seefunkgerät mit DSC", modell.FullModelName);
             Assert.Contains(this.radio.Frontplatte, this.radio.Controls.Cast<System.Windows.Forms.Control>());
             Assert.False(this.radio.IsPowerOn);
 
