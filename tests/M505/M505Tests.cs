@@ -171,6 +171,24 @@ namespace SrcTutor.Tests.M505
             Assert.Equal(8, ruf.Channel);
         }
 
+        [Theory]
+        [InlineData("211999999", true)]
+        [InlineData("021100000", false)]
+        [InlineData("000000000", false)]
+        public void Job3_ManuelleMmsiNurEinzelstation(string mmsi, bool angenommen)
+        {
+            this.Einschalten();
+            this.Hauptmenu("Individual Call");
+            this.Taste(eM505Ereignis.Enter);                               // Manual
+            foreach (char ziffer in mmsi)
+            {
+                this.Tasten(eM505Ereignis.Up, ziffer - '0');
+                this.Taste(eM505Ereignis.Enter);
+            }
+            Assert.Equal(angenommen, this.Lcd.Contains("Select Category"));
+            Assert.Equal(!angenommen, this.Lcd.Contains("Input MMSI"));
+        }
+
         [Fact]
         public void Job3_AlleSchiffeAufArbeitskanal()
         {
