@@ -1,6 +1,6 @@
 namespace M503.My.Resources
 {
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), System.Diagnostics.DebuggerNonUserCodeAttribute(), Microsoft.VisualBasic.HideModuleNameAttribute(), Microsoft.VisualBasic.CompilerServices.StandardModuleAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), System.Diagnostics.DebuggerNonUserCodeAttribute()]
     internal sealed class Resources
     {
         private static System.Resources.ResourceManager resourceMan;

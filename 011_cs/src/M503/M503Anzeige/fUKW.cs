@@ -5,7 +5,6 @@ using Aufgaben;
 using MisaTor;
 using FunkCommon;
 using FunkCommon.Sprechfunk;
-using FunkCommon.UKWFkt;
 using Jalrotor.Framework.Devices;
 
 namespace M503
@@ -116,7 +115,13 @@ namespace M503
 
 		public bool RENBELIX_Busy { get; set; }
 
-		public int RENBELIX_AktChannel { get; }
+		public int RENBELIX_AktChannel
+		{
+			get
+			{
+				return currentChannel;
+			}
+		}
 
 		private bool InternalBusy { get; set; }
 
@@ -142,6 +147,112 @@ namespace M503
 			{
 				this.remoteMode = value;
 			}
+		}
+
+		public UKWFunktion(MisaTor.IM503 m503, ClRenbelixSetupContainer setupContainer, ClSoundfunktion soundFunktion)
+		{
+			this.m503 = m503;
+			this.setupContainer = setupContainer;
+			this.SoundFunktion = soundFunktion;
+			this.displayProxy = new UkwDisplayProxy();
+			this.currentChannel = 16;
+			this.lastChannel = 16;
+			this.PowerOn = false;
+		}
+
+		/// <summary>das DS100, das mit dem M503 ein- und ausgeschaltet wird</summary>
+		internal void SetDs100(IDS100UkwControl ukwControl)
+		{
+			this.ukwControl = ukwControl;
+		}
+
+		/// <summary>POWER: M503 und DS100 ein bzw. aus</summary>
+		public void PowerSwitch()
+		{
+			bool an = !(bool)this.PowerOn;
+			this.PowerOn = an;
+			this.isStarted = an;
+			this.displayProxy.PowerOn = an;
+			this.ukwControl.PowerOn = an;
+			if (an)
+			{
+				this.SoundFunktion.Play(eM503Sound.BeepOk);
+			}
+			DisplayRefresh();
+		}
+
+		/// <summary>16: Kanal 16</summary>
+		public void Kanal16()
+		{
+			if (this.isStarted)
+			{
+				this.SoundFunktion.Play(eM503Sound.BeepOk);
+				RENBELIX_SetChannel(16);
+				DisplayRefresh();
+			}
+		}
+
+		/// <summary>Drehknopf: naechster bzw. voriger Sprechfunkkanal (1-28, 60-88, ohne 70)</summary>
+		public void KanalDrehen(int richtung)
+		{
+			if (!this.isStarted)
+			{
+				return;
+			}
+			int kanal = this.currentChannel;
+			do
+			{
+				kanal += richtung;
+				if (kanal > 88)
+				{
+					kanal = 1;
+				}
+				if (kanal < 1)
+				{
+					kanal = 88;
+				}
+			}
+			while (kanal == 70 || (kanal > 28 && kanal < 60));
+			this.SoundFunktion.Play(eM503Sound.DreherTurn);
+			RENBELIX_SetChannel(kanal);
+			DisplayRefresh();
+		}
+
+		/// <summary>HI/LO: Sendeleistung umschalten</summary>
+		public void HiLo()
+		{
+			if (this.isStarted)
+			{
+				this.SoundFunktion.Play(eM503Sound.BeepOk);
+				this.setupContainer.RenbelixSetup.High = !this.setupContainer.RenbelixSetup.High;
+				DisplayRefresh();
+			}
+		}
+
+		public void RENBELIX_SetChannel(int channel)
+		{
+			this.lastChannel = this.currentChannel;
+			this.currentChannel = channel;
+			this.setupContainer.RenbelixSetup.CallChannel = channel;
+		}
+
+		/// <summary>Anzeige des M503: Kanal, Leistung, TX</summary>
+		public void DisplayRefresh()
+		{
+			this.displayProxy.Channel = this.currentChannel;
+			this.displayProxy.High = this.setupContainer.RenbelixSetup.High;
+			this.displayProxy.TX = this.RENBELIX_TX;
+			if (!this.displayProxy.PowerOn)
+			{
+				this.m503.Display.WriteData(new string[3]);
+				return;
+			}
+			this.m503.Display.WriteData(new[]
+			{
+				"CH " + this.currentChannel.ToString().PadLeft(2, '0'),
+				(this.displayProxy.High ? "HI" : "LO") + (this.displayProxy.TX ? "  TX" : ""),
+				this.RENBELIX_UnderControl ? "RENBELIX" : ""
+			});
 		}
 
 		public event onSprechfunkEingegebenEventHandler onSprechfunkEingegeben;

@@ -1,4 +1,4 @@
-using Microsoft.VisualBasic.CompilerServices;
+using System;
 
 namespace M503
 {
@@ -24,7 +24,7 @@ namespace M503
             int loopTo = checked(rufInd.Anzahl - 1);
             for (int i = 0; i <= loopTo; i++)
             {
-                adr = Host.SetupContainer.RenbelixSetup.ResolveMmsi(Conversions.ToInteger(rufInd[i].MMSI_Sender.ToString()));
+                adr = Host.SetupContainer.RenbelixSetup.ResolveMmsi(Convert.ToInt32(rufInd[i].MMSI_Sender.ToString()));
                 AddItem(adr, i);
             }
         }

@@ -18,7 +18,7 @@ namespace M503
 
         public override void NachEingabe()
         {
-            Host.RenbelixCall.MMSI_Empfaenger = Convert.ToInt32(GetInput(3));
+            Host.RenbelixCall.MMSI_Empfaenger = Convert.ToInt32(GetFieldText(3));
 
             ScreenNavigation.Show(Host, ref Host.IndCallPriority);
         }

@@ -3,6 +3,8 @@ namespace M503
 
     internal class ClIndCallMenu : ListScreen
     {
+        internal int mynumblistcount;
+
         public enum IndCallMenu_Liste : short
         {
             ManualEntry

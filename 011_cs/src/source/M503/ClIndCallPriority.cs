@@ -1,4 +1,5 @@
 using System;
+using FunkCommon.Renbelix;
 
 namespace M503
 {
@@ -19,7 +20,7 @@ namespace M503
 
                     tempInt = Convert.ToInt32(SelectedValue);
                     Host.RenbelixCall.Priority = (Priority_List)checked((byte)tempInt);
-                    if (MMSIControl.CheckKüFuSt(Host.RenbelixCall.MMSI_Empfaenger))
+                    if (new Mmsi(Host.RenbelixCall.MMSI_Empfaenger).IsKuFuSt())
                     {
                         ScreenNavigation.Show(Host, ref Host.ScreenHandler);
                     }

@@ -1,4 +1,4 @@
-using Microsoft.VisualBasic.CompilerServices;
+using System;
 
 namespace M503
 {
@@ -66,7 +66,7 @@ namespace M503
         {
             set
             {
-                myCallNr = Conversions.ToInteger(value);
+                myCallNr = Convert.ToInt32(value);
             }
         }
     }

@@ -21,13 +21,13 @@ namespace M503
 					if (Host.SetupContainer.RenbelixSetup.Version2005)
 					{
 						ScreenBase screen = Host.CallChannel;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.CallChannel = (ClCallChannel)screen;
 					}
 					else
 					{
 						ScreenBase screen = Host.ScreenHandler;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.ScreenHandler = (ChannelScreen)screen;
 					}
 					break;
@@ -38,7 +38,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else

@@ -1,6 +1,5 @@
 using System;
 using System.CodeDom.Compiler;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace M503
 {
@@ -10,7 +9,7 @@ namespace M503
 		{
             this.Labels[0] = " <Input a traffic CH> ";
 			this.Labels[2] = " CH:             ";
-			this.fields[2].Pattern = "     999";
+			this.fields[2].Template = "     999";
 			this.masks[2] = "     ___   ";
 			this.Labels[7] = " <CLRäExit / ENTäOK>";
 		}
@@ -18,7 +17,7 @@ namespace M503
 		public override void Activate()
 		{
 			base.Activate();
-			this.fields[2].Text = "     16";
+			this.fields[2].Value = "     16";
 		}
 
 		public override bool EingabeKorrekt(int zeile)
@@ -31,7 +30,7 @@ namespace M503
 			string dullMerker = GetFieldText(2);
 			Host.RenbelixCall.Channel = Convert.ToInt32(dullMerker);
 			ScreenBase screen = Host.ScreenHandler;
-			Host.LoadTest(ref screen);
+			Host.ShowScreen(ref screen);
 			Host.ScreenHandler = (ChannelScreen)screen;
 		}
 
@@ -51,7 +50,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else
@@ -72,8 +71,6 @@ namespace M503
 			}
 			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex);
-				ProjectData.ClearProjectError();
 			}
 		}
 	}

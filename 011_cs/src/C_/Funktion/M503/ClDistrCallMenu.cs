@@ -6,7 +6,7 @@ namespace M503
 	{
         public ClDistrCallMenu(ref RenbelixController funk) : base(ref funk, 4, 2)
 		{
-            new ClCallDistress();
+            Host.RenbelixCallOutgoing = new ClCallDistress();
             this.Labels[0] = " <Select a nature>";
 			this.Labels[7] = " <CLRäExit / ENTäOK>";
 			this.AddItem("Undesignated", 0);
@@ -39,13 +39,13 @@ namespace M503
 					if (Host.HasGpsPosition())
 					{
 						ScreenBase screen = Host.DistrCallSend;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.DistrCallSend = (ClDistrCallSend)screen;
 					}
 					else
 					{
 						ScreenBase screen = Host.DistrCallPos;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.DistrCallPos = (ClDistrCallPos)screen;
 					}
 
@@ -57,7 +57,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else

@@ -16,7 +16,7 @@ namespace M503
 				{
                     Host.SoundFunction.Play(eM503Sound.BeepOk);
 					ScreenBase screen = Host.StartPage;
-					Host.LoadTest(ref screen);
+					Host.ShowScreen(ref screen);
 					Host.StartPage = (ClStartseite)screen;
 					break;
 				}
@@ -26,7 +26,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else
@@ -48,7 +48,7 @@ namespace M503
 			Host.SetupContainer.RenbelixSetup.Position.Laenge = Position.Laenge;
 			Host.SetupContainer.RenbelixSetup.Position.NullData = Position.NullData;
 			ScreenBase screen = Host.DistrCallTime;
-			Host.LoadTest(ref screen);
+			Host.ShowScreen(ref screen);
 			Host.DistrCallTime = (ClDistrCallZeit)screen;
 		}
 	}

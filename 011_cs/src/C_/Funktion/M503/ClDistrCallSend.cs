@@ -47,7 +47,7 @@ namespace M503
 			{
                 Host.SoundFunction.Play(eM503Sound.BeepOk);
 				ScreenBase screen = Host.MainMenu;
-				Host.LoadTest(ref screen);
+				Host.ShowScreen(ref screen);
 				Host.MainMenu = (ClHauptmenu)screen;
 			}
 			else

@@ -16,7 +16,7 @@ namespace M503
 				{
                     Host.SoundFunction.Play(eM503Sound.BeepOk);
 					ScreenBase screen = Host.StartPage;
-					Host.LoadTest(ref screen);
+					Host.ShowScreen(ref screen);
 					Host.StartPage = (ClStartseite)screen;
 					break;
 				}
@@ -26,7 +26,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.DistrCallMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.DistrCallMenu = (ClDistrCallMenu)screen;
 					}
 					else
@@ -44,7 +44,7 @@ namespace M503
 			Host.RenbelixCallOutgoing.Position.Zeit = Time;
 			Host.SetupContainer.RenbelixSetup.Position.Zeit = Host.RenbelixCallOutgoing.Position.Zeit;
 			ScreenBase screen = Host.DistrCallSend;
-			Host.LoadTest(ref screen);
+			Host.ShowScreen(ref screen);
 			Host.DistrCallSend = (ClDistrCallSend)screen;
 		}
 	}

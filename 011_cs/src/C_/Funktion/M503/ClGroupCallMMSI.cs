@@ -10,8 +10,8 @@ namespace M503
             this.Labels[0] = " <Input an address>";
 			this.Labels[2] = " ID:(8digit)";
 			this.Labels[3] = "    0________  ";
-			this.fields[3].Pattern = "     99999999   ";
-			this.fields[3].Text = "";
+			this.fields[3].Template = "     99999999   ";
+			this.fields[3].Value = "";
 			this.masks[3] = "    _________   ";
 			this.Labels[7] = " <CLRäExit / ENTäOK>";
 		}
@@ -25,7 +25,7 @@ namespace M503
 		{
 			Host.RenbelixCall.MMSI_Empfaenger = Convert.ToInt32(GetFieldText(3));
 			ScreenBase screen = Host.GroupCallPriority;
-			Host.LoadTest(ref screen);
+			Host.ShowScreen(ref screen);
 			Host.GroupCallPriority = (ClGroupCallPriority)screen;
 		}
 	}

@@ -37,14 +37,14 @@ namespace M503
 					if (arg == 0)
 					{
 						ScreenBase screen = Host.GroupCallMmsi;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.GroupCallMmsi = (ClGroupCallMMSI)screen;
 					}
 					else
 					{
 						Host.RenbelixCall.MMSI_Empfaenger = Host.SetupContainer.RenbelixSetup.GroupID[checked(savedSelection - 1)];
 						ScreenBase screen = Host.GroupCallPriority;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.GroupCallPriority = (ClGroupCallPriority)screen;
 					}
 
@@ -56,7 +56,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else

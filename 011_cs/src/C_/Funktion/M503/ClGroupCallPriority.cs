@@ -19,7 +19,7 @@ namespace M503
 					int value = Convert.ToInt32(SelectedValue);
 					Host.RenbelixCall.Priority = checked((Priority_List)((byte)value));
 					ScreenBase screen = Host.CallChannel;
-					Host.LoadTest(ref screen);
+					Host.ShowScreen(ref screen);
 					Host.CallChannel = (ClCallChannel)screen;
 					break;
 				}
@@ -29,7 +29,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else

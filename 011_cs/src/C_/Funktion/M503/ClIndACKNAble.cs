@@ -41,7 +41,7 @@ namespace M503
 						{
 							Host.RenbelixCall.Comply = Comply_List.Unable;
 							ScreenBase screen = Host.IndAcknReason;
-							Host.LoadTest(ref screen);
+							Host.ShowScreen(ref screen);
 							Host.IndAcknReason = (ClIndACKNReason)screen;
 							break;
 						}
@@ -49,7 +49,7 @@ namespace M503
 						{
 							Host.RenbelixCall.Comply = Comply_List.Able;
 							ScreenBase screen = Host.IndAcknChannel;
-							Host.LoadTest(ref screen);
+							Host.ShowScreen(ref screen);
 							Host.IndAcknChannel = (ClIndACKNChannel)screen;
 							break;
 						}
@@ -63,7 +63,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else

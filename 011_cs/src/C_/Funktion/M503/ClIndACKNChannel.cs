@@ -12,7 +12,7 @@ namespace M503
 		public override void Activate()
 		{
 			base.Activate();
-			fields[2].Text = ("     " + Host.RenbelixCall.Channel.ToString().PadLeft(2, '0')).PadRight(21, ' ');
+			fields[2].Value = ("     " + Host.RenbelixCall.Channel.ToString().PadLeft(2, '0')).PadRight(21, ' ');
 		}
 
 		public override bool EingabeKorrekt(int zeile)
@@ -34,7 +34,7 @@ namespace M503
 			}
 
 			ScreenBase screen = Host.ScreenHandler;
-			Host.LoadTest(ref screen);
+			Host.ShowScreen(ref screen);
 			Host.ScreenHandler = (ChannelScreen)screen;
 		}
 
@@ -44,7 +44,7 @@ namespace M503
 			{
                 Host.SoundFunction.Play(eM503Sound.BeepOk);
 				ScreenBase screen = Host.MainMenu;
-				Host.LoadTest(ref screen);
+				Host.ShowScreen(ref screen);
 				Host.MainMenu = (ClHauptmenu)screen;
 			}
 			else

@@ -16,7 +16,7 @@ namespace M503
 				{
                     Host.SoundFunction.Play(eM503Sound.BeepOk);
 					ScreenBase screen = Host.StartPage;
-					Host.LoadTest(ref screen);
+					Host.ShowScreen(ref screen);
 					Host.StartPage = (ClStartseite)screen;
 					break;
 				}
@@ -26,7 +26,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.MainMenu;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.MainMenu = (ClHauptmenu)screen;
 					}
 					else
@@ -49,7 +49,7 @@ namespace M503
 				Host.SetupContainer.RenbelixSetup.Position.NullData = true;
 				Host.SetupContainer.RenbelixSetup.Position.Zeit.NullData = true;
 				ScreenBase screen = Host.MainMenu;
-				Host.LoadTest(ref screen);
+				Host.ShowScreen(ref screen);
 				Host.MainMenu = (ClHauptmenu)screen;
 			}
 			else
@@ -58,7 +58,7 @@ namespace M503
 				Host.SetupContainer.RenbelixSetup.Position.Laenge = klPosition.Laenge;
 				Host.SetupContainer.RenbelixSetup.Position.NullData = klPosition.NullData;
 				ScreenBase screen = Host.RenbelixTime;
-				Host.LoadTest(ref screen);
+				Host.ShowScreen(ref screen);
 				Host.RenbelixTime = (ClRenbelixZeit)screen;
 			}
 		}

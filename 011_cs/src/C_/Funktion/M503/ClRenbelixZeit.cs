@@ -17,7 +17,7 @@ namespace M503
 				{
                     Host.SoundFunction.Play(eM503Sound.BeepOk);
 					ScreenBase screen = Host.StartPage;
-					Host.LoadTest(ref screen);
+					Host.ShowScreen(ref screen);
 					Host.StartPage = (ClStartseite)screen;
 					break;
 				}
@@ -27,7 +27,7 @@ namespace M503
 					{
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
 						ScreenBase screen = Host.RenbelixPosition;
-						Host.LoadTest(ref screen);
+						Host.ShowScreen(ref screen);
 						Host.RenbelixPosition = (ClRenbelixPosition)screen;
 					}
 					else
@@ -54,7 +54,7 @@ namespace M503
 			}
 
 			ScreenBase screen = Host.MainMenu;
-			Host.LoadTest(ref screen);
+			Host.ShowScreen(ref screen);
 			Host.MainMenu = (ClHauptmenu)screen;
 			var obj = new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwChannelChanged, RenbelixCallConverter.PositionOld2New(Host.SetupContainer.RenbelixSetup.Position));
 			Host.FormM503.WerfeAufgabenEreignis(obj);

@@ -8,14 +8,11 @@ using FunkCommon.Sprechfunk;
 
 using Jalrotor.Framework.Devices.Funk;
 using M503;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using MisaTor;
 
 
 namespace M503
 {
-	[DesignerGenerated()]
 	public class M503 : BasisUkwFunkGeraet, IUkwFunkGeraetAufgaben, ISupportSprechfunkHardware, ISupportSprechfunk, IFormM503
 	{
 		internal virtual FlowLayoutPanel Panel { get; set; }

@@ -18,7 +18,7 @@ namespace M503
 
             // Eingabefeld
             Labels[2] = " Level:          ";
-            fields[2].Bezeichner = "        L ";
+            fields[2].Template = "        L ";
             masks[2] = "        _ ";
 
             // Buttoninfo
@@ -29,7 +29,7 @@ namespace M503
         {
             base.Activate();
             MyBackupWert = Host.DisplayProxy.Contrast;
-            fields[2].Inhalt = Host.DisplayProxy.Contrast.ToString().PadLeft(9, ' ');
+            fields[2].Value = Host.DisplayProxy.Contrast.ToString().PadLeft(9, ' ');
 
         }
 
@@ -45,7 +45,7 @@ namespace M503
         {
             WertAktualisieren();                                // Speichert die Einstellungen ab.
             ScreenBase screen = Host.SetupMenu;                 // Kehrt zum Setmenu zurück.
-            Host.SwitchScreen(ref screen);
+            Host.ShowScreen(ref screen);
             Host.SetupMenu = (ClSetupMenu)screen;
         }
 
@@ -54,7 +54,7 @@ namespace M503
         /// </summary>
         public void WertAktualisieren()
         {
-            string inhalt = Eingabe(2);                                    // Nimmt den String aus dem Eingabefeld
+            string inhalt = GetFieldText(2);                                    // Nimmt den String aus dem Eingabefeld
             int index;                                                      // Hilfsvariable
 
             // Prüfung auf leere Eingabe
@@ -97,7 +97,7 @@ namespace M503
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
                         Host.DisplayProxy.Contrast = MyBackupWert;
                         ScreenBase screen = Host.SetupMenu;
-                        Host.SwitchScreen(ref screen);
+                        Host.ShowScreen(ref screen);
                         Host.SetupMenu = (ClSetupMenu)screen;
                     }
                     break;
@@ -105,7 +105,7 @@ namespace M503
                     {
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
                         ScreenBase screen = Host.SetupMenu;     // Kehrt zum Setmenu zurück.
-                        Host.SwitchScreen(ref screen);
+                        Host.ShowScreen(ref screen);
                         Host.SetupMenu = (ClSetupMenu)screen;
                     }
                     break;

@@ -1,6 +1,5 @@
 using FunkCommon;
 using MisaTor;
-using FunkCommon.UKWFkt;
 using Aufgaben;
 
 namespace M503
@@ -8,6 +7,7 @@ namespace M503
     internal class ClSetupMMSIInfo : InfoPage
     {
         private bool myAufgBenach;
+        internal int myMMSI;
 
         /// <summary>
         /// Anzeigemaske zur RENBELIX Adress
@@ -55,7 +55,7 @@ namespace M503
                     {
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
                         ScreenBase screen = Host.SetupMenu;     // Kehrt zum Setmenu zurück.
-                        Host.SwitchScreen(ref screen);
+                        Host.ShowScreen(ref screen);
                         Host.SetupMenu = (ClSetupMenu)screen;
                     }
                     break;

@@ -17,11 +17,11 @@ namespace M503
             Labels[7] = " <CLRäExit / ENTäOK>";
 
             // Einträge:
-            DefiniereEintrag("Address ID", (byte)SetupMenu_Liste.AdrID);
-            DefiniereEintrag("Offset time", (byte)SetupMenu_Liste.OffTime);
-            DefiniereEintrag("Brightness", (byte)SetupMenu_Liste.Brightness);
-            DefiniereEintrag("Contrast", (byte)SetupMenu_Liste.Contrast);
-            DefiniereEintrag("MMSI Check", (byte)SetupMenu_Liste.MMSICheck);
+            AddItem("Address ID", (byte)SetupMenu_Liste.AdrID);
+            AddItem("Offset time", (byte)SetupMenu_Liste.OffTime);
+            AddItem("Brightness", (byte)SetupMenu_Liste.Brightness);
+            AddItem("Contrast", (byte)SetupMenu_Liste.Contrast);
+            AddItem("MMSI Check", (byte)SetupMenu_Liste.MMSICheck);
         }
 
         public override void ButtonEingabeSecond(eUkwRenbelixButtons b)
@@ -35,7 +35,7 @@ namespace M503
                     {
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
                         ScreenBase screen = Host.StartPage;
-                        Host.SwitchScreen(ref screen);
+                        Host.ShowScreen(ref screen);
                         Host.StartPage = (ClStartseite)screen;
                     }
                     break;
@@ -47,7 +47,7 @@ namespace M503
                             case SetupMenu_Liste.AdrID:
                                 {
                                     ScreenBase screen = Host.SetupAdr;
-                                    Host.SwitchScreen(ref screen);
+                                    Host.ShowScreen(ref screen);
                                     Host.SetupAdr = (ClSetupAdr)screen;
                                 }
                                 break;
@@ -55,7 +55,7 @@ namespace M503
                             case SetupMenu_Liste.OffTime:
                                 {
                                     ScreenBase screen = Host.SetupOffsetTime;
-                                    Host.SwitchScreen(ref screen);
+                                    Host.ShowScreen(ref screen);
                                     Host.SetupOffsetTime = (ClSetupOffsetTime)screen;
                                 }
                                 break;
@@ -63,21 +63,21 @@ namespace M503
                             case SetupMenu_Liste.Brightness:
                                 {
                                     ScreenBase screen = Host.SetupBrightness;
-                                    Host.SwitchScreen(ref screen);
+                                    Host.ShowScreen(ref screen);
                                     Host.SetupBrightness = (ClSetupBrightness)screen;
                                 }
                                 break;
                             case SetupMenu_Liste.Contrast:
                                 {
                                     ScreenBase screen = Host.SetupContrast;
-                                    Host.SwitchScreen(ref screen);
+                                    Host.ShowScreen(ref screen);
                                     Host.SetupContrast = (ClSetupContrast)screen;
                                 }
                                 break;
                             case SetupMenu_Liste.MMSICheck:
                                 {
                                     ScreenBase screen = Host.SetupMmsiInfo;
-                                    Host.SwitchScreen(ref screen);
+                                    Host.ShowScreen(ref screen);
                                     Host.SetupMmsiInfo = (ClSetupMMSIInfo)screen;
                                 }
                                 break;
@@ -89,7 +89,7 @@ namespace M503
                     {
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
                         ScreenBase screen = Host.MainMenu;
-                        Host.SwitchScreen(ref screen);
+                        Host.ShowScreen(ref screen);
                         Host.MainMenu = (ClHauptmenu)screen;
                     }
                     break;

@@ -20,7 +20,7 @@ namespace M503
 
             // Eingabefeld
             Labels[2] = "      :   ";
-            fields[2].Bezeichner = "   -00 00   ";
+            fields[2].Template = "   -00 00   ";
             masks[2] = "   ______   ";
 
             // Buttoninfo
@@ -72,7 +72,7 @@ namespace M503
 
 
 
-            fields[2].Inhalt = "   " + valueString;   // Zeigt die Ausgabemaske.
+            fields[2].Value = "   " + valueString;   // Zeigt die Ausgabemaske.
 
         }
 
@@ -81,7 +81,7 @@ namespace M503
             bool success;
 
             string sFormat;
-            string eingabe = fields[2].Inhalt;
+            string eingabe = fields[2].Value;
 
             bool abbr = false;
 
@@ -174,7 +174,7 @@ namespace M503
         {
             Host.SetupContainer.RenbelixSetup.OffsetTime = Zeit;
             ScreenBase screen = Host.SetupMenu;                 // Kehrt zum Setmenu zurück.
-            Host.SwitchScreen(ref screen);
+            Host.ShowScreen(ref screen);
             Host.SetupMenu = (ClSetupMenu)screen;
         }
 
@@ -186,7 +186,7 @@ namespace M503
                     {
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
                         ScreenBase screen = Host.StartPage;
-                        Host.SwitchScreen(ref screen);
+                        Host.ShowScreen(ref screen);
                         Host.StartPage = (ClStartseite)screen;
                     }
                     break;
@@ -194,7 +194,7 @@ namespace M503
                     {
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
                         ScreenBase screen = Host.SetupMenu;     // Kehrt zum Setmenu zurück.
-                        Host.SwitchScreen(ref screen);
+                        Host.ShowScreen(ref screen);
                         Host.SetupMenu = (ClSetupMenu)screen;
                     }
                     break;

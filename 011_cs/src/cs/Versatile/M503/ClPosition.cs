@@ -26,7 +26,7 @@ namespace M503
         }
 
         [Serializable]
-        public class ClTeilPos
+        public partial class ClTeilPos
         {
             private int myGrad;
             private int myMin;

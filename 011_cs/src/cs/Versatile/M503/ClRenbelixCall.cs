@@ -46,5 +46,28 @@ namespace M503
         public DistressNat_list Nature { get; set; }
 
         public int MMSI_DistrShip { get; set; }
+
+        protected ClRenbelixCall()
+        {
+            CreationTime = DateTime.Now;
+            Position = new ClPosition();
+            Time = new ClZeit();
+            Channel = 16;
+        }
+
+        /// <summary>Art des Seenotfalls, wie das Menue sie nennt</summary>
+        public string GetNatureAsStr()
+        {
+            switch (Nature)
+            {
+                case DistressNat_list.Fire: return "Fire, Explosion";
+                case DistressNat_list.DisableAdrift: return "Disable adrift";
+                case DistressNat_list.Abandoning: return "Abandoning Ship";
+                case DistressNat_list.Piracy: return "Piracy Attack";
+                case DistressNat_list.Mob: return "Man overboard";
+                case DistressNat_list.Epirb: return "EPIRB Emmision";
+                default: return Nature.ToString();
+            }
+        }
     }
 }

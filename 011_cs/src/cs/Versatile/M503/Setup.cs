@@ -16,6 +16,11 @@ namespace M503
         private ClRenbelixSetup renbelixSetup;
 
         public ClRenbelixSetup RenbelixSetup { get; set; }
+
+        public ClRenbelixSetupContainer()
+        {
+            RenbelixSetup = new ClRenbelixSetup();
+        }
     }
 
     public class RenbelixDisplayProxy
@@ -42,6 +47,68 @@ namespace M503
         public short CursorY { get; set; }
 
         public short PowerOn { get; set; }
+
+        public RenbelixDisplayProxy(IDS100 ds100, ClRenbelixSetupContainer setupContainer)
+        {
+            this.ds100 = ds100;
+            this.display = ds100.Display;
+            this.setupContainer = setupContainer;
+            this.currentLines = new string[MaxZeilen];
+            Brightness = setupContainer.RenbelixSetup.Brightness;
+            Contrast = setupContainer.RenbelixSetup.Contrast;
+        }
+
+        /// <summary>die zuletzt geschriebenen Zeilen</summary>
+        public string[] Zeilen
+        {
+            get { return (string[])this.currentLines.Clone(); }
+        }
+
+        /// <summary>schreibt die Zeilen in die Anzeige des DS100; blinkend: die markierten Zeilen und die Cursorstelle</summary>
+        public void Schreibe(string[] zeilen, bool[] blinken)
+        {
+            for (int i = 0; i < MaxZeilen; i++)
+            {
+                string zeile = i < zeilen.Length ? zeilen[i] ?? "" : "";
+                this.currentLines[i] = zeile.Length > MaxSpalten ? zeile.Substring(0, MaxSpalten) : zeile;
+            }
+            if (PowerOn == 0)
+            {
+                return;
+            }
+            this.displayedLines = (string[])this.currentLines.Clone();
+            this.display.WriteData(this.displayedLines);
+            string[] maske = new string[MaxZeilen];
+            bool blinkt = false;
+            for (int i = 0; i < MaxZeilen; i++)
+            {
+                if (blinken != null && i < blinken.Length && blinken[i])
+                {
+                    maske[i] = new string('#', this.currentLines[i].Length);
+                    blinkt = true;
+                }
+            }
+            if (CursorON && CursorY >= 0 && CursorY < MaxZeilen)
+            {
+                maske[CursorY] = (maske[CursorY] ?? "").PadRight(CursorX + 1).Remove(CursorX, 1).Insert(CursorX, "#");
+                blinkt = true;
+            }
+            if (blinkt)
+            {
+                this.display.StartTextBlinking(maske);
+            }
+            else
+            {
+                this.display.StopTextBlinking();
+            }
+        }
+
+        /// <summary>dunkle Anzeige (ausgeschaltet)</summary>
+        public void Loesche()
+        {
+            this.display.StopTextBlinking();
+            this.display.WriteData(new string[MaxZeilen]);
+        }
     }
 
     [Serializable]
@@ -167,12 +234,75 @@ namespace M503
 
         public string ShipName { get; set; }
 
+        public ClRenbelixSetup()
+        {
+            OffsetTime = new ClZeit();
+            OffsetTime.NullData = false;
+            Position = new ClPosition();
+            AdressID = new ClAdrVerz();
+            GroupID = new ClAdrVerz();
+            RufeDistr = new ClRENBELIXCallListe();
+            RufeOther = new ClRENBELIXCallListe();
+            RufeInd = new ClRENBELIXCallListe();
+            myTag = new bool[100];
+            Brightness = 5;
+            Contrast = 5;
+            Atis = new Atis("9211000000");
+        }
+
+        /// <summary>Name aus dem Adress- oder Gruppenbuch, sonst die neunstellige Nummer</summary>
+        public string ResolveMmsi(int mmsi)
+        {
+            for (int i = 0; i < AdressID.Length; i++)
+            {
+                if (AdressID[i] == mmsi)
+                {
+                    return AdressID.get_Name(i);
+                }
+            }
+            for (int i = 0; i < GroupID.Length; i++)
+            {
+                if (GroupID[i] == mmsi)
+                {
+                    return GroupID.get_Name(i);
+                }
+            }
+            return new Mmsi(mmsi).ToString();
+        }
+
         [Serializable]
         public class ClAdrVerz
         {
             private const int MAXEINTRAEGE = 70;
             private const string EOD = "**EOD**";
             private List<ClRenbelixSetup.ClAdrVerz.ClEintrag> m_liste;
+
+            public ClAdrVerz()
+            {
+                this.m_liste = new List<ClRenbelixSetup.ClAdrVerz.ClEintrag>();
+            }
+
+            public string get_Name(int Nr)
+            {
+                return this.m_liste[Nr].Name;
+            }
+
+            /// <summary>neuer Eintrag; hoechstens MAXEINTRAEGE</summary>
+            public void Add(string name, int mmsi)
+            {
+                if (this.m_liste.Count < MAXEINTRAEGE)
+                {
+                    this.m_liste.Add(new ClRenbelixSetup.ClAdrVerz.ClEintrag { Name = name, MMSI = mmsi });
+                }
+            }
+
+            public void Remove(int Nr)
+            {
+                if (Nr >= 0 && Nr < this.m_liste.Count)
+                {
+                    this.m_liste.RemoveAt(Nr);
+                }
+            }
 
             public int Length
             {

@@ -1,12 +1,7 @@
 using System.ComponentModel.Design;
 using System.Diagnostics;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.ApplicationServices;
-using Microsoft.VisualBasic.CompilerServices;
 using M503.My;
 
-[StandardModule]
-[HideModuleName]
 [DebuggerNonUserCode]
 internal sealed class SettingsModule
 {

@@ -33,7 +33,9 @@ namespace M503
         /// </summary>
         Distress = 7,
         DistressACKN = 8,
-        DistressRelay = 9
+        DistressRelay = 9,
+        // Namen, unter denen die Ruf-Klassen die Typen fuehren
+        IndividualCall = Individual, IndividualCallAckn = IndAckn, GeneralCall = AllShips, PositionRequest = PosReq, PositionReport = PosReqAckn, DistressCall = Distress, DistressCallAck = DistressACKN, SelfDistressRelayCall = DistressRelay
 
 
     }

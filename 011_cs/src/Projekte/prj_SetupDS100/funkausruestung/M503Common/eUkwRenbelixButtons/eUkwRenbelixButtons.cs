@@ -56,7 +56,11 @@ namespace M503
         Speaker_Up,
         Speaker_Down,
 
-        Empty = 99
+        Empty = 99,
+
+        // Namen der DS100-Tasten in den Menues
+        B_0 = Digit0, B_1 = Digit1, B_2 = Digit2, B_3 = Digit3, B_4 = Digit4, B_5 = Digit5, B_6 = Digit6, B_7 = Digit7, B_8 = Digit8, B_9 = Digit9, B_ENT = Enter,
+        B_ACK = 100, B_STERN, B_RAUTE, B_Punkt, B_Komma, B_Pfeil_Liste_wechseln, B_Hauptmenue
     }
 
 }

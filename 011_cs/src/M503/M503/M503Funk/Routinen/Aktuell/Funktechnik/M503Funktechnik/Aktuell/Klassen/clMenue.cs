@@ -1,6 +1,7 @@
 using System;
-using Microsoft.VisualBasic;
 using M503;
+
+namespace M503;
 
 static class ScreenExtensions
 {
@@ -8,7 +9,7 @@ static class ScreenExtensions
     public static void ShowScreen<T>(this RenbelixController host, ref T screen) where T : ScreenBase
     {
         ScreenBase antScreen = screen;
-        host.aqf(ref antScreen);
+        host.ShowScreen(ref antScreen);
         screen = (T)antScreen;
     }
 }

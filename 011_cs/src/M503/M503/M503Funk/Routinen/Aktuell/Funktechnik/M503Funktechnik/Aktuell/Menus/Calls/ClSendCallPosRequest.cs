@@ -31,7 +31,7 @@ namespace M503
 
             Labels[6] = "to stop the call";
             Labels[7] = "push [CLR]";
-            Host.TimerController.aqu();
+            Host.TimerController.SendCall();
         }
 
         #endregion

@@ -1,5 +1,5 @@
+using System;
 using FunkCommon;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace M503
 {
@@ -32,23 +32,23 @@ namespace M503
             base.Activate();
 
             // Hauptmenu definieren
-            axq(); // Inhalt Menue loeschen
+            ClearItems(); // Inhalt Menue loeschen
 
-            if (!Host.aqk())
+            if (!Host.HasGpsPosition())
             {
-                axp("Entry position/time", 0);
+                AddItem("Entry position/time", 0);
             }
-            axp("Individual call", 1);
+            AddItem("Individual call", 1);
             if (Host.SetupContainer.RenbelixSetup.RufeInd.Anzahl > 0)
             {
-                axp("Individual ACK", 2);
+                AddItem("Individual ACK", 2);
             }
-            axp("Group call", 3);
-            axp("All ships call", 4);
-            axp("Position request", 5);
-            axp("Received calls", 6);
-            axp("Distress settings", 7);
-            axp("Set-up", 8);
+            AddItem("Group call", 3);
+            AddItem("All ships call", 4);
+            AddItem("Position request", 5);
+            AddItem("Received calls", 6);
+            AddItem("Distress settings", 7);
+            AddItem("Set-up", 8);
         }
 
         #endregion
@@ -71,7 +71,7 @@ namespace M503
                         Host.ShowScreen(ref Host.dataHandler);
                         break;
                     }
-                    antMenu = (HauptMenu_Liste)Conversions.ToInteger(SelectedValue);
+                    antMenu = (HauptMenu_Liste)Convert.ToInt32(SelectedValue);
                     switch (antMenu)
                     {
                         case HauptMenu_Liste.PosEingabe:

@@ -1,5 +1,4 @@
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
+using System;
 
 namespace M503
 {
@@ -22,13 +21,13 @@ namespace M503
         {
             base.Activate();
 
-            axq(); // Inhalt Menue loeschen
+            ClearItems(); // Inhalt Menue loeschen
 
             string[] antRenbelix;
             antRenbelix = Host.SetupContainer.RenbelixSetup.RufeOther[myCallNr][Host.SetupContainer.RenbelixSetup];
             for (int i = 0; i <= antRenbelix.Length - 1; i++)
             {
-                axp(antRenbelix[i], i);
+                AddItem(antRenbelix[i], i);
             }
         }
 
@@ -73,7 +72,7 @@ namespace M503
         {
             set
             {
-                myCallNr = Conversions.ToInteger(value);
+                myCallNr = Convert.ToInt32(value);
             }
         }
         #endregion

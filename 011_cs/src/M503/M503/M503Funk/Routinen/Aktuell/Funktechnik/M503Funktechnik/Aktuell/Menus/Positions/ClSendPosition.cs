@@ -1,6 +1,5 @@
 using System;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
+using FunkCommon.Renbelix;
 
 namespace M503
 {
@@ -21,7 +20,7 @@ namespace M503
             string antText = "";
             
             ClRenbelixSetup fundsc = Host.SetupContainer.RenbelixSetup;
-            if (Host.aqk())
+            if (Host.HasGpsPosition())
             {
                 antText = "GPS: ";
                 fundsc.Position.Zeit.DateTime = System.DateTime.UtcNow;
@@ -119,10 +118,10 @@ namespace M503
             switch (zeile)
             {
                 case 3:
-                    bEingabekorrekt = awe(zeile);
+                    bEingabekorrekt = IsNumberValid(zeile, 9);
                     break;
                 case 5:
-                    if (awc(5).Length > 0)
+                    if (GetFieldText(5).Length > 0)
                     {
                         bEingabekorrekt = true;
                     }
@@ -137,8 +136,8 @@ namespace M503
 
         public override void NachEingabe()
         {
-            int id = Convert.ToInt32(awc(3));
-            string name = awc(5);
+            int id = Convert.ToInt32(GetFieldText(3));
+            string name = GetFieldText(5);
             Host.SetupContainer.RenbelixSetup.AdressID.Add(name, id);
             Host.ShowScreen(ref Host.SetupAdr);
             Aufgaben.AufgabenEreignisEventArgs my_event = new Aufgaben.AufgabenEreignisEventArgs(Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.ADRESSEN_UPDATE, name, RenbelixCallConverter.MmsiOld2New(id));
@@ -163,10 +162,10 @@ namespace M503
 
             int lastMin;
             var fundsc = Host.SetupContainer.RenbelixSetup.AdressID;
-            axq(); // Inhalt Menue loeschen
+            ClearItems(); // Inhalt Menue loeschen
             for (int i = 0, loopTo = fundsc.Length - 1; i <= loopTo; i++)
             {
-                axp(fundsc.get_Name(i), i + 1000);
+                AddItem(fundsc.get_Name(i), i + 1000);
             }
             fundsc = null;
             lastMin = savedSelection;
@@ -228,7 +227,7 @@ namespace M503
             {
                 Labels[0] = " <Delete this ID>";
                 Labels[2] = " ID:(9digit)";
-                Labels[3] = "     " + MMSIControl.GetMMSIAsString(id);
+                Labels[3] = "     " + new Mmsi(id).ToString();
                 Labels[4] = " Name:(15characters)";
                 Labels[5] = "     " + name;
                 Labels[7] = " <CLRäExit / ENTäOK>";
@@ -319,10 +318,10 @@ namespace M503
             {
                 Host.ShowScreen(ref Host.DelGroupNo);
             }
-            axq(); // Inhalt Menue loeschen
+            ClearItems(); // Inhalt Menue loeschen
             for (int i = 0, loopTo = fundsc.Length - 1; i <= loopTo; i++)
             {
-                axp(fundsc.get_Name(i), i + 1000);
+                AddItem(fundsc.get_Name(i), i + 1000);
             }
             fundsc = null;
             axt(); // Zeilen + Schalter löschen
@@ -377,7 +376,7 @@ namespace M503
         {
             Labels[0] = " <Delete this ID>";
             Labels[2] = " ID:(9digit)";
-            Labels[3] = "     " + MMSIControl.GetMMSIAsString(Host.SetupContainer.RenbelixSetup.GroupID[AdressNr]);
+            Labels[3] = "     " + new Mmsi(Host.SetupContainer.RenbelixSetup.GroupID[AdressNr]).ToString();
             Labels[4] = " Name:(15characters)";
             Labels[5] = "     " + Host.SetupContainer.RenbelixSetup.GroupID.get_Name(AdressNr);
             Labels[7] = " <CLRäExit / ENTäOK>";
@@ -495,7 +494,7 @@ namespace M503
             switch (zeile)
             {
                 case 3:
-                    bEingabekorrekt = awe(zeile);
+                    bEingabekorrekt = IsNumberValid(zeile, 8);
                     break;
                 case 5:
                     bEingabekorrekt = true;
@@ -506,8 +505,8 @@ namespace M503
 
         public override void NachEingabe()
         {
-            int id = Convert.ToInt32(awc(3));
-            string name = awc(5);
+            int id = Convert.ToInt32(GetFieldText(3));
+            string name = GetFieldText(5);
             Host.SetupContainer.RenbelixSetup.GroupID.Add(name, id);
             Host.ShowScreen(ref Host.SetupAdr);
             Aufgaben.AufgabenEreignisEventArgs my_event = new Aufgaben.AufgabenEreignisEventArgs(Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.GRUPPEN_UPDATE, name, RenbelixCallConverter.MmsiOld2New(id));
@@ -526,10 +525,10 @@ namespace M503
             Labels[0] = " <Select a subject>";
             Labels[7] = " <CLRäExit / ENTäOK>";
 
-            axp("Add an address ID", 0);
-            axp("Delete address ID", 1);
-            axp("Add a group ID", 2);
-            axp("Delete group ID", 3);
+            AddItem("Add an address ID", 0);
+            AddItem("Delete address ID", 1);
+            AddItem("Add a group ID", 2);
+            AddItem("Delete group ID", 3);
         }
 
         #endregion
@@ -622,8 +621,8 @@ namespace M503
 
         public void WertAktualisieren()
         {
-            string antText = awc(2);
-            if (Operators.CompareString(antText, "", false) == 0)
+            string antText = GetFieldText(2);
+            if (string.CompareOrdinal(antText, "") == 0)
             {
                 antText = "1";
             }
