@@ -40,7 +40,7 @@ namespace MisaTor.M503DS100
         public CtrlDS100()
         {
             Input = new MmsiPaintDevice(new Size(300, 260));
-            Display = new ButtonState(new Point(20, 20), 4, 20, new SizeF(2f, 2f));
+            Display = new ButtonState(new Point(20, 20), 8, 26, new SizeF(1f, 1f));
             InitializeComponent();
         }
 

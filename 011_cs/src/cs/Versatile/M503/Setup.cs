@@ -36,9 +36,39 @@ namespace M503
         private short cursorY;
         private bool cursorOn;
 
-        public int Brightness { get; set; }
+        /// <summary>Helligkeit 1..8: Beleuchtung der Anzeige, gespeichert in den Einstellungen</summary>
+        public int Brightness
+        {
+            get
+            {
+                return setupContainer.RenbelixSetup.Brightness;
+            }
+            set
+            {
+                setupContainer.RenbelixSetup.Brightness = (short)value;
+                if (display is MisaTor.PaintControls.Display.LcdDisplayIcomLegacy lcd)
+                {
+                    lcd.LightLevel = value * MisaTor.PaintControls.Display.LcdDisplayICOM.MaxLevel / 8;
+                }
+            }
+        }
 
-        public int Contrast { get; set; }
+        /// <summary>Kontrast 0..9 der Anzeige, gespeichert in den Einstellungen</summary>
+        public int Contrast
+        {
+            get
+            {
+                return setupContainer.RenbelixSetup.Contrast;
+            }
+            set
+            {
+                setupContainer.RenbelixSetup.Contrast = (short)value;
+                if (display is MisaTor.PaintControls.Display.LcdDisplayIcomLegacy lcd)
+                {
+                    lcd.SetBerg(value);
+                }
+            }
+        }
 
         public bool CursorON { get; set; }
 
