@@ -223,6 +223,16 @@ namespace M503
             }
         }
 
+        /// <summary>beim Schliessen aus: die Zeitgeber des DS100 halten an</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (this.IsPowerOn)
+            {
+                this.ukwFunktion.PowerSwitch();
+            }
+            base.OnFormClosed(e);
+        }
+
         /// <summary>empfangene Rufe gehen an den Verteiler des DS100</summary>
         protected override void Receive(RenbelixCall ruf)
         {

@@ -235,6 +235,12 @@ internal sealed class RenbelixController : IDS100UkwControl
         }
         lastCall = ruf;
         callCounter++;
+        if (CurrentScreen == DistrCallSending && !(ruf.CallType == Calltype_List.DistressACKN && ruf.MMSI_DistrShip == setup.MMSI))
+        {
+            // waehrend des eigenen Seenotalarms: nur speichern, der Alarm laeuft weiter
+            (seenot ? setup.RufeDistr : setup.RufeOther).Add(ruf);
+            return;
+        }
         RenbelixCallIncoming = ruf;
         string[] text = new string[8];
         text[0] = "- RCV " + ruf.GetCallType + " -";
