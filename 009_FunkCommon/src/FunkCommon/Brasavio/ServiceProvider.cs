@@ -7,6 +7,7 @@ namespace FunkCommon.Brasavio
     public class ServiceProvider
     {
         private readonly Dictionary<OceanRegion, string> OceanRegions;
+        public static ServiceProvider TestTypes { get; } = new ServiceProvider("TEST");
 
         public string Id { get; private set; }
 
