@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using CommonLib;
-using FS.FSCommon;
 using FS.FSControls;
 using CommonLib.Log;
-using CommonLib.Helper;
 
 namespace Src_Tutor.Aufgaben
 {
