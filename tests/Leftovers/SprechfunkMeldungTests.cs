@@ -1,0 +1,54 @@
+using System.Linq;
+using Aufgaben;
+using Aufgaben.Ausfueherung;
+using Aufgaben.Teilaufgaben;
+using SrcTutor.Tests.Aufgaben;
+using Xunit;
+using InfoTyp = Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp;
+
+namespace SrcTutor.Tests.Leftovers
+{
+	[Collection(WinFormsCollection.Name)]
+	public class SprechfunkMeldungTests
+	{
+		private AusfuehrungArgs _ende;
+
+		private TestGeraet Starte(params TeilAufgabe[] teilAufgaben)
+		{
+			var geraet = new TestGeraet();
+			var aufgabe = new Aufgabe { m_aufgabenID = "UKW01", m_titel = "Sprechfunk", m_teilAufgaben = teilAufgaben.ToList(), Geraet = geraet };
+			aufgabe.Beendet += args => _ende = args;
+			Assert.Equal(AppAusfuehrungAuthentifizierung.Erlaubt, aufgabe.StarteAufgabeAsync(true, false).Result);
+			return geraet;
+		}
+
+		// Job 4: sending a voice message waits for the message sent on one of its channels (null: still waiting)
+		[Theory]
+		[InlineData(InfoTyp.MeldungGesendet, 72, true)]
+		[InlineData(InfoTyp.MeldungGesendet, 16, false)]
+		[InlineData(InfoTyp.MeldungEmpfangen, 72, null)]
+		[InlineData(InfoTyp.UkwChannelChanged, 72, null)]
+		public void SendeMeldung_ErfuelltNurDurchGesendeteMeldungAufSeinemKanal(InfoTyp typ, int kanal, bool? erfuellt)
+		{
+			Starte(new TeilaufgabeSendeMeldungSC { ChannelNr = new[] { 69, 72 } }).Melde(typ, kanal);
+
+			Assert.Equal(erfuellt, _ende?.IstErfuellt);
+		}
+
+		// The channel one sub-task sets into the exercise's context is the one a later sub-task requires
+		[Theory]
+		[InlineData(69, true)]
+		[InlineData(72, false)]
+		public void SendeMeldung_KanalAusDemAufgabenkontext(int zweiterKanal, bool erfuellt)
+		{
+			var geraet = Starte(
+				new TeilaufgabeSendeMeldungSC { ChannelNr = new[] { 69, 72 }, ChannelContext = eAufgabenContextChannel.SetChannel },
+				new TeilaufgabeSendeMeldungSC { ChannelNr = new[] { 72 }, ChannelContext = eAufgabenContextChannel.RequireChannel });
+
+			geraet.Melde(InfoTyp.MeldungGesendet, 69);
+			geraet.Melde(InfoTyp.MeldungGesendet, zweiterKanal);
+
+			Assert.Equal(erfuellt, _ende.IstErfuellt);
+		}
+	}
+}
