@@ -58,5 +58,11 @@ namespace Aufgaben
         [Editor(typeof(TextTypeEditor), typeof(UITypeEditor))]
         [DataMember]
         public string SpeakerLanguageID { get; set; }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            // Meldung auf der Frequenz am Geraet angekommen
+            return e.InfoTyp == AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.MeldungEmpfangen && e.Daten is int && (int)e.Daten == Frequency ? Erfuellt() : null;
+        }
     }
 }

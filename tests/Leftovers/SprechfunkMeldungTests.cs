@@ -50,5 +50,17 @@ namespace SrcTutor.Tests.Leftovers
 
 			Assert.Equal(erfuellt, _ende.IstErfuellt);
 		}
+
+		// Job 4: receiving an MF/HF voice message waits for the message received on its frequency
+		[Theory]
+		[InlineData(InfoTyp.MeldungEmpfangen, 2182000, true)]
+		[InlineData(InfoTyp.MeldungEmpfangen, 2187500, null)]
+		[InlineData(InfoTyp.MeldungGesendet, 2182000, null)]
+		public void EmpfangHFMeldung_ErfuelltNurDurchEmpfangeneMeldungAufSeinerFrequenz(InfoTyp typ, int frequenz, bool? erfuellt)
+		{
+			Starte(new TeilAufgabeEmpfangHFMeldung { Frequency = 2182000 }).Melde(typ, frequenz);
+
+			Assert.Equal(erfuellt, _ende?.IstErfuellt);
+		}
 	}
 }
