@@ -39,4 +39,22 @@ internal sealed class RadioControlsPanel : PaintUserControl {
         get;
         set;
     }
+
+    /// <summary>Das Bedienfeld mit der Sendetaste: Drücken und Loslassen melden MicTx_Down/MicTx_Up.</summary>
+    public RadioControlsPanel() {
+        this.components = new System.ComponentModel.Container();
+        this.TxButton = new IconicButton();
+        this.TxButton.Name = "TxButton";
+        this.TxButton.Size = new System.Drawing.Size(48, 32);
+        this.TxButton.Location = new System.Drawing.Point(16, 176);
+        this.TxButton.MouseDown += (sender, e) => {
+            IsTxPressed = true;
+            ActionRequested?.Invoke(ActionM330.MicTx_Down);
+        };
+        this.TxButton.MouseUp += (sender, e) => {
+            IsTxPressed = false;
+            ActionRequested?.Invoke(ActionM330.MicTx_Up);
+        };
+        this.Controls.Add(this.TxButton);
+    }
 }
