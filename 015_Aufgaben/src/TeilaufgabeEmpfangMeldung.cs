@@ -86,5 +86,38 @@ namespace Aufgaben
 
         const int warteZeitBasis = 750;
         const int warteZeitProZeichen = 70;
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            var result = base.Start(ausfuehrung);
+            _aufgabenProvider = ausfuehrung;
+            _context = AufgabenContext;
+            return result;
+        }
+
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            // Meldung auf dem Kanal (oder dem Kanal aus dem Aufgabenkontext) am Geraet angekommen: erledigt, sobald sie
+            // zu Ende gesprochen ist (Grundzeit + Zeit je Zeichen des Meldungstexts)
+            var kanal = UseChannelFromAufgabenkontext && _context != null ? _context.GetFromContent(Channel, "Channel") : Channel;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.MeldungEmpfangen || !(e.Daten is int) || (int)e.Daten != kanal)
+                return null;
+            _puffer?.Dispose();
+            _puffer = new Timer { Interval = warteZeitBasis + warteZeitProZeichen * (MeldungsText ?? "").Length };
+            _puffer.Tick += (s, a) =>
+            {
+                _puffer.Dispose();
+                if (!Canceled)
+                    _aufgabenProvider.VerarbeiteTeilaufgabenErgebnis(Erfuellt());
+            };
+            _puffer.Start();
+            return null;
+        }
+
+        internal override void Abbrechen()
+        {
+            base.Abbrechen();
+            _puffer?.Dispose();
+        }
     }
 }

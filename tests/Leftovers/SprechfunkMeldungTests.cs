@@ -1,4 +1,7 @@
+using System.Diagnostics;
 using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using Aufgaben;
 using Aufgaben.Ausfueherung;
 using Aufgaben.Teilaufgaben;
@@ -61,6 +64,32 @@ namespace SrcTutor.Tests.Leftovers
 			Starte(new TeilAufgabeEmpfangHFMeldung { Frequency = 2182000 }).Melde(typ, frequenz);
 
 			Assert.Equal(erfuellt, _ende?.IstErfuellt);
+		}
+
+		// Job 4: receiving a VHF voice message waits for the message received on its channel (or the exercise context's),
+		// then for the time it takes to be spoken
+		[Theory]
+		[InlineData(false, 16, true)]
+		[InlineData(false, 69, false)]
+		[InlineData(true, 69, true)]
+		[InlineData(true, 16, false)]
+		public void EmpfangMeldung_ErfuelltNachDerMeldungAufSeinemKanal(bool kanalAusKontext, int kanal, bool erfuellt)
+		{
+			var geraet = Starte(
+				new TeilaufgabeSendeMeldungSC { ChannelNr = new[] { 69 }, ChannelContext = eAufgabenContextChannel.SetChannel },
+				new TeilAufgabeEmpfangMeldung { Channel = 16, UseChannelFromAufgabenkontext = kanalAusKontext });
+
+			geraet.Melde(InfoTyp.MeldungGesendet, 69);
+			geraet.Melde(InfoTyp.MeldungEmpfangen, kanal);
+			Assert.Null(_ende);
+			var uhr = Stopwatch.StartNew();
+			while (_ende == null && uhr.ElapsedMilliseconds < 1200)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+
+			Assert.Equal(erfuellt, _ende?.IstErfuellt == true);
 		}
 	}
 }
