@@ -99,6 +99,8 @@ namespace SrcTutor.Tests.M505
         public void Job1_FensterOeffnetUndSchaltetEinUndAus()
         {
             Assert.True(this.radio.Visible);
+            FunkModel modell = (FunkModel)Attribute.GetCustomAttribute(this.radio.GetType(), typeof(FunkModel));
+            Assert.Equal("M505 UKW-Seefunkgerät mit DSC", modell.FullModelName);
             Assert.Contains(this.radio.Frontplatte, this.radio.Controls.Cast<System.Windows.Forms.Control>());
             Assert.False(this.radio.IsPowerOn);
 
@@ -169,6 +171,24 @@ namespace SrcTutor.Tests.M505
             Assert.Equal(8, ruf.Channel);
         }
 
+        [Theory]
+        [InlineData("211999999", true)]
+        [InlineData("021100000", false)]
+        [InlineData("000000000", false)]
+        public void Job3_ManuelleMmsiNurEinzelstation(string mmsi, bool angenommen)
+        {
+            this.Einschalten();
+            this.Hauptmenu("Individual Call");
+            this.Taste(eM505Ereignis.Enter);                               // Manual
+            foreach (char ziffer in mmsi)
+            {
+                this.Tasten(eM505Ereignis.Up, ziffer - '0');
+                this.Taste(eM505Ereignis.Enter);
+            }
+            Assert.Equal(angenommen, this.Lcd.Contains("Select Category"));
+            Assert.Equal(!angenommen, this.Lcd.Contains("Input MMSI"));
+        }
+
         [Fact]
         public void Job3_AlleSchiffeAufArbeitskanal()
         {
@@ -185,6 +205,24 @@ namespace SrcTutor.Tests.M505
             this.Zeit(2200);
             Assert.Same(this.Context.Home, this.Context.CurrentPage);
             Assert.Contains("CH 06", this.LcdText);
+        }
+
+        [Fact]
+        public void Job3_GruppenrufAusDemAdressbuch()
+        {
+            this.Einschalten();
+            Mmsi gruppe = new Mmsi("021100000");
+            this.Context.Setup.AdressenGroup.Add(new AdressbuchEintrag("FLOTTE", gruppe));
+            this.Hauptmenu("Group Call");
+            Assert.Contains(">Manual", this.Lcd);
+            this.Taste(eM505Ereignis.Down, eM505Ereignis.Enter, eM505Ereignis.Enter, eM505Ereignis.Enter);
+            Assert.Contains("   Group Call Ready", this.Lcd);
+            this.Taste(eM505Ereignis.Enter);
+            this.Zeit(1300);
+
+            CallGroup ruf = Assert.IsType<CallGroup>(Assert.Single(this.gesendet));
+            Assert.Equal(gruppe, ruf.MmsiEmpfaenger);
+            Assert.Equal(6, ruf.Channel);
         }
 
         [Fact]
@@ -249,6 +287,12 @@ namespace SrcTutor.Tests.M505
             Assert.IsType<global::M505.seiten.RenbelixSeiteDistressWaitAck>(this.Context.CurrentPage);
             Assert.StartsWith("Wait ACK", this.Lcd[4]);
             Assert.StartsWith("Cancel ACK>", this.Lcd[7]);
+
+            this.Taste(eM505Ereignis.Clr);                                 // Notruf aufheben
+            this.Zeit(2000);
+            Assert.True(Assert.IsType<CallDistressACKN>(this.gesendet.Last()).IsCancel);
+            Assert.False(this.Context.IsDistressActive);
+            Assert.Contains("Complete", this.Lcd);
         }
 
         [Fact]
@@ -263,6 +307,20 @@ namespace SrcTutor.Tests.M505
             this.Taste(eM505Ereignis.Enter);
             Assert.Contains(">Able to Comply", this.Lcd);
             Assert.Single(this.Context.Setup.RufSpeicherAlle.GetListe());
+
+            this.Taste(eM505Ereignis.Enter);
+            this.Zeit(1300);
+            CallIndividualAckn antwort = Assert.IsType<CallIndividualAckn>(Assert.Single(this.gesendet));
+            Assert.Equal(eIndAckn.Able, antwort.Ackn);
+            Assert.Equal(Anderer, antwort.MmsiEmpfaenger);
+            Assert.Equal(72, this.Context.ChannelNumber);
+
+            this.Hauptmenu("Received Calls");
+            this.Taste(eM505Ereignis.Down, eM505Ereignis.Enter);           // Other
+            Assert.Contains("Individual Call", this.Lcd);
+            this.Taste(eM505Ereignis.Enter);
+            Assert.Equal("Individual Call", this.Lcd[1]);
+            Assert.Contains("CH72", this.Lcd);
         }
 
         [Theory]

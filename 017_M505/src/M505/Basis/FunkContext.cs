@@ -55,14 +55,22 @@ internal sealed partial class FunkContext
         }
     }
 
-    /// <summary>Zeilen aufs Display, Hinweiszeilen blinken</summary>
+    /// <summary>Zeilen aufs Display; Hinweiszeilen blinken (eine Hinweiszeile mit Text auf einer leeren Zeile wird blinkend gezeigt)</summary>
     internal void Show(string[] zeilen, string[] hinweise)
     {
         if (!this.refreshActive)
         {
             return;
         }
-        this.display.WriteData(zeilen.Select(z => z ?? string.Empty).ToArray());
+        string[] anzeige = zeilen.Select(z => z ?? string.Empty).ToArray();
+        for (int i = 0; hinweise != null && i < anzeige.Length && i < hinweise.Length; i++)
+        {
+            if (anzeige[i].Length == 0 && !string.IsNullOrWhiteSpace(hinweise[i]) && hinweise[i].Trim('X', ' ').Length > 0)
+            {
+                anzeige[i] = hinweise[i];
+            }
+        }
+        this.display.WriteData(anzeige);
         if (hinweise != null && hinweise.Any(h => !string.IsNullOrWhiteSpace(h)))
         {
             this.display.StartTextBlinking(hinweise.Select(h => h ?? string.Empty).ToArray());
@@ -182,6 +190,7 @@ internal sealed partial class FunkContext
     {
         this.refreshActive = true;
         this.currentPage = null;
+        this.Voice.Einschalten();
         this.Voice.SwitchChannel(this.ChannelNumber == 0 ? 16 : this.ChannelNumber);
         this.ShowPage(this.Splash);
     }
@@ -192,18 +201,20 @@ internal sealed partial class FunkContext
         this.currentPage?.Deaktivieren();
         this.currentPage = null;
         this.Sounds.Stop();
+        this.Voice.Ausschalten();
         this.blinkTimer.Enabled = false;
         this.display.StopTextBlinking();
         this.display.WriteData(new string[DisplayPage.LineCount].Select(z => string.Empty).ToArray());
         this.refreshActive = false;
     }
 
+    private bool lampeAn;
+
+    /// <summary>Die Lampe blinkt (Ruf eingegangen)</summary>
     private void BlinkTimerTick(object sender, EventArgs e)
     {
-        if (this.Radio != null)
-        {
-            this.Radio.BeleuchtungsBlinker = !this.Radio.BeleuchtungsBlinker;
-        }
+        this.lampeAn = !this.lampeAn;
+        this.Radio?.SetComponentLight(this.lampeAn ? 2 : 0);
     }
 
     private void MuteToneTimerTick(object sender, EventArgs e)
