@@ -23,6 +23,7 @@ namespace SrcTutor.Tests.M503
         private const int EigeneMmsi = 211000000;
         private readonly NewM503 geraet;
         private readonly List<RenbelixCall> gesendet = new List<RenbelixCall>();
+        private readonly System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current; // the form installs the WinForms context on this thread
 
         public M503Tests()
         {
@@ -39,6 +40,7 @@ namespace SrcTutor.Tests.M503
         {
             geraet.Close();
             geraet.Dispose();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
         }
 
         private RenbelixController Controller => (RenbelixController)typeof(NewM503).GetField("windowManeger", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(geraet);
