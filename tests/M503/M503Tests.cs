@@ -84,6 +84,8 @@ namespace SrcTutor.Tests.M503
         {
             Assert.Contains(geraet.CtrlFunk, geraet.Controls.Cast<System.Windows.Forms.Control>());
             Assert.False(geraet.IsPowerOn);
+            var modell = (FunkModel)Attribute.GetCustomAttribute(geraet.GetType(), typeof(FunkModel));
+            Assert.Equal("M503 UKW-Seefunkgerät mit DS100 DSC-Controller", modell.FullModelName);
 
             Einschalten();
             Assert.True(geraet.IsPowerOn);

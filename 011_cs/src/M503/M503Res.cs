@@ -84,7 +84,23 @@ namespace M503.My.Resources
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
         internal static System.Resources.ResourceManager Manager
         {
-            get;
+            get
+            {
+                if (resourceMan == null)
+                {
+                    resourceMan = new System.Resources.ResourceManager("M503.My.Resources.M503Res", typeof(M503Res).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        /// <summary>der volle Name des Geraets (FunkModel)</summary>
+        internal static string STR_FullRadioNameM503
+        {
+            get
+            {
+                return Manager.GetString("STR_FullRadioNameM503", resourceCulture);
+            }
         }
 
         [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
