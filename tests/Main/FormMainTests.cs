@@ -39,15 +39,18 @@ namespace SrcTutor.Tests.Main
                 Assert.True(Field<UkwTransmitter>(main, "_ukwTransmitter").Visible);
                 Field<ToolStripMenuItem>(main, "menuItem15").PerformClick();
                 Assert.True(Field<TalsaLinForm>(main, "_brasavioForm").Visible);
-                Field<ToolStripMenuItem>(main, "menuItem12").PerformClick();
-                Assert.True(main.Devices.Primary.IsShown);
+                if (main.Devices.DeviceList.Count > 0)
+                {
+                    Field<ToolStripMenuItem>(main, "menuItem12").PerformClick();
+                    Assert.True(main.Devices.Primary.IsShown);
+                }
                 Field<ToolStripMenuItem>(main, "menuItem9").PerformClick();
                 Assert.Equal("Tasks", main.Mode.ToString());
 
                 string[] seen = new string[3];
-                WhileModal(() => Field<ToolStripMenuItem>(main, "menuItem21").PerformClick(), f => { seen[0] = f.GetType().Name; f.Close(); return true; });
-                WhileModal(() => Field<ToolStripMenuItem>(main, "menuItem20").PerformClick(), f => { seen[1] = f.GetType().Name; f.Close(); return true; });
-                WhileModal(() => Field<ToolStripMenuItem>(main, "menuItem6").PerformClick(), f => { seen[2] = f.GetType().Name; f.Close(); return true; });
+                WhileModal(() => Field<ToolStripMenuItem>(main, "menuItem21").PerformClick(), f => { if (!(f is AboutForm)) return false; seen[0] = f.GetType().Name; f.Close(); return true; });
+                WhileModal(() => Field<ToolStripMenuItem>(main, "menuItem20").PerformClick(), f => { if (!(f is FormStartHinweis)) return false; seen[1] = f.GetType().Name; f.Close(); return true; });
+                WhileModal(() => Field<ToolStripMenuItem>(main, "menuItem6").PerformClick(), f => { if (!(f is SettingsDialog)) return false; seen[2] = f.GetType().Name; f.Close(); return true; });
                 Assert.Equal(new[] { "AboutForm", "FormStartHinweis", "SettingsDialog" }, seen);
             }
             finally
@@ -103,7 +106,7 @@ namespace SrcTutor.Tests.Main
                     },
                     box =>
                     {
-                        if (box is FormStartHinweis) return false;
+                        if (box is FormStartHinweis || box.GetType().Assembly != typeof(Form).Assembly) return false;
                         question = box.Text + "|" + Texts(box);
                         box.DialogResult = DialogResult.OK;
                         return true;

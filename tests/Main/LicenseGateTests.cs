@@ -26,7 +26,7 @@ namespace SrcTutor.Tests.Main
                 },
                 box =>
                 {
-                    if (box is LicenseWindow) return false;
+                    if (box.GetType().Name != "MessageDialog") return false;
                     message = box.Text + "|" + Texts(box);
                     box.Close();
                     return true;

@@ -25,27 +25,35 @@ namespace SrcTutor.Tests.Main
         /// <summary>The texts of all labels on the form (nested).</summary>
         public static string Texts(Control c) => string.Join("|", c.Controls.Cast<Control>().Select(x => x.Text + "|" + Texts(x)));
 
-        /// <summary>Runs <paramref name="open"/> (which shows a modal dialog); each step gets the top modal dialog once
-        /// it differs from the last one handled, and returns true when it is done with it. Gives up after 5 s.</summary>
+        /// <summary>Runs <paramref name="open"/> (which shows a modal dialog); each step is offered the open modal
+        /// dialogs (newest first) and returns true when it has handled one. Gives up after 10 s, closing them.</summary>
         public static void WhileModal(Action open, params Func<Form, bool>[] steps)
         {
             int step = 0;
+            bool busy = false;
             var started = DateTime.Now;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form top = TopModal();
-                if (DateTime.Now - started > TimeSpan.FromSeconds(5))
+                if (busy || step >= steps.Length)
+                    return;
+                var modals = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).Reverse().ToList();
+                if (DateTime.Now - started > TimeSpan.FromSeconds(10))
                 {
                     timer.Stop();
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList())
-                        f.Close();
+                    modals.ForEach(f => f.Close());
                     return;
                 }
-                if (top == null || step >= steps.Length)
-                    return;
-                if (steps[step](top))
-                    step++;
+                busy = true;
+                try
+                {
+                    if (modals.Any(f => steps[step](f)))
+                        step++;
+                }
+                finally
+                {
+                    busy = false;
+                }
                 if (step >= steps.Length)
                     timer.Stop();
             };

@@ -46,6 +46,7 @@ namespace SrcTutor.Tests.Main
                 WhileModal(() => SettingsDialog.Show(new SettingsContext(Benutzerdaten.Get(), FormMain.AppMode.Free, devices)),
                     dialog =>
                     {
+                        if (!(dialog is SettingsDialog)) return false;
                         Field<ToolStripButton>(dialog, "tsbGeraeteSettings").PerformClick();
                         var page = Field<Panel>(dialog, "pStage").Controls.OfType<GeraeteSettingsPage>().Single();
                         var settings = Field<GeraetSettings>(page, control);
@@ -81,6 +82,7 @@ namespace SrcTutor.Tests.Main
             WhileModal(() => SettingsDialog.Show(new SettingsContext(userData, FormMain.AppMode.Tasks, devices)),
                 dialog =>
                 {
+                    if (!(dialog is SettingsDialog)) return false;
                     var save = Field<Button>(dialog, "btnSave");
                     enabledBefore = save.Enabled;
                     var common = Field<Panel>(dialog, "pStage").Controls.OfType<AllgemeinSettingsPage>().Single();

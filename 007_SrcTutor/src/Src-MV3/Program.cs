@@ -38,7 +38,7 @@ internal static class Program
 
             LogHelper.Write(LogManager.Main, StringResources.GetString(16544));
 
-            if (!InstanceGuard.IsOtherInstanceRunning())
+            if (InstanceGuard.IsOtherInstanceRunning())
             {
                 return;
             }

@@ -29,7 +29,7 @@ namespace Src_Tutor
             _userData = userData;
             DeviceList = BuildDeviceList(typeof(DeviceManager).Assembly);
             string first = DeviceList.Count > 0 ? DeviceList[0].Name : string.Empty;
-            Primary = new DeviceSession(this, false) { Device = Find(userData.GetDaten(KeyFunkgeraetI, first)) };
+            Primary = new DeviceSession(this, false) { Device = Find(userData.GetDaten(KeyFunkgeraetI, first)) ?? Find(first) };
             Secondary = new DeviceSession(this, true) { Device = Find(userData.GetDaten(KeyFunkgeraetII, string.Empty)) };
         }
 
