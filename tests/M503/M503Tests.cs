@@ -23,6 +23,7 @@ namespace SrcTutor.Tests.M503
         private const int EigeneMmsi = 211000000;
         private readonly NewM503 geraet;
         private readonly List<RenbelixCall> gesendet = new List<RenbelixCall>();
+        private readonly List<global::Aufgaben.AufgabenEreignisEventArgs> ereignisse = new List<global::Aufgaben.AufgabenEreignisEventArgs>();
         private readonly System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current; // the form installs the WinForms context on this thread
 
         public M503Tests()
@@ -33,6 +34,7 @@ namespace SrcTutor.Tests.M503
             geraet = (NewM503)Activator.CreateInstance(typ);
             geraet.Mmsi = new Mmsi(EigeneMmsi);
             geraet.DataSended += (s, daten) => gesendet.Add((RenbelixCall)daten);
+            geraet.AufgabenEreignis += (s, e) => ereignisse.Add(e);
             geraet.Show();
         }
 
@@ -137,6 +139,7 @@ namespace SrcTutor.Tests.M503
             Assert.Equal(new Mmsi(an), ruf.MmsiEmpfaenger);
             Assert.Equal(prio, ruf.Priority);
             Assert.Equal(kanal, ruf.Channel);
+            Assert.Same(ruf, ereignisse.Single(e => e.InfoTyp == global::Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallGesendet).Daten);
             Assert.Equal("-VHF RENBELIX CONTROLLER-", DS100[0]);
         }
 
@@ -205,6 +208,7 @@ namespace SrcTutor.Tests.M503
             Tasten("ENT");
             Assert.False(Controller.SoundFunction.IsAlarm);
             Assert.Equal(6, geraet.ActualChannel);
+            Assert.Contains(ereignisse, e => e.InfoTyp == global::Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwChannelChanged && (int)e.Daten == 6);
 
             Tasten("CALL", "DOWN", "DOWN", "DOWN", "DOWN", "DOWN", "ENT", "DOWN", "ENT");
             Assert.StartsWith(" 1:", DS100[2].Substring(1));

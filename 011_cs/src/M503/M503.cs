@@ -194,6 +194,8 @@ namespace M503
             ds.DistressUp += (s, e) => this.DS100Taste(eUkwRenbelixButtons.B_DISTRESS_UP);
             ds.PushedDistress += (s, e) => this.DS100Taste(e.TimeMs >= 5000 ? eUkwRenbelixButtons.B_DISTRESS_5S : e.TimeMs >= 1000 ? eUkwRenbelixButtons.B_DISTRESS_1S : eUkwRenbelixButtons.B_KEIN);
 
+            this.ukwFunktion.onKanalWarteEreignis += (s, kanal) => this.WerfeAufgabenEreignis(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwChannelChanged, kanal));
+
             CtrlM503 m = this.ControlM503;
             m.PushedPower += (s, e) => this.M503Taste(eUkwRenbelixButtons.Power, this.ukwFunktion.PowerSwitch);
             m.PushedSixteen += (s, e) => this.M503Taste(eUkwRenbelixButtons.C16, this.ukwFunktion.Kanal16);

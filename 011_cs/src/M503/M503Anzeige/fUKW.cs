@@ -234,6 +234,7 @@ namespace M503
 			this.lastChannel = this.currentChannel;
 			this.currentChannel = channel;
 			this.setupContainer.RenbelixSetup.CallChannel = channel;
+			this.onKanalWarteEreignis?.Invoke(this, channel);
 		}
 
 		/// <summary>Anzeige des M503: Kanal, Leistung, TX</summary>
