@@ -235,6 +235,12 @@ namespace M503
             base.OnFormClosed(e);
         }
 
+        /// <summary>das angeschlossene GPS liefert die Position des DS100</summary>
+        protected override void OnNewGPSData(FunkCommon.GPS.GPSData data)
+        {
+            this.renbelixSetupContainer.RenbelixSetup.Position = RenbelixCallConverter.PositionNew2Old(data.Position);
+        }
+
         /// <summary>empfangene Rufe gehen an den Verteiler des DS100</summary>
         protected override void Receive(RenbelixCall ruf)
         {
