@@ -194,6 +194,8 @@ namespace M503
             ds.DistressUp += (s, e) => this.DS100Taste(eUkwRenbelixButtons.B_DISTRESS_UP);
             ds.PushedDistress += (s, e) => this.DS100Taste(e.TimeMs >= 5000 ? eUkwRenbelixButtons.B_DISTRESS_5S : e.TimeMs >= 1000 ? eUkwRenbelixButtons.B_DISTRESS_1S : eUkwRenbelixButtons.B_KEIN);
 
+            this.ukwFunktion.onKanalWarteEreignis += (s, kanal) => this.WerfeAufgabenEreignis(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwChannelChanged, kanal));
+
             CtrlM503 m = this.ControlM503;
             m.PushedPower += (s, e) => this.M503Taste(eUkwRenbelixButtons.Power, this.ukwFunktion.PowerSwitch);
             m.PushedSixteen += (s, e) => this.M503Taste(eUkwRenbelixButtons.C16, this.ukwFunktion.Kanal16);
@@ -231,6 +233,12 @@ namespace M503
                 this.ukwFunktion.PowerSwitch();
             }
             base.OnFormClosed(e);
+        }
+
+        /// <summary>das angeschlossene GPS liefert die Position des DS100</summary>
+        protected override void OnNewGPSData(FunkCommon.GPS.GPSData data)
+        {
+            this.renbelixSetupContainer.RenbelixSetup.Position = RenbelixCallConverter.PositionNew2Old(data.Position);
         }
 
         /// <summary>empfangene Rufe gehen an den Verteiler des DS100</summary>
