@@ -19,5 +19,7 @@ namespace M423.Display
             get { return _text; }
             set { _text = value; }
         }
+
+        public bool IsVisible { get; set; } = true;
     }
 }

@@ -112,7 +112,7 @@ namespace M423.Gui
         /// </summary>
         public AufgabenGerateTyp AufgabenGerateTyp
         {
-            get { return FunkCommon.Aufgaben.GerateTyp.GeraeteTyp; }
+            get { return AufgabenGerateTyp.Ukw; }
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+namespace M423;
 internal enum TxState
 {
     Idle = 0,

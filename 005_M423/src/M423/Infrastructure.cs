@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using CommonLib.Log;
 
 using MisaTor.Advanced;
+namespace M423;
 
 internal static class TypeRegistry
 {

@@ -11,6 +11,8 @@ using FunkCommon.Sprechfunk;
 using M423.Display;
 using M423.Interfaces;
 using M423.Logic;
+using M423.Views;
+namespace M423;
 
 internal interface IEventDispatcher
 {
@@ -76,7 +78,7 @@ internal interface IRadioContext
 
     RandomizedTimer Navigation { get; }
 
-    CallRecord Session { get; set; }
+    DistressCallData Session { get; set; }
 
     M423.InternalM423Type InternalType { get; }
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
+namespace M423;
 
 internal static class KeyLabels
 {

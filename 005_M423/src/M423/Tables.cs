@@ -1,3 +1,4 @@
+namespace M423;
 internal static class Presets
 {
     public static readonly int[] values;

@@ -11,6 +11,8 @@ using FunkCommon.RufSpeicher;
 
 using M423.Display;
 using M423.Interfaces;
+using M423.Views;
+namespace M423;
 
 internal sealed class SoftKeyMenu : DisplayPageHost
 {
@@ -39,7 +41,7 @@ internal sealed class MainPageView : DisplayPageBase<IMainPage>
     private bool isClosing;
 }
 
-internal sealed class InfoPage : PageBase
+internal sealed class InfoPage : DisplayPageHost
 {
     private static readonly ILog Log;
 }
@@ -69,19 +71,19 @@ internal abstract class DeleteTagPageBase : ItemBase
     }
 }
 
-internal sealed class TimedView : ViewItem
+internal sealed class TimedView : DisplayPageHost
 {
     private System.Timers.Timer timer;
     private readonly object syncRoot;
 }
 
-internal sealed class TypedBinding : BindingBase
+internal sealed class TypedBinding : DisplayPageHost
 {
     private Type targetType;
     private readonly RefreshScheduler scheduler;
 }
 
-internal sealed class DeleteTagPage : PageBase
+internal sealed class DeleteTagPage : DisplayPageHost
 {
     private bool isDeleted;
 
@@ -97,24 +99,24 @@ internal class BaseAlarmView : CountedView
     private DetailPage detailPage;
 }
 
-internal sealed class LogPage : PageBase
+internal sealed class LogPage : DisplayPageHost
 {
     private static readonly ILog Log;
 }
 
-internal sealed class BindingSource : BindingBase
+internal sealed class BindingSource : DisplayPageHost
 {
     private readonly RefreshScheduler scheduler;
 }
 
-internal abstract class TypedEntry : PageBase
+internal abstract class TypedEntry : DisplayPageHost
 {
     private readonly Type entryType;
 
     protected abstract string GetName();
 }
 
-internal abstract class CountedView : ViewBase
+internal abstract class CountedView : DisplayPageHost
 {
     private int count;
 }
@@ -124,7 +126,7 @@ internal abstract class NatureSelector : ValueBase<eDistressNature>
     protected abstract bool IsEnabled2();
 }
 
-internal abstract class PositionView : PageBase
+internal abstract class PositionView : DisplayPageHost
 {
     protected abstract void OnShow();
 
@@ -145,7 +147,7 @@ internal sealed class ResendPage : DisplayPageBase<DistressResendPage>
     private readonly ManualResetEvent doneEvent;
 }
 
-internal sealed class ResendView : PageBase
+internal sealed class ResendView : DisplayPageHost
 {
     private static readonly ILog Log;
     private static readonly string resendText;
@@ -156,7 +158,7 @@ internal sealed class ResendView : PageBase
     private readonly ManualResetEvent doneEvent;
 }
 
-internal sealed class FlagView : PageBase
+internal sealed class FlagView : DisplayPageHost
 {
     private bool firstFlag;
     private bool secondFlag;
@@ -173,7 +175,7 @@ internal abstract class PrioritySelector : ValueBase<ePriority>
     protected abstract bool IsEnabled3();
 }
 
-internal abstract class CallHandlerBase : PageBase
+internal abstract class CallHandlerBase : DisplayPageHost
 {
     private static readonly ILog Log;
     private readonly CallContext callContext;
@@ -185,6 +187,8 @@ internal abstract class CallHandlerBase : PageBase
 internal sealed class ValueView : ItemBase
 {
     private DetailPage detailPage;
+
+    protected override ListEntry[] GetDisplayItems() => new ListEntry[0];
 }
 
 internal abstract class DisplayPageBase<T0> : DualPageHostBase<T0> where T0 : IDisplayPage

@@ -1,4 +1,5 @@
 using CommonLib.Log;
+namespace M423;
 
 abstract class TimedDisplayPage : DisplayPageHost
 {

@@ -1,4 +1,5 @@
 using FunkCommon.Renbelix;
+namespace M423;
 
 sealed class DistressCallData
 {

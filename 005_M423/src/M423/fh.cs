@@ -1,5 +1,6 @@
 using System;
 using FunkCommon.Renbelix;
+namespace M423;
 
 abstract class MmsiDeviceBase : ListPageBase
 {

@@ -1,3 +1,4 @@
+namespace M423;
 sealed partial class SelectionCounterPage : DisplayStateBase
 {
     protected override int Index { get; set; }

@@ -1,8 +1,14 @@
 using FunkCommon.Renbelix;
+namespace M423;
 
 sealed class ShipStationDevice : MmsiDeviceBase
 {
     protected override Mmsi Mmsi { get; set; }
+
+    protected override void OnInput(string p0)
+    {
+        Mmsi = new Mmsi(p0);
+    }
 
     internal static int SelectConstant(int e)
     {

@@ -1,3 +1,4 @@
+namespace M423;
 sealed partial class StatusPage : DisplayStateBase
 {
     protected override int Index { get; set; }

@@ -1,3 +1,5 @@
+using M423.Views;
+namespace M423;
 abstract class ValueBase<T> : DisplayPageBase<IListPage>, IRefreshable
 {
     private readonly bool isReadOnly;
@@ -7,6 +9,11 @@ abstract class ValueBase<T> : DisplayPageBase<IListPage>, IRefreshable
     protected abstract T Value { get; set; }
 
     private T CurrentValue { get; set; }
+
+    public void Refresh()
+    {
+        Page?.Invalidate();
+    }
 }
 
 abstract class ItemBase : DisplayPageBase<IListPage>, IRefreshable
@@ -20,5 +27,10 @@ abstract class ItemBase : DisplayPageBase<IListPage>, IRefreshable
     {
         get { return isActive; }
         set { isActive = value; }
+    }
+
+    public void Refresh()
+    {
+        Page?.Invalidate();
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using CommonLib.Log;
 using MisaTor.Advanced;
+namespace M423;
 
 abstract class DisplayPageHost : PageHostBase<IDisplayPage>
 {

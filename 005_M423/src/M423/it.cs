@@ -1,5 +1,6 @@
 using System;
 using MisaTor.Advanced;
+namespace M423;
 
 abstract partial class PageHostBase<T> : DisplayPageBase2, IDisposable where T : IDisplayPage
 {

@@ -1,4 +1,5 @@
 using MisaTor.Advanced;
+namespace M423;
 
 abstract class DualPageHostBase<T> : PageHostBase<T>, IContainer2 where T : IDisplayPage
 {
@@ -10,5 +11,12 @@ abstract class DualPageHostBase<T> : PageHostBase<T>, IContainer2 where T : IDis
     {
         get { return primaryPage; }
         private set { primaryPage = value; }
+    }
+
+    public DisplayPageHost Owner => PrimaryPage;
+
+    public void Update()
+    {
+        ActivePage?.Invalidate();
     }
 }

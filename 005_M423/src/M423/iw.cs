@@ -1,3 +1,5 @@
+using M423.Views;
+namespace M423;
 abstract class DisplayStateBase : DisplayPageBase<ChannelSelectPage>
 {
     private int stepIndex;

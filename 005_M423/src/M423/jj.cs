@@ -1,5 +1,6 @@
 using System;
 using CommonLib.Log;
+namespace M423;
 
 sealed class RandomizedTimer
 {

@@ -1,4 +1,5 @@
 using System;
+namespace M423;
 
 sealed class DurationEventArgs : EventArgs
 {

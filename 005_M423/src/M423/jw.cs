@@ -1,6 +1,7 @@
 using Aufgaben;
 using MisaTor.Advanced;
 using M423.Gui;
+namespace M423;
 
 abstract class DisplayPageBase2
 {

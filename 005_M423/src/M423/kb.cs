@@ -5,6 +5,7 @@ using CommonLib.Log;
 using MisaTor;
 using MisaTor.Advanced;
 using M423.Gui;
+namespace M423;
 
 /// <summary>
 /// Bedieneinheit.

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using CommonLib.Controls;
 using CommonLib.Log;
 using MisaTor;
+namespace M423;
 
 /// <summary>
 /// Bedienfeld.

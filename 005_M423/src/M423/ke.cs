@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CommonLib.Log;
 using MisaTor;
+namespace M423;
 
 /// <summary>
 /// Steuer- und Anzeigefeld.

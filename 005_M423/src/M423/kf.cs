@@ -3,6 +3,7 @@ using System.ComponentModel;
 using MisaTor.Advanced;
 using MisaTor.PaintControls;
 using M423.Gui;
+namespace M423;
 
 /// <summary>
 /// Bedienfeld.
@@ -29,4 +30,25 @@ sealed class TurnKnobPanel : PaintUserControl
     public bool IsFocused { get; set; }
 
     public bool IsActive { get; set; }
+
+    private DateTime gedrueckt;
+
+    public TurnKnobPanel()
+    {
+        components = new Container();
+        IconButton = new IconicButton { Name = "IconButton", Size = new System.Drawing.Size(48, 48), BackColor = System.Drawing.Color.DimGray };
+        Controls.Add(IconButton);
+        IconButton.MouseDown += (s, e) => { IsPressed = true; gedrueckt = DateTime.Now; };
+        IconButton.MouseUp += (s, e) => { IsPressed = false; ActionRaised?.Invoke((DateTime.Now - gedrueckt).TotalMilliseconds >= 1000 ? ActionM423.TurnEnter_1s : ActionM423.TurnEnter); };
+        IconButton.MouseWheel += (s, e) => ActionRaised?.Invoke(e.Delta > 0 ? ActionM423.TurnRight : ActionM423.TurnLeft);
+        FaceColorTop = System.Drawing.Color.FromArgb(70, 70, 70);
+        FaceColorBottom = System.Drawing.Color.FromArgb(20, 20, 20);
+    }
+
+    /// <summary>Drehknopf unten rechts</summary>
+    protected override void OnLayout(System.Windows.Forms.LayoutEventArgs e)
+    {
+        base.OnLayout(e);
+        IconButton.Location = new System.Drawing.Point(Width - IconButton.Width - 24, Height - IconButton.Height - 24);
+    }
 }

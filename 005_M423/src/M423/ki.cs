@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using MisaTor;
+namespace M423;
 
 sealed class MmsiDisplayLabel : MmsiLabel
 {

@@ -1,3 +1,4 @@
+namespace M423;
 sealed class CallMemoryState
 {
     private FunkCommon.RufSpeicher.RufSpeicherEintrag ruin;

@@ -1,9 +1,14 @@
 using M423.Display;
 using M423.Gui;
 using M423.Logic;
+namespace M423;
 
 internal sealed class ScanTypeMapper : ValueBase<ScanType>
 {
+	protected override ScanType Value { get; set; }
+
+	protected override M423.Views.ListEntry[] GetDisplayLines() => System.Array.ConvertAll(System.Enum.GetNames(typeof(ScanType)), name => new M423.Views.ListEntry { Text = name });
+
 	internal static int MapCode(int code)
 	{
 		int i = code;

@@ -1,4 +1,5 @@
 using System;
+namespace M423.Views;
 
 internal sealed class BannerControl : M423.Display.DControl {
   #region Felder

@@ -1,4 +1,5 @@
 using M423.Display;
+namespace M423.Views;
 
 internal sealed class ChannelSelectPage : TextPage {
   #region Konstanten

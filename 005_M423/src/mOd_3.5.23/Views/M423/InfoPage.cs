@@ -1,5 +1,6 @@
 using System;
 using System.Timers;
+namespace M423.Views;
 
 /// <summary>
 /// </summary>
@@ -38,4 +39,18 @@ internal sealed class InfoPage : MisaTor.Advanced.DPage {
     private set;
   }
   #endregion Properties
+
+  /// <summary>
+  /// Kopf oben, Text darunter (Zeilen an '\n'), Fuß in der letzten Zeile
+  /// </summary>
+  protected override MisaTor.Advanced.Raster GetRasterForDisplay() {
+    var raster = new MisaTor.Advanced.Raster(M423Display.Breite, M423Display.Hoehe);
+    raster.DrawRaster(RasterCache.Instance.GetText(Header), System.Drawing.Point.Empty);
+    string[] zeilen = (Body ?? string.Empty).Split('\n');
+    for (int i = 0; i < zeilen.Length; i++) {
+      raster.DrawRaster(RasterCache.Instance.GetText(zeilen[i].TrimEnd('\r')), new System.Drawing.Point(0, (i + 2) * RasterCache.ZeichenHoehe));
+    }
+    raster.DrawRaster(RasterCache.Instance.GetText(Footer), new System.Drawing.Point(0, M423Display.Hoehe - RasterCache.ZeichenHoehe));
+    return raster;
+  }
 }

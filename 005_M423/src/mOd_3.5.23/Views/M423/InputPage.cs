@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using MisaTor.Advanced;
 using M423.Display;
+namespace M423.Views;
 
 sealed class InputPage : TextPage, ITextInputPage, IDisplayPage {
 
@@ -96,6 +97,38 @@ sealed class InputPage : TextPage, ITextInputPage, IDisplayPage {
   private const string KeyFinish = "FINISH";
   private const string TokenNoId = "{NOID}";
   #endregion Konstanten
+
+  public void GoToNext() {
+    CursorPosition++;
+    Invalidate();
+  }
+
+  public void GoToPrevious() {
+    CursorPosition = System.Math.Max(0, CursorPosition - 1);
+    Invalidate();
+  }
+
+  public void GoUp() {
+    GoToPrevious();
+  }
+
+  public void GoDown() {
+    GoToNext();
+  }
+
+  /// <summary>
+  /// schließt die Eingabe ab: gültig oder ungültig, dann fertig
+  /// </summary>
+  public void Enter() {
+    if (textInput == null || textInput.IsInputValid) {
+      ValidInput?.Invoke(SelectedSign);
+    }
+    else {
+      InvalidInput?.Invoke(SelectedSign);
+    }
+
+    Finished?.Invoke(SelectedSign);
+  }
 
   internal enum InputMode {
     Plain = 0,

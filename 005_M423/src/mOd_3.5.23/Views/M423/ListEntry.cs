@@ -1,5 +1,6 @@
 using M423.Display;
 using M423.Interfaces;
+namespace M423.Views;
 
 /// <summary>
 /// </summary>
@@ -31,4 +32,18 @@ internal sealed class ListEntry : DControl, IListViewItem, IControl {
   }
 
   #endregion Properties
+
+  public void Select() {
+    IsSelected = true;
+    Repaint();
+  }
+
+  public void SetChecked() {
+    IsChecked = true;
+    Repaint();
+  }
+
+  public void Repaint() {
+    ListView?.Invalidate();
+  }
 }

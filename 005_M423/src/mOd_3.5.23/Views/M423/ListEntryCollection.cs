@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using M423.Interfaces;
+namespace M423.Views;
 
 /// <summary>
 /// </summary>

@@ -1,5 +1,6 @@
 using MisaTor.Advanced;
 using M423.Interfaces;
+namespace M423.Views;
 
 /// <summary>Control zur Anzeige einer Liste</summary>
 sealed class ListViewPage : TextPage, IListPage, IDisplayPage {
@@ -42,6 +43,46 @@ sealed class ListViewPage : TextPage, IListPage, IDisplayPage {
     }
   }
   #endregion Properties
+
+  public IListViewItem SelectFirstItem() {
+    return SelectItem(0);
+  }
+
+  public IListViewItem SelectNextItem() {
+    return SelectItem(selectedIndex + 1);
+  }
+
+  public IListViewItem SelectPreviousItem() {
+    return SelectItem(selectedIndex - 1);
+  }
+
+  /// <summary>
+  /// wählt den Eintrag <paramref name="index"/> (begrenzt auf die Liste) und zeichnet neu
+  /// </summary>
+  public IListViewItem SelectItem(int index) {
+    if (HasItems) {
+      selectedIndex = System.Math.Max(0, System.Math.Min(Items.Count - 1, index));
+      Items[selectedIndex].Select();
+    }
+    Invalidate();
+    return SelectedItem;
+  }
+
+  public void ScrollUp() {
+    SelectItem(selectedIndex - ItemsPerPage);
+  }
+
+  public void ScrollDown() {
+    SelectItem(selectedIndex + ItemsPerPage);
+  }
+
+  public void EnsureVisible(IListViewItem item) {
+    SelectItem(GetIndexOf(item));
+  }
+
+  public int GetIndexOf(IListViewItem item) {
+    return Items.IndexOf(item);
+  }
 
   public enum ListStyle {
     Normal = 0,

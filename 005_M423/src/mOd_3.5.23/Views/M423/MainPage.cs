@@ -2,6 +2,7 @@ using System.Timers;
 using MisaTor.Advanced;
 using M423.Display;
 using M423.Interfaces;
+namespace M423.Views;
 
 internal sealed class MainPage : SoftKeyPage, M423.Interfaces.IMainPage, IDisplayPage {
   #region Felder
@@ -138,13 +139,40 @@ internal sealed class MainPage : SoftKeyPage, M423.Interfaces.IMainPage, IDispla
     set;
   }
   #endregion Properties
+  /// <summary>
+  /// oben Kanalgruppe, Suchlauf, Leistung und BUSY/TX; in der Mitte der Kanal groß (A-Kanal, Duplex);
+  /// darunter Kanalname und Symbole, unten die Position
+  /// </summary>
+  protected override Raster GetRasterForDisplay() {
+    Raster raster = base.GetRasterForDisplay();
+    Schreibe(raster, ChannelGroup.ToString(), 0);
+    if (ScanIndicator != null) {
+      Schreibe(raster, ScanIndicator, 0, 5);
+    }
+    if (BusyState != BusyTransmitIcon.None) {
+      Schreibe(raster, BusyState.ToString(), 0, 11);
+    }
+    if (PowerState != PowerIcon.None) {
+      Schreibe(raster, PowerState == PowerIcon.W25 ? "25W" : "1W", 0, 17);
+    }
+    Schreibe(raster, Channel.ToString("00") + (ShowChannelNumberA ? "A" : string.Empty), 1, 3, 3);
+    if (ShowIsDuplex) {
+      Schreibe(raster, "DUP", 2, 15);
+    }
+    Schreibe(raster, ChannelName ?? (ShowCallChannel ? "CALL" : string.Empty), 5);
+    Schreibe(raster, (ShowRxSpeaker ? "SPK " : string.Empty) + (ShowGpsIcon ? "GPS " : string.Empty) + (ShowBlinkingMailIcon ? "MAIL" : string.Empty), 6);
+    if (Latitude != null || Longitude != null) {
+      Schreibe(raster, Latitude + " " + Longitude, 7);
+    }
+    return raster;
+  }
 }
 
 
 /// <summary>
 /// Zeigt die aktuell gesetzte Kanalnummer
 /// </summary>
-internal sealed class ChannelIndexPage : ChannelBase {
+internal sealed class ChannelIndexPage : TextPage {
   #region Konstanten
 
   private const string ChannelPrefix = "CHAN:";
@@ -163,7 +191,7 @@ internal sealed class ChannelIndexPage : ChannelBase {
 
 /// <summary>
 /// </summary>
-internal sealed class AudioLevelPage : ChannelBase {
+internal sealed class AudioLevelPage : TextPage {
   #region Felder
 
   private readonly DProgress progress;

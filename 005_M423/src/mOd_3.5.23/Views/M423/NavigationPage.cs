@@ -1,3 +1,4 @@
+namespace M423.Views;
 internal class NavigationPage : SoftKeyPage {
   #region Felder
   private ButtonPressView navigation;

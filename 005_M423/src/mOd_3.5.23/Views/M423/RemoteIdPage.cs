@@ -1,3 +1,4 @@
+namespace M423.Views;
 /// <summary>
 /// </summary>
 sealed class RemoteIdPage : TextPage {

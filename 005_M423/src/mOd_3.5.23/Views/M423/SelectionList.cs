@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+namespace M423.Views;
 
 
 internal class SelectionList : M423.Display.DControl {

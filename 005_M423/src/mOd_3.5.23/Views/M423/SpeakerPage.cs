@@ -1,3 +1,4 @@
+namespace M423.Views;
 internal sealed class SpeakerPage : SoftKeyPage {
   #region Felder
   private SpeakerType speaker;

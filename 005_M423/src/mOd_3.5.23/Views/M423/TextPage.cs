@@ -1,3 +1,4 @@
+namespace M423.Views;
 internal class TextPage : SoftKeyPage {
   #region Felder
   private string caption;
@@ -9,4 +10,10 @@ internal class TextPage : SoftKeyPage {
     set;
   }
   #endregion Properties
+
+  protected override MisaTor.Advanced.Raster GetRasterForDisplay() {
+    MisaTor.Advanced.Raster raster = base.GetRasterForDisplay();
+    Schreibe(raster, Caption, 0);
+    return raster;
+  }
 }

@@ -1,4 +1,5 @@
 using System;
+namespace M423.Views;
 
 /// <summary>
 /// </summary>

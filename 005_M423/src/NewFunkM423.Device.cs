@@ -1,0 +1,144 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Aufgaben;
+using FunkCommon;
+using FunkCommon.Sprechfunk;
+using MisaTor.Advanced;
+using Src_Tutor.Aufgaben;
+
+namespace M423.Gui
+{
+    /// <summary>
+    /// Aufbau des Fensters (Bedienfeld mit Anzeige) und die Schnittstellen, die an <see cref="RadioController"/> gehen.
+    /// </summary>
+    public partial class NewFunkM423
+    {
+        private readonly M423Display display;
+        private ISprechfunkEingabe sprechfunkEingabe;
+        private readonly List<ISprechfunkAusgabe> sprechfunkAusgaben = new List<ISprechfunkAusgabe>();
+
+        public NewFunkM423()
+        {
+            InitializeComponent();
+            display = new M423Display { Location = new Point(36, 24) };
+            turnKnobPanel.Controls.Add(display);
+            ClientSize = new Size(display.Right + 36, display.Bottom + 96);
+            _object = new RadioController(this, display);
+            turnKnobPanel.ActionRaised += _object.HandleAction;
+        }
+
+        #region IRadioDevice
+
+        public void ShowPage(IDisplayPage page)
+        {
+            display.ShowPage(page);
+        }
+
+        public void SetMmsiLabel(string text)
+        {
+            turnKnobPanel.Text = text;
+        }
+
+        public void WerfeAufgabenEreignis(AufgabenEreignisEventArgs e)
+        {
+            AufgabenEreignis?.Invoke(this, e);
+        }
+
+        public void WerfeAufgabenWarteEreignis(AufgabenWarteEreignisEventArgs e)
+        {
+            AufgabenWarteEreignis?.Invoke(this, e);
+        }
+
+        public Form AsWinForm()
+        {
+            return this;
+        }
+
+        public void SetIsPowerOn(bool isPowerOn, bool werfeEreignis)
+        {
+            _object.SetPower(isPowerOn, werfeEreignis);
+        }
+
+        #endregion
+
+        #region IFunkGeraetAufgaben
+
+        public void SetIsPowerOn(bool isPowerOn)
+        {
+            _object.SetPower(isPowerOn, false);
+        }
+
+        /// <summary>
+        /// meldet den Zustand: "Standby" ausgeschaltet, "Betrieb" eingeschaltet
+        /// </summary>
+        public void WerfeAlleAufgabenWarteEreignisse()
+        {
+            WerfeAufgabenWarteEreignis(IsPowerOn
+                ? new AufgabenWarteEreignisEventArgs(null, Color.White, "Betrieb", Color.Black)
+                : new AufgabenWarteEreignisEventArgs(null, Color.Blue, "Standby", Color.White));
+        }
+
+        public void AlleTastenErlauben()
+        {
+            ErlaubteTasten = null;
+        }
+
+        public ICollection<AufgabenCollection> GetAufgabenCollectionList()
+        {
+            return new List<AufgabenCollection>();
+        }
+
+        public void SetOnlyInternalEinstellungen(object einstellungen)
+        {
+            Einstellungen = einstellungen;
+        }
+
+        public void SetChannelGroup(eKanalgruppe channelGroup)
+        {
+            _object.Kanalgruppe = channelGroup;
+        }
+
+        #endregion
+
+        #region ISupportSprechfunk(Hardware)
+
+        public void SetSprechfunkEingabeControl(ISprechfunkEingabe value)
+        {
+            sprechfunkEingabe = value;
+        }
+
+        public ISprechfunkEingabe GetSprechfunkEingabeControl()
+        {
+            return sprechfunkEingabe;
+        }
+
+        public void AddSprechfunkAusgabenControl(ISprechfunkAusgabe value)
+        {
+            sprechfunkAusgaben.Add(value);
+        }
+
+        public void SprechMuschelDeviceTxButtonUp()
+        {
+            _object.HandleAction(ActionM423.MicTx_Up);
+        }
+
+        public void SprechMuschelDeviceTxButtonDown()
+        {
+            _object.HandleAction(ActionM423.MicTx_Down);
+        }
+
+        public void SprechMuschelDeviceChannelUp()
+        {
+            _object.HandleAction(ActionM423.MicChUp);
+        }
+
+        public void SprechMuschelDeviceChannelDown()
+        {
+            _object.HandleAction(ActionM423.MicChDown);
+        }
+
+        #endregion
+    }
+}
