@@ -48,6 +48,7 @@ namespace MisaTor.M503DS100
         {
             components = new Container();
             SuspendLayout();
+            PaintGeraet = Input;
             Input.Controls.Add(new PaintImage(M503Res.IconBitmap15, Point.Empty));
             Input.Controls.Add((PaintControl)Display);
             Bitmap[] bilder = { MisaTorRes.Image010, MisaTorRes.Image011, MisaTorRes.Image012, MisaTorRes.Image013, MisaTorRes.Image014, MisaTorRes.Image015, MisaTorRes.Image016, MisaTorRes.Image017, MisaTorRes.Image018, MisaTorRes.Image019 };
@@ -70,7 +71,6 @@ namespace MisaTor.M503DS100
             distress.MouseUp += b => DistressUp?.Invoke(this, new TimedEventArgs(0));
             distress.Pushed += ms => PushedDistress?.Invoke(this, new TimedEventArgs(ms));
             Input.Controls.Add(distress);
-            PaintGeraet = Input;
             Name = "CtrlDS100";
             Size = new Size(300, 260);
             ResumeLayout(false);
@@ -79,19 +79,6 @@ namespace MisaTor.M503DS100
         private void ZifferGedrueckt(int ziffer, TimedEventArgs e)
         {
             new EventHandler<TimedEventArgs>[] { Pushed_0, Pushed_1, Pushed_2, Pushed_3, Pushed_4, Pushed_5, Pushed_6, Pushed_7, Pushed_8, Pushed_9 }[ziffer]?.Invoke(this, e);
-        }
-
-        /// <summary>
-        /// Taste an (x, y): beim Loslassen wird <paramref name="raise"/> mit der Zeit ausgelöst, die sie gedrückt war
-        /// </summary>
-        private PaintButton Taste(int x, int y, Bitmap bild, Action<TimedEventArgs> raise)
-        {
-            PaintButton taste = new PaintButton(bild, null, new Point(x, y));
-            int downTicks = 0;
-            taste.MouseDown += b => downTicks = Environment.TickCount;
-            taste.MouseUp += b => raise(new TimedEventArgs(Environment.TickCount - downTicks));
-            Input.Controls.Add(taste);
-            return taste;
         }
 
         #region properties

@@ -48,6 +48,7 @@ namespace MisaTor.M503DS100
         {
             components = new Container();
             SuspendLayout();
+            PaintGeraet = Input;
             Input.Controls.Add(new PaintImage(M503Res.IconBitmap14, Point.Empty));
             Input.Controls.Add((PaintControl)Display);
             Taste(20, 100, M503Res.IconBitmap01, e => PushedPower?.Invoke(this, e));
@@ -66,23 +67,9 @@ namespace MisaTor.M503DS100
             speakerDown = Taste(240, 190, M503Res.IconBitmap21, e => PushedSpeakerDown?.Invoke(this, e));
             speakerSpeak = Taste(284, 190, M503Res.IconBitmap22, e => ReleasedSpeakerSpeak?.Invoke(this, e));
             speakerSpeak.MouseDown += b => PushedSpeakerSpeak?.Invoke(this, new TimedEventArgs(0));
-            PaintGeraet = Input;
             Name = "CtrlM503";
             Size = new Size(380, 240);
             ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// Taste an (x, y): beim Loslassen wird <paramref name="raise"/> mit der Zeit ausgelöst, die sie gedrückt war
-        /// </summary>
-        private PaintButton Taste(int x, int y, Bitmap bild, Action<TimedEventArgs> raise)
-        {
-            PaintButton taste = new PaintButton(bild, null, new Point(x, y));
-            int downTicks = 0;
-            taste.MouseDown += b => downTicks = Environment.TickCount;
-            taste.MouseUp += b => raise(new TimedEventArgs(Environment.TickCount - downTicks));
-            Input.Controls.Add(taste);
-            return taste;
         }
 
         private PaintTurnButtonSimple Knopf(int x, int y, Bitmap bild, Action<TurnEventArgs> turned)

@@ -42,6 +42,19 @@ namespace MisaTor.PaintControls
             DoubleBuffered = true;
         }
 
+        /// <summary>
+        /// Taste an (x, y) auf dem PaintGeraet: beim Loslassen wird <paramref name="raise"/> mit der Zeit ausgelöst, die sie gedrückt war
+        /// </summary>
+        protected PaintButton Taste(int x, int y, System.Drawing.Bitmap bild, Action<TimedEventArgs> raise)
+        {
+            PaintButton taste = new PaintButton(bild, null, new System.Drawing.Point(x, y));
+            int downTicks = 0;
+            taste.MouseDown += b => downTicks = Environment.TickCount;
+            taste.MouseUp += b => raise(new TimedEventArgs(Environment.TickCount - downTicks));
+            PaintGeraet.Controls.Add(taste);
+            return taste;
+        }
+
         public virtual void OnScreenDpiChanged(int dpi)
         {
             Stage.ScaleFaktor = dpi / 96f;

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.ObjectModel;
 
 namespace MisaTor.Advanced
@@ -5,18 +6,28 @@ namespace MisaTor.Advanced
     /// <summary>
     /// Die Controls eines <see cref="DContainerControl"/>; setzt beim Hinzufügen den Parent.
     /// </summary>
-    public class DControlList : Collection<DControl>
+    public class DControlList : ChildControlList<DControl>
     {
-        private readonly DControl owner;
-
-        public DControlList(DControl owner)
+        public DControlList(DControl owner) : base(item => item.Parent = owner)
         {
-            this.owner = owner;
+        }
+    }
+
+    /// <summary>
+    /// Liste der Kind-Controls; setzt beim Hinzufügen den Parent.
+    /// </summary>
+    public class ChildControlList<T> : Collection<T>
+    {
+        private readonly Action<T> setParent;
+
+        public ChildControlList(Action<T> setParent)
+        {
+            this.setParent = setParent;
         }
 
-        protected override void InsertItem(int index, DControl item)
+        protected override void InsertItem(int index, T item)
         {
-            item.Parent = owner;
+            setParent(item);
             base.InsertItem(index, item);
         }
     }

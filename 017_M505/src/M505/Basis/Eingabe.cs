@@ -270,9 +270,7 @@ internal abstract partial class ConfirmInputPage
                 this.TasteClr();
                 return true;
             case eM505Ereignis.Menu:
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                return true;
+                return this.TasteMenu();
         }
         return false;
     }
@@ -361,9 +359,7 @@ internal abstract partial class TimeInputPage
                 this.ButtonClr();
                 return true;
             case eM505Ereignis.Menu:
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                return true;
+                return this.TasteMenu();
         }
         return false;
     }
@@ -449,9 +445,7 @@ internal abstract partial class PositionInputPage
                 this.TasteClr();
                 return true;
             case eM505Ereignis.Menu:
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                return true;
+                return this.TasteMenu();
         }
         return false;
     }

@@ -30,6 +30,14 @@ internal abstract partial class DisplayPage
     public virtual void Deaktivieren()
     {
     }
+
+    /// <summary>MENU: Quittungston, zurück zur Kanalanzeige</summary>
+    protected bool TasteMenu()
+    {
+        this.Context.PlaySound(StatusCode.Beep);
+        this.Context.ShowPage(this.Context.Home);
+        return true;
+    }
 }
 
 /// <summary>Seite ohne eigene Tastenbehandlung: zeigt ihre Zeilen</summary>
@@ -100,9 +108,7 @@ internal abstract partial class KeypadBase
                 this.TasteClr();
                 return true;
             case eM505Ereignis.Menu:
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                return true;
+                return this.TasteMenu();
         }
         return base.ButtonEingabe(ereignis);
     }
@@ -496,9 +502,7 @@ internal abstract partial class PriorityPage
                 this.TasteClr();
                 return true;
             case eM505Ereignis.Menu:
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                return true;
+                return this.TasteMenu();
         }
         return verarbeitet;
     }
@@ -564,9 +568,7 @@ internal abstract partial class MmsiEntryPage
                 this.TasteClr();
                 return true;
             case eM505Ereignis.Menu:
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                return true;
+                return this.TasteMenu();
         }
         return verarbeitet;
     }
@@ -634,9 +636,7 @@ internal abstract partial class ChannelPage
                 this.TasteClr();
                 return true;
             case eM505Ereignis.Menu:
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                return true;
+                return this.TasteMenu();
         }
         return false;
     }

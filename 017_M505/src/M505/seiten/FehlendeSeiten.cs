@@ -85,9 +85,7 @@ namespace M505.seiten.received
                     this.Context.ShowPage(this.Context.ReceivedSelection);
                     return true;
                 case eM505Ereignis.Menu:
-                    this.Context.PlaySound(StatusCode.Beep);
-                    this.Context.ShowPage(this.Context.Home);
-                    return true;
+                    return this.TasteMenu();
             }
             return false;
         }

@@ -1,23 +1,12 @@
-using System.Collections.ObjectModel;
-
 namespace MisaTor.PaintControls
 {
     /// <summary>
     /// Die Paint-Controls eines <see cref="PaintDeviceBase"/>; setzt beim Hinzufügen den Parent.
     /// </summary>
-    public class PaintControlList : Collection<PaintControl>
+    public class PaintControlList : MisaTor.Advanced.ChildControlList<PaintControl>
     {
-        private readonly PaintControl owner;
-
-        public PaintControlList(PaintControl owner)
+        public PaintControlList(PaintControl owner) : base(item => item.Parent = owner)
         {
-            this.owner = owner;
-        }
-
-        protected override void InsertItem(int index, PaintControl item)
-        {
-            item.Parent = owner;
-            base.InsertItem(index, item);
         }
     }
 
