@@ -22,22 +22,6 @@ namespace Alvas.Audio
 
     public static class AudioCompressionManager
     {
-        public const short WAVE_FORMAT_PCM = 1;
-
-        public static IntPtr GetPcmFormat(int channels, int bitsPerSample, int samplesPerSec)
-        {
-            var wf = new WaveFormat
-            {
-                wFormatTag = WAVE_FORMAT_PCM,
-                nChannels = (short)channels,
-                nSamplesPerSec = samplesPerSec,
-                wBitsPerSample = (short)bitsPerSample,
-                nBlockAlign = (short)(channels * bitsPerSample / 8),
-                nAvgBytesPerSec = samplesPerSec * channels * bitsPerSample / 8,
-            };
-            return ToPtr(wf);
-        }
-
         public static WaveFormat GetWaveFormat(IntPtr format) => Marshal.PtrToStructure<WaveFormat>(format);
 
         internal static IntPtr ToPtr(WaveFormat wf)

@@ -67,11 +67,7 @@ namespace Jalrotor.Devices.CbRadioV2
 
         public void AsyncListenerStop() => AsyncListenerRunning = false;
 
-        public void PressTx(bool down) => Raise(down ? OnTxButtonKeyDown : OnTxButtonKeyUp);
-
         public void PressChannelUp(bool down) => Raise(down ? OnChUpButtonKeyDown : OnChUpButtonKeyUp);
-
-        public void PressChannelDown(bool down) => Raise(down ? OnChDownButtonKeyDown : OnChDownButtonKeyUp);
 
         private void Raise(Action<IRadioDeviceV2> keyEvent)
         {

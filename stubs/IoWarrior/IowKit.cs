@@ -10,7 +10,6 @@ namespace Stubs.IoWarrior
     public static class IowKit
     {
         public const int ProductIdIow40 = 0x1500;
-        public const int ProductIdIow24 = 0x1501;
         public const int ErrorTimeout = 1460;
         public const int ErrorOperationAborted = 995;
         public const int ErrorInvalidHandle = 6;
@@ -193,12 +192,6 @@ namespace Stubs.IoWarrior
                 var levels = pressed ? _inputs[port] & ~(1 << bit) : _inputs[port] | (1 << bit);
                 SetInputPort(port, (byte)levels);
             }
-        }
-
-        /// <summary>The level read at a port: latch and outside world, both open drain.</summary>
-        public byte GetPinLevels(int port)
-        {
-            lock (_lock) return (byte)(_latch[port] & _inputs[port]);
         }
 
         internal void Write(byte[] report)

@@ -155,8 +155,6 @@ namespace AxWMPLib
             }
         }
 
-        public IWMPMedia newMedia(string bstrURL) => new WmpMedia(bstrURL);
-
         private double RawPosition => _startPos + _clock.Elapsed.TotalSeconds * _rate;
 
         // IWMPControls

@@ -80,14 +80,6 @@ namespace M505
             return taste;
         }
 
-        /// <summary>Löst ein Tastenereignis aus</summary>
-        internal void DrueckeTaste(eM505Ereignis ereignis)
-        {
-            this.OnKeyPressed(ereignis);
-        }
-
-        internal FunkContext Context => this.context;
-
         private void OnKeyPressed(eM505Ereignis ereignis)
         {
             if (ereignis == eM505Ereignis.Power_1s)
