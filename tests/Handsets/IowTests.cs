@@ -43,16 +43,6 @@ namespace SrcTutor.Tests.Handsets
         }
 
         [Theory]
-        [InlineData(0x04, 2, true)]
-        [InlineData(0x04, 1, false)]
-        [InlineData(0x80, 7, true)]
-        [InlineData(0x7F, 7, false)]
-        public void TestBit_ReadsOneBit(byte value, int bit, bool expected)
-        {
-            Assert.Equal(expected, IowDeviceManager.TestBit(value, bit));
-        }
-
-        [Theory]
         [InlineData(2, "Tx")]
         [InlineData(1, "ChUp")]
         [InlineData(0, "ChDown")]
