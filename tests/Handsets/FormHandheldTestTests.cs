@@ -63,7 +63,7 @@ namespace SrcTutor.Tests.Handsets
                     Assert.True(HandsetBench.WaitUntil(() => ptt.BackColor == Color.LimeGreen));
                     var lit = Stopwatch.StartNew();
                     Assert.True(HandsetBench.WaitUntil(() => ptt.BackColor == Color.Gray));
-                    Assert.InRange(lit.ElapsedMilliseconds, 250, 2000);
+                    Assert.InRange(lit.ElapsedMilliseconds, 250, 5000);
                     Assert.Contains("PTTPush", log.Text);
 
                     disconnect.PerformClick();

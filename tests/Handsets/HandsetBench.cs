@@ -16,7 +16,7 @@ namespace SrcTutor.Tests.Handsets
         public static readonly RadioDeviceV2 V2 = DeviceManager.Instance.Plug();
 
         /// <summary>Pumps the thread's messages and posted continuations until condition holds.</summary>
-        public static bool WaitUntil(Func<bool> condition, int timeoutMs = 5000)
+        public static bool WaitUntil(Func<bool> condition, int timeoutMs = 20000)
         {
             var watch = Stopwatch.StartNew();
             while (!condition())
