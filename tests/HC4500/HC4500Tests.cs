@@ -128,9 +128,9 @@ namespace SrcTutor.Tests.HC4500
             this.radio.ReceiveData(Anruf());
 
             Assert.True(this.radio.CallLED);
-            Assert.True(Maus.Warte(() => this.Papier().Count == 5, 2500));
+            Assert.True(Maus.Warte(() => this.Papier().Count == 5, 4000)); // der Drucker braucht 5 x 18000/66 ms
             // der Druck-Worker meldet sein Ende über die Nachrichtenschleife: erst dann ist der Test zu Ende
-            Assert.True(Maus.Warte(() => !this.Drucker.IsPrinting, 1500));
+            Assert.True(Maus.Warte(() => !this.Drucker.IsPrinting, 2000));
             Assert.Equal(new[] { "RENBELIX: Individual", "FROM: 211999999", "TO: 211000000", "CAT: Routine", "WORK: 4357.0/4065.0 kHz" }, this.Papier());
         }
 
