@@ -97,7 +97,7 @@ namespace M423.Gui
         /// </summary>
         public AufgabenGerateTyp AufgabenGerateTyp
         {
-            get { return AufgabenGerateTyp.Ukw; }
+            get { return FunkCommon.Aufgaben.GerateTyp.GeraeteTyp; }
         }
 
         public event EventHandler<AufgabenEreignisEventArgs> AufgabenEreignis;

@@ -16,6 +16,7 @@ namespace M423.Gui
     public partial class NewFunkM423
     {
         private readonly M423Display display;
+        private readonly MmsiDisplayLabel mmsiLabel;
         private ISprechfunkEingabe sprechfunkEingabe;
         private readonly List<ISprechfunkAusgabe> sprechfunkAusgaben = new List<ISprechfunkAusgabe>();
 
@@ -24,6 +25,8 @@ namespace M423.Gui
             InitializeComponent();
             display = new M423Display { Location = new Point(36, 24) };
             turnKnobPanel.Controls.Add(display);
+            mmsiLabel = new MmsiDisplayLabel { Location = new Point(display.Left, display.Bottom + 8), AutoSize = true, ForeColor = Color.White, BackColor = Color.Transparent, Visible = false };
+            turnKnobPanel.Controls.Add(mmsiLabel);
             ClientSize = new Size(display.Right + 36, display.Bottom + 96);
             _object = new RadioController(this, display);
             turnKnobPanel.ActionRaised += _object.HandleAction;
@@ -36,9 +39,13 @@ namespace M423.Gui
             display.ShowPage(page);
         }
 
+        /// <summary>
+        /// eigene MMSI unter der Anzeige (leer: keine)
+        /// </summary>
         public void SetMmsiLabel(string text)
         {
-            turnKnobPanel.Text = text;
+            mmsiLabel.Text = text;
+            mmsiLabel.Visible = !string.IsNullOrEmpty(text);
         }
 
         public void WerfeAufgabenEreignis(AufgabenEreignisEventArgs e)

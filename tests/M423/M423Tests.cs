@@ -76,6 +76,26 @@ namespace SrcTutor.Tests.M423
             ((Action<ActionM423>)typeof(global::M423.TurnKnobPanel).GetField("ActionRaised", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel))(action);
         }
 
+        [Fact]
+        public void OwnNumberShowsUnderTheDisplayWhileVisible()
+        {
+            using (var m423 = Create())
+            {
+                m423.Show();
+                var label = m423.Controls.OfType<global::M423.TurnKnobPanel>().Single().Controls.OfType<global::M423.MmsiDisplayLabel>().Single();
+                m423.Mmsi = new global::FunkCommon.Renbelix.Mmsi("211234560");
+                Assert.False(label.Visible);
+                m423.IsOwnNumberVisible = true;
+                Assert.True(label.Visible);
+                Assert.Equal("211234560", label.Text);
+                m423.Mmsi = new global::FunkCommon.Renbelix.Mmsi("211999990");
+                Assert.Equal("211999990", label.Text);
+                m423.IsOwnNumberVisible = false;
+                Assert.False(label.Visible);
+                m423.Close();
+            }
+        }
+
         [Theory]
         [InlineData(16, ActionM423.TurnRight, 17)]
         [InlineData(28, ActionM423.ChUp, 60)]
