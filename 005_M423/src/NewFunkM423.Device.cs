@@ -74,17 +74,16 @@ namespace M423.Gui
 
         public void SetIsPowerOn(bool isPowerOn)
         {
-            _object.SetPower(isPowerOn, false);
+            _object.SetPower(isPowerOn, true);
         }
 
         /// <summary>
-        /// meldet den Zustand: "Standby" ausgeschaltet, "Betrieb" eingeschaltet
+        /// meldet den Zustand (ein/aus, Kanal), auf den Aufgaben warten
         /// </summary>
         public void WerfeAlleAufgabenWarteEreignisse()
         {
-            WerfeAufgabenWarteEreignis(IsPowerOn
-                ? new AufgabenWarteEreignisEventArgs(null, Color.White, "Betrieb", Color.Black)
-                : new AufgabenWarteEreignisEventArgs(null, Color.Blue, "Standby", Color.White));
+            WerfeAufgabenEreignis(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.PowerChanged, IsPowerOn));
+            WerfeAufgabenEreignis(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwChannelChanged, ActualChannel));
         }
 
         public void AlleTastenErlauben()

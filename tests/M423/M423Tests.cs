@@ -56,7 +56,8 @@ namespace SrcTutor.Tests.M423
                 m423.SetIsPowerOn(false);
                 Assert.False(m423.IsPowerOn || display.IsPowerOn);
                 Assert.Null(m423.CurrentPage);
-                Assert.Empty(ereignisse);
+                Assert.Equal(new object[] { true, false }, ereignisse.Select(e => e.Daten));
+                ereignisse.Clear();
 
                 // am Drehknopf: 1 s gedrückt schaltet ein (den Aufgaben gemeldet), kurz gedrückt nicht
                 var knopf = ((global::M423.TurnKnobPanel)panel).IconButton;
@@ -65,6 +66,7 @@ namespace SrcTutor.Tests.M423
                 Drücke(knopf, 1000);
                 Assert.True(m423.IsPowerOn);
                 Assert.Equal(global::Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.PowerChanged, ereignisse.Single().InfoTyp);
+                Assert.Equal(true, ereignisse.Single().Daten);
                 m423.Close();
             }
         }

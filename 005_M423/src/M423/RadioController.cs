@@ -186,6 +186,7 @@ internal sealed class RadioController
         if (!isPowerOn)
             return;
         int kanal = ActualChannel;
+        device.WerfeAufgabenEreignis(new Aufgaben.AufgabenEreignisEventArgs(Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.TasteGedrueckt, action.ToString(), action));
         switch (action)
         {
             case ActionM423.C16:
