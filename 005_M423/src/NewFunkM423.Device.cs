@@ -16,6 +16,7 @@ namespace M423.Gui
     public partial class NewFunkM423
     {
         private readonly M423Display display;
+        private readonly MmsiDisplayLabel mmsiLabel;
         private ISprechfunkEingabe sprechfunkEingabe;
         private readonly List<ISprechfunkAusgabe> sprechfunkAusgaben = new List<ISprechfunkAusgabe>();
 
@@ -24,6 +25,8 @@ namespace M423.Gui
             InitializeComponent();
             display = new M423Display { Location = new Point(36, 24) };
             turnKnobPanel.Controls.Add(display);
+            mmsiLabel = new MmsiDisplayLabel { Location = new Point(display.Left, display.Bottom + 8), AutoSize = true, ForeColor = Color.White, BackColor = Color.Transparent, Visible = false };
+            turnKnobPanel.Controls.Add(mmsiLabel);
             ClientSize = new Size(display.Right + 36, display.Bottom + 96);
             _object = new RadioController(this, display);
             turnKnobPanel.ActionRaised += _object.HandleAction;
@@ -36,9 +39,13 @@ namespace M423.Gui
             display.ShowPage(page);
         }
 
+        /// <summary>
+        /// eigene MMSI unter der Anzeige (leer: keine)
+        /// </summary>
         public void SetMmsiLabel(string text)
         {
-            turnKnobPanel.Text = text;
+            mmsiLabel.Text = text;
+            mmsiLabel.Visible = !string.IsNullOrEmpty(text);
         }
 
         public void WerfeAufgabenEreignis(AufgabenEreignisEventArgs e)
@@ -67,17 +74,16 @@ namespace M423.Gui
 
         public void SetIsPowerOn(bool isPowerOn)
         {
-            _object.SetPower(isPowerOn, false);
+            _object.SetPower(isPowerOn, true);
         }
 
         /// <summary>
-        /// meldet den Zustand: "Standby" ausgeschaltet, "Betrieb" eingeschaltet
+        /// meldet den Zustand (ein/aus, Kanal), auf den Aufgaben warten
         /// </summary>
         public void WerfeAlleAufgabenWarteEreignisse()
         {
-            WerfeAufgabenWarteEreignis(IsPowerOn
-                ? new AufgabenWarteEreignisEventArgs(null, Color.White, "Betrieb", Color.Black)
-                : new AufgabenWarteEreignisEventArgs(null, Color.Blue, "Standby", Color.White));
+            WerfeAufgabenEreignis(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.PowerChanged, IsPowerOn));
+            WerfeAufgabenEreignis(new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwChannelChanged, ActualChannel));
         }
 
         public void AlleTastenErlauben()

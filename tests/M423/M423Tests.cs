@@ -56,7 +56,8 @@ namespace SrcTutor.Tests.M423
                 m423.SetIsPowerOn(false);
                 Assert.False(m423.IsPowerOn || display.IsPowerOn);
                 Assert.Null(m423.CurrentPage);
-                Assert.Empty(ereignisse);
+                Assert.Equal(new object[] { true, false }, ereignisse.Select(e => e.Daten));
+                ereignisse.Clear();
 
                 // am Drehknopf: 1 s gedrückt schaltet ein (den Aufgaben gemeldet), kurz gedrückt nicht
                 var knopf = ((global::M423.TurnKnobPanel)panel).IconButton;
@@ -65,6 +66,7 @@ namespace SrcTutor.Tests.M423
                 Drücke(knopf, 1000);
                 Assert.True(m423.IsPowerOn);
                 Assert.Equal(global::Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.PowerChanged, ereignisse.Single().InfoTyp);
+                Assert.Equal(true, ereignisse.Single().Daten);
                 m423.Close();
             }
         }
@@ -74,6 +76,26 @@ namespace SrcTutor.Tests.M423
         {
             var panel = m423.Controls.OfType<global::M423.TurnKnobPanel>().Single();
             ((Action<ActionM423>)typeof(global::M423.TurnKnobPanel).GetField("ActionRaised", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel))(action);
+        }
+
+        [Fact]
+        public void OwnNumberShowsUnderTheDisplayWhileVisible()
+        {
+            using (var m423 = Create())
+            {
+                m423.Show();
+                var label = m423.Controls.OfType<global::M423.TurnKnobPanel>().Single().Controls.OfType<global::M423.MmsiDisplayLabel>().Single();
+                m423.Mmsi = new global::FunkCommon.Renbelix.Mmsi("211234560");
+                Assert.False(label.Visible);
+                m423.IsOwnNumberVisible = true;
+                Assert.True(label.Visible);
+                Assert.Equal("211234560", label.Text);
+                m423.Mmsi = new global::FunkCommon.Renbelix.Mmsi("211999990");
+                Assert.Equal("211999990", label.Text);
+                m423.IsOwnNumberVisible = false;
+                Assert.False(label.Visible);
+                m423.Close();
+            }
         }
 
         [Theory]
