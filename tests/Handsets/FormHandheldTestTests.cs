@@ -22,6 +22,7 @@ namespace SrcTutor.Tests.Handsets
                 using (HandsetBench.ChooseHandset(type, deviceId))
                 using (var form = new FormHandheldTest())
                 {
+                    HandsetBench.InstallUiContext();
                     form.Show();
                     test(form);
                     form.Close();

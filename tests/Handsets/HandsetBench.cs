@@ -31,13 +31,13 @@ namespace SrcTutor.Tests.Handsets
         }
 
         /// <summary>
-        /// Runs a test as on a UI thread: its posted continuations run on this thread while WaitUntil pumps.
-        /// (Mono's WindowsFormsSynchronizationContext posts to the first thread that used it, not to the current one.)
+        /// Runs a test as on a UI thread: after InstallUiContext, its posted continuations run on this thread while
+        /// WaitUntil pumps. (Mono's control constructor installs a WindowsFormsSynchronizationContext, which posts to
+        /// the first thread that used it, not to the current one.)
         /// </summary>
         public static void OnUiThread(Action test)
         {
             var old = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new UiContext());
             try
             {
                 test();
@@ -46,6 +46,12 @@ namespace SrcTutor.Tests.Handsets
             {
                 SynchronizationContext.SetSynchronizationContext(old);
             }
+        }
+
+        /// <summary>Call after creating the test's controls.</summary>
+        public static void InstallUiContext()
+        {
+            SynchronizationContext.SetSynchronizationContext(new UiContext());
         }
 
         private sealed class UiContext : SynchronizationContext

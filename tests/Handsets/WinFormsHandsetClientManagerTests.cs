@@ -16,6 +16,7 @@ namespace SrcTutor.Tests.Handsets
                 var manager = WinFormsHandsetClientManager.Instance;
                 var radio = new FakeRadio();
                 radio.CreateControl();
+                HandsetBench.InstallUiContext();
                 try
                 {
                     using (HandsetBench.ChooseHandset(HandsetType.DailySprechstelle, null))
