@@ -13,6 +13,18 @@ namespace MisaTor.PaintControls
 		private Image imgText;
 		public int SeitenAbstand = 5;
 		private string text;
+		public PaintDynamicLabel(Image image, Point location, Font font) : base(image, location)
+		{
+			this.font = font;
+		}
+
+		public override void OnPaint(Graphics g)
+		{
+			base.OnPaint(g);
+			if (Visible && !string.IsNullOrEmpty(text))
+				g.DrawString(text, font, Brushes.Black, Location.X + SeitenAbstand, Location.Y);
+		}
+
 		public string Text
 		{
 			get { return text; }

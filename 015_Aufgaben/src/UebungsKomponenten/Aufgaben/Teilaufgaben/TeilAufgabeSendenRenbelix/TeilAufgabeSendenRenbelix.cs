@@ -7,7 +7,6 @@ using Src_Tutor.Aufgaben.TypeEditor;
 using Aufgaben.Ausfueherung;
 using CommonLib.Log;
 using FunkCommon.Renbelix;
-using FunkCommon.Renbelix.Receiving;
 using Src_Tutor.Aufgaben;
 
 namespace Aufgaben
@@ -41,7 +40,7 @@ namespace Aufgaben
         [DisplayName("Muster RENBELIX Call")]
         public RenbelixCall musterRuf
         {
-            get { return this.m_aufgabenContext.GetFromContent(this.musterCall ?? new RenbelixCall(), "RenbelixCall"); }
+            get { return this.m_aufgabenContext != null ? this.m_aufgabenContext.GetFromContent(this.musterCall, "RenbelixCall") : this.musterCall; }
             set { this.musterCall = value; }
         }
 
@@ -63,5 +62,37 @@ namespace Aufgaben
         }
 
         public override bool IsUserTeilaufgabe { get; }
+
+        internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
+        {
+            var result = base.Start(ausfuehrung);
+            m_aufgabenContext = AufgabenContext;
+            return result;
+        }
+
+        /// <summary>Gleiche Art und Prioritaet wie der Musterruf, an den geforderten Empfaenger, auf dem Kanal des Musterrufs oder einem der Arbeitskanaele</summary>
+        private bool IstMusterRuf(RenbelixCall call)
+        {
+            var muster = musterRuf;
+            if (muster == null)
+                return true;
+            if (call.Typ != muster.Typ || call.Priority != muster.Priority)
+                return false;
+            if (muster.MmsiEmpfaenger != null && !muster.MmsiEmpfaenger.Equals(call.MmsiEmpfaenger))
+                return false;
+            bool kanalVorgegeben = muster.Channel != 0 || (Kanaele != null && Kanaele.Length > 0);
+            return !kanalVorgegeben || call.Channel == muster.Channel || (Kanaele != null && Array.IndexOf(Kanaele, call.Channel) >= 0);
+        }
+
+        /// <summary>Erfuellt, wenn das Geraet den geforderten RENBELIX-Call sendet</summary>
+        internal override AufgabenResultat HandleEvent(AufgabenEreignisEventArgs e)
+        {
+            var call = e.Daten as RenbelixCall;
+            if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.RenbelixCallGesendet || call == null || !IstMusterRuf(call))
+                return null;
+            if (SetChannelToAufgabenkontext)
+                m_aufgabenContext?.SetContent("RenbelixCall", e.Daten);
+            return Erfuellt();
+        }
     }
 }
