@@ -52,7 +52,7 @@ namespace RadioHandsetCheck
         public bool IsConnected { get; private set; }
 
         /// <summary>How long ConnectAsync waits for SprechMuschelDevice to find a handset (it looks every 6 s).</summary>
-        public static TimeSpan ConnectTimeout { get; set; } = TimeSpan.FromSeconds(7);
+        private static readonly TimeSpan ConnectTimeout = TimeSpan.FromSeconds(7);
 
         /// <summary>
         /// Registers with SprechMuschelDevice (IO-Warrior or V2 handset on USB); 1 once a handset is there, 0 if none
