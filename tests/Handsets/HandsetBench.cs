@@ -31,15 +31,15 @@ namespace SrcTutor.Tests.Handsets
         }
 
         /// <summary>
-        /// Runs a test as on a UI thread: its posted continuations run on this thread while WaitUntil pumps.
-        /// (Mono's WindowsFormsSynchronizationContext posts to the first thread that used it, not to the current one.)
+        /// Runs a test as on a UI thread: after InstallUiContext, its posted continuations run on this thread while
+        /// WaitUntil pumps. (Mono's control constructor installs a WindowsFormsSynchronizationContext, which posts to
+        /// the first thread that used it, not to the current one.)
         /// </summary>
         public static void OnUiThread(Action test)
         {
             var old = SynchronizationContext.Current;
             var autoInstall = WindowsFormsSynchronizationContext.AutoInstall;
             WindowsFormsSynchronizationContext.AutoInstall = false;
-            SynchronizationContext.SetSynchronizationContext(new UiContext());
             try
             {
                 test();
@@ -49,6 +49,12 @@ namespace SrcTutor.Tests.Handsets
                 SynchronizationContext.SetSynchronizationContext(old);
                 WindowsFormsSynchronizationContext.AutoInstall = autoInstall;
             }
+        }
+
+        /// <summary>Call after creating the test's controls.</summary>
+        public static void InstallUiContext()
+        {
+            SynchronizationContext.SetSynchronizationContext(new UiContext());
         }
 
         private sealed class UiContext : SynchronizationContext
