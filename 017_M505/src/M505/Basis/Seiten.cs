@@ -466,10 +466,7 @@ internal abstract partial class CallControllerBase
                 this.Context.ShowPage(this.Context.MainMenu);
                 break;
             case eM505Ereignis.Menu:
-                verarbeitet = true;
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                break;
+                return this.TasteMenu();
         }
         return verarbeitet;
     }

@@ -26,10 +26,7 @@ namespace M505.seiten.received
                     this.Context.ShowPage(this.Context.MainMenu);
                     break;
                 case eM505Ereignis.Menu:
-                    result = true;
-                    this.Context.PlaySound(StatusCode.Beep);
-                    this.Context.ShowPage(this.Context.Home);
-                    break;
+                    return this.TasteMenu();
                 case eM505Ereignis.Enter:
                     result = true;
                     this.Context.PlaySound(StatusCode.Beep);
@@ -118,9 +115,7 @@ namespace M505.seiten.menuAtis
             }
             else if (ereignis == eM505Ereignis.Clr || ereignis == eM505Ereignis.Menu)
             {
-                this.Context.PlaySound(StatusCode.Beep);
-                this.Context.ShowPage(this.Context.Home);
-                result = true;
+                result = this.TasteMenu();
             }
             return result;
         }
