@@ -90,7 +90,6 @@ namespace Aufgaben
         internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
         {
             var result = base.Start(ausfuehrung);
-            _aufgabenProvider = ausfuehrung;
             _context = AufgabenContext;
             return result;
         }
@@ -103,14 +102,7 @@ namespace Aufgaben
             if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.MeldungEmpfangen || !(e.Daten is int) || (int)e.Daten != kanal)
                 return null;
             _puffer?.Dispose();
-            _puffer = new Timer { Interval = warteZeitBasis + warteZeitProZeichen * (MeldungsText ?? "").Length };
-            _puffer.Tick += (s, a) =>
-            {
-                _puffer.Dispose();
-                if (!Canceled)
-                    _aufgabenProvider.VerarbeiteTeilaufgabenErgebnis(Erfuellt());
-            };
-            _puffer.Start();
+            _puffer = MeldeNach(warteZeitBasis + warteZeitProZeichen * (MeldungsText ?? "").Length, () => Erfuellt());
             return null;
         }
 

@@ -31,14 +31,7 @@ namespace Aufgaben
             ausfuehrung.Geraet.SetIsPowerOn(IsPower);
             if (DelayInMs <= 0)
                 return Erfuellt();
-            _timer = new System.Windows.Forms.Timer { Interval = DelayInMs };
-            _timer.Tick += (s, e) =>
-            {
-                _timer.Dispose();
-                if (!Canceled)
-                    ausfuehrung.VerarbeiteTeilaufgabenErgebnis(Erfuellt());
-            };
-            _timer.Start();
+            _timer = MeldeNach(DelayInMs, () => Erfuellt());
             return null;
         }
 

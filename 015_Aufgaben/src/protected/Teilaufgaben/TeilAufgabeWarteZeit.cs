@@ -46,17 +46,9 @@ namespace Aufgaben
         internal override AufgabenResultat Start(IAufgabenAusfuehrung ausfuehrung)
         {
             base.Start(ausfuehrung);
-            _ausfuehrung = ausfuehrung;
             if (ZeitInMs <= 0)
                 return Erfuellt(Auswertung);
-            _timer = new Timer { Interval = ZeitInMs };
-            _timer.Tick += (s, e) =>
-            {
-                _timer.Dispose();
-                if (!Canceled)
-                    _ausfuehrung.VerarbeiteTeilaufgabenErgebnis(Erfuellt(Auswertung));
-            };
-            _timer.Start();
+            _timer = MeldeNach(ZeitInMs, () => Erfuellt(Auswertung));
             return null;
         }
 

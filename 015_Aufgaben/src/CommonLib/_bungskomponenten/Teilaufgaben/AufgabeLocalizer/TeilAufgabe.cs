@@ -129,6 +129,20 @@ namespace Aufgaben
             return null;
         }
 
+        /// <summary>Timer, der der Ausfuehrung nach <paramref name="ms"/> ms <paramref name="ergebnis"/> meldet, wenn die Teilaufgabe bis dahin nicht abgebrochen ist</summary>
+        protected Timer MeldeNach(int ms, Func<AufgabenResultat> ergebnis)
+        {
+            var timer = new Timer { Interval = ms };
+            timer.Tick += (s, e) =>
+            {
+                timer.Dispose();
+                if (!Canceled)
+                    Ausfuehrung.VerarbeiteTeilaufgabenErgebnis(ergebnis());
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Bricht die laufende Teilaufgabe ab.</summary>
         internal virtual void Abbrechen()
         {
