@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Aufgaben;
 using CommonLib.Attributes;
@@ -125,12 +126,21 @@ namespace SrcTutor.Tests.HC4500
         public void Job3_DruckerDrucktDenEmpfangenenAnruf()
         {
             this.EinAus();
-            this.radio.ReceiveData(Anruf());
+            // der Druck-Worker meldet sein Ende dann nicht über die Nachrichtenschleife des Testfadens
+            SynchronizationContext vorher = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            try
+            {
+                this.radio.ReceiveData(Anruf());
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(vorher);
+            }
 
             Assert.True(this.radio.CallLED);
-            Assert.True(Maus.Warte(() => this.Papier().Count == 5, 4000)); // der Drucker braucht 5 x 18000/66 ms
-            // der Druck-Worker meldet sein Ende über die Nachrichtenschleife: erst dann ist der Test zu Ende
-            Assert.True(Maus.Warte(() => !this.Drucker.IsPrinting, 2000));
+            // der Drucker braucht 5 x 18000/66 ms
+            Assert.True(Maus.Warte(() => this.Papier().Count == 5 && !this.Drucker.IsPrinting, 4000), "gedruckt: " + string.Join("|", this.Papier()));
             Assert.Equal(new[] { "RENBELIX: Individual", "FROM: 211999999", "TO: 211000000", "CAT: Routine", "WORK: 4357.0/4065.0 kHz" }, this.Papier());
         }
 
