@@ -117,6 +117,16 @@ namespace Src_Tutor.Aufgaben
 
         public void ZeigeAufgabe(object sender, EventArgs args)
         {
+            // Die Aufgaben des Schul-Pools zur Auswahl anbieten und die gewählte starten
+            var dateien = System.IO.Directory.Exists(DataBaseFolderSchulPool) ? System.IO.Directory.GetFiles(DataBaseFolderSchulPool, "*" + AufgabenDefines.FileExtension) : new string[0];
+            var collections = dateien.ToDictionary(datei => datei, datei => _aufgabenController.ReadCollectionsFrom(datei).ToList());
+            using (var auswahl = new FormAufgabenAuswahl(_funkAusbildungBenutzerdaten, collections.Values.SelectMany(c => c)))
+            {
+                if (auswahl.ShowDialog(_parentForm) != DialogResult.OK || auswahl.Selection == null)
+                    return;
+                var aufgabenDatei = collections.First(c => c.Value.Any(collection => collection.m_liste.Any(x => x.ID == auswahl.Selection))).Key;
+                _ = ZeigeAufgabe(new AufgabenRequest(aufgabenDatei, new AufgabenId(auswahl.Selection)));
+            }
         }
 
         /// <summary>
