@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
 
-// The program uses CommonLib's internal ciphers (XorCipher, ManagedAesDecryptor); the tests test them.
+// The program uses CommonLib's internal ciphers (XorCipher, ManagedAesDecryptor).
 [assembly: InternalsVisibleTo("SrcTutor")]
-[assembly: InternalsVisibleTo("SrcTutor.Tests")]

@@ -1,4 +1,3 @@
-// Build glue: 008's program half (RadioHandsetCheck) and the tests use the library half's internal classes
+// Build glue: 008's program half (RadioHandsetCheck) uses the library half's internal classes
 // (RadioHandsetProxy, RegistryAccessor, BluetoothHandsetClient), which stood in one assembly before the split.
 [assembly: System.Runtime.CompilerServices.InternalsVisibleTo("RadioHandsetCheck")]
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("SrcTutor.Tests")]
