@@ -24,8 +24,14 @@ namespace SrcTutor.Tests.Handsets
                 {
                     HandsetBench.InstallUiContext();
                     form.Show();
-                    test(form);
-                    form.Close();
+                    try
+                    {
+                        test(form);
+                    }
+                    finally
+                    {
+                        form.Close(); // unsubscribes the form from the shared handset and Bluetooth events
+                    }
                 }
             });
         }

@@ -82,7 +82,7 @@ namespace SrcTutor.Tests.Handsets
             return new Restore(() => proxy.SelectHandset(oldType, oldId));
         }
 
-        private sealed class Restore : IDisposable
+        internal sealed class Restore : IDisposable
         {
             private readonly Action _action;
             public Restore(Action action) => _action = action;

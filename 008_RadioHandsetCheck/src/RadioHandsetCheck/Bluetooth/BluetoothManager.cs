@@ -48,7 +48,7 @@ namespace RadioHandsetCheck
 
             var tcs = _tcsGetDeviceList = new TaskCompletionSource<IList<BluetoothDeviceItem>>();
             _devices = new List<BluetoothDeviceItem>();
-            var result = await DiscoverDevicesAsync();
+            var result = await DiscoverDevicesAsync().ConfigureAwait(false); // shared: not bound to the first caller's UI thread
             if (result != wclErrors.WCL_E_SUCCESS)
             {
                 LogMessageOccured?.Invoke(this, $"Bluetooth discovery failed: 0x{result:X8}");
