@@ -6,6 +6,7 @@ using FunkCommon;
 using GalleLix.TalsaLin;
 using Src_Tutor;
 using Src_Tutor.Einstellungen;
+using SrcTutor.Tests.Handsets;
 using UkwTransmission;
 using Xunit;
 using static SrcTutor.Tests.Main.MainUi;
@@ -58,6 +59,42 @@ namespace SrcTutor.Tests.Main
                 main.Close();
                 main.Dispose();
             }
+        }
+
+        /// <summary>A handset's key reaches radio I chosen from the tool bar: the radio is FormMain's MDI child and
+        /// registers itself with the handset manager when it gets its parent.</summary>
+        [Fact]
+        public void HandsetKeyReachesRadioIOpenedFromFormMain()
+        {
+            HandsetBench.OnUiThread(() =>
+            {
+                var manager = RadioHandsetCheck.WinFormsHandsetClientManager.Instance;
+                FormMain main = OpenMain();
+                HandsetBench.InstallUiContext();
+                try
+                {
+                    using (HandsetBench.ChooseHandset(RadioHandsetCheck.HandsetType.DailySprechstelle, null))
+                    {
+                        Field<ToolStripSplitButton>(main, "splitButton1").DropDownItems.Cast<ToolStripItem>()
+                            .Single(i => ((ModelInfo)i.Tag).Name == "M505").PerformClick();
+                        var radio = (global::M505.NewFunkM505)main.Devices.Primary.ActiveDevice;
+                        Assert.Same(main, radio.MdiParent);
+                        radio.Frontplatte.DrueckeTaste(global::M505.eM505Ereignis.Power_1s);
+                        Assert.True(HandsetBench.WaitUntil(() => manager.IsConnected && radio.Context.CurrentPage == radio.Context.Home, 10000));
+                        int channel = radio.Context.ChannelNumber;
+
+                        HandsetBench.Iow.SetKey(0, 1, true);
+                        Assert.True(HandsetBench.WaitUntil(() => radio.Context.ChannelNumber == channel + 1));
+                        HandsetBench.Iow.SetKey(0, 1, false);
+                    }
+                }
+                finally
+                {
+                    main.Close();
+                    main.Dispose();
+                    manager.Dispose();
+                }
+            });
         }
 
         /// <summary>Job 6: the about box shows product, version and copyright from the assembly.</summary>

@@ -26,7 +26,7 @@ namespace SrcTutor.Tests.Main
             public bool Speichern() => ++Saves != FailingSave;
         }
 
-        /// <summary>Job 3: the device list holds each [FunkModel] radio; choosing one on the devices page of the
+        /// <summary>Job 3: the device list holds each [FunkModel] radio once (a subclass doesn't inherit the entry); choosing one on the devices page of the
         /// settings dialog creates it and shows it as radio I (or II).</summary>
         [Theory]
         [InlineData("primarySettingsControl", false)]
@@ -34,12 +34,13 @@ namespace SrcTutor.Tests.Main
         public void ChosenModelBecomesRadio(string control, bool secondary)
         {
             Type[] radios = typeof(FormMain).Assembly.GetTypes()
-                .Where(t => typeof(BasisFunkGeraet).IsAssignableFrom(t) && Attribute.IsDefined(t, typeof(FunkModel))).ToArray();
+                .Where(t => typeof(BasisFunkGeraet).IsAssignableFrom(t) && Attribute.IsDefined(t, typeof(FunkModel), false)).ToArray();
             FormMain main = FormMainTests.OpenMain();
             try
             {
                 DeviceManager devices = main.Devices;
                 Assert.Equal(radios.OrderBy(t => t.FullName), devices.DeviceList.Select(m => m.ModelType).OrderBy(t => t.FullName));
+                Assert.Equal(devices.DeviceList.Count, devices.DeviceList.Select(m => m.Name).Distinct().Count());
                 ModelInfo model = devices.DeviceList.Last();
                 DeviceSession session = secondary ? devices.Secondary : devices.Primary;
 

@@ -154,6 +154,7 @@ namespace Src_Tutor
             statusStrip1 = new StatusStrip { Name = "statusStrip1" };
             statusStrip1.Items.AddRange(new ToolStripItem[] { statusLabel1, statusLabel2, statusLabel3, statusLabel4 });
 
+            IsMdiContainer = true;
             Controls.Add(toolStrip1);
             Controls.Add(menuStrip1);
             Controls.Add(statusStrip1);
@@ -163,7 +164,7 @@ namespace Src_Tutor
             Icon = SrcTutorRes.SrcTutorIIb;
             Name = "FormMain";
             Text = Application.ProductName;
-            ClientSize = UserSettingsStore.MainWindowSize.IsEmpty ? new Size(720, 120) : UserSettingsStore.MainWindowSize;
+            ClientSize = UserSettingsStore.MainWindowSize.IsEmpty ? new Size(1260, 380) : UserSettingsStore.MainWindowSize;
             WindowState = UserSettingsStore.MainWindowState == FormWindowState.Minimized ? FormWindowState.Normal : UserSettingsStore.MainWindowState;
             StartPosition = FormStartPosition.Manual;
             Location = new Point(0, 0);

@@ -63,7 +63,7 @@ namespace Src_Tutor
 
             return types
                 .Where(t => typeof(BasisFunkGeraet).IsAssignableFrom(t) && !t.IsAbstract)
-                .Select(t => new { Type = t, Model = (FunkModel)Attribute.GetCustomAttribute(t, typeof(FunkModel)) })
+                .Select(t => new { Type = t, Model = (FunkModel)Attribute.GetCustomAttribute(t, typeof(FunkModel), false) })
                 .Where(x => x.Model != null)
                 .Select(x => new ModelInfo(x.Model, x.Type))
                 .OrderBy(m => m.Name)

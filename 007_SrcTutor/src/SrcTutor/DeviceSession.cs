@@ -70,7 +70,7 @@ namespace Src_Tutor
                 Show();
         }
 
-        /// <summary>Zeigt das Gerät (über dem Hauptfenster).</summary>
+        /// <summary>Zeigt das Gerät (im Hauptfenster).</summary>
         public BasisFunkGeraet Show()
         {
             BasisFunkGeraet geraet = ActiveDevice;
@@ -83,8 +83,8 @@ namespace Src_Tutor
             }
             if (!geraet.Visible)
             {
-                if (geraet.Owner == null && Manager.Owner != null)
-                    geraet.Owner = Manager.Owner;
+                if (geraet.MdiParent == null && Manager.Owner != null)
+                    geraet.MdiParent = Manager.Owner;
                 geraet.Show();
             }
             geraet.BringToFront();

@@ -18,7 +18,7 @@ namespace Src_Tutor
         private void InitializeComponent()
         {
             components = new System.ComponentModel.Container();
-            checkBoxHinweis = new CheckBox { Name = "checkBoxHinweis", Text = "Diesen Hinweis beim nächsten Start wieder anzeigen", Location = new Point(12, 268), AutoSize = true, BackColor = Color.Transparent };
+            checkBoxHinweis = new CheckBox { Name = "checkBoxHinweis", Text = "Diesen Hinweis beim nächsten Start wieder anzeigen", Location = new Point(12, 268), AutoSize = true };
             buttonOk = new Button { Name = "buttonOk", Text = "OK", Location = new Point(392, 264), Size = new Size(80, 26), DialogResult = DialogResult.OK };
             buttonOk.Click += buttonOk_Click;
             Controls.Add(checkBoxHinweis);

@@ -81,7 +81,10 @@ internal sealed class MessageDialog : Form
     /// <summary>Die Box wächst mit dem (umgebrochenen) Text, zwischen Mindest- und Höchstgröße.</summary>
     void SetSize()
     {
-        var text = messageLabel.GetPreferredSize(new System.Drawing.Size(messageLabel.MaximumSize.Width, 0));
+        // Monos Label bricht in GetPreferredSize nicht um: der Text wird selbst gemessen.
+        var text = TextRenderer.MeasureText(messageLabel.Text, messageLabel.Font, new System.Drawing.Size(messageLabel.MaximumSize.Width, 0), TextFormatFlags.WordBreak);
+        messageLabel.AutoSize = false;
+        messageLabel.Size = text;
         var buttonsWidth = 24 + _listButtons.Count * 94;
         var width = System.Math.Max(messageLabel.Left + text.Width + 12, buttonsWidth);
         var height = System.Math.Max(12 + text.Height, iconPictureBox.Bottom) + 12 + separatorPictureBox.Height + panelButtons.Height;
