@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Aufgaben;
 using CommonLib.Attributes;
 using FunkCommon.Renbelix;
@@ -116,6 +118,7 @@ namespace SrcTutor.Tests.M505
             this.Taste(eM505Ereignis.Power_1s);
             Assert.False(this.radio.IsPowerOn);
             Assert.All(this.Lcd, z => Assert.Equal(string.Empty, z));
+            Assert.False(this.radio.Frontplatte.Highlighted);
         }
 
         [Theory]
@@ -395,8 +398,9 @@ namespace SrcTutor.Tests.M505
         public void Job8_SetModeUndGpsInfo()
         {
             this.Einschalten();
-            this.Taste(eM505Ereignis.Scan_1s);
+            this.Halten(105, 35, "     --Set Mode--");                   // SCAN mit der Maus 1 s gehalten
             Assert.Contains("     --Set Mode--", this.Lcd);
+            Assert.False(this.Context.Voice.Scanning);
 
             this.SetMode(3, eM505Ereignis.Down);                           // Beep: OFF
             Assert.False(this.Context.Setup.IsBeep);
@@ -416,6 +420,19 @@ namespace SrcTutor.Tests.M505
 
             this.Taste(eM505Ereignis.Dial_1s);
             Assert.Equal(new[] { "     --GPS Info--", "", " DATE  : ---/--/----" }, this.Lcd.Take(3));
+        }
+
+        /// <summary>Taste der Frontplatte mit der Maus halten (der Halte-Timer läuft), bis das LCD die Zeile zeigt</summary>
+        private void Halten(int x, int y, string zeile)
+        {
+            object[] maus = { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) };
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.radio.Frontplatte, maus);
+            for (int i = 0; i < 300 && !this.Lcd.Contains(zeile); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this.radio.Frontplatte, maus);
         }
 
         /// <summary>Set-Mode-Eintrag wählen, dort die Tasten, ENT</summary>

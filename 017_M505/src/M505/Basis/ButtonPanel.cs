@@ -88,7 +88,10 @@ internal sealed partial class ButtonPanel : MisaTor.IDisplay
     {
         this.gedrueckt = taste;
         this.haltZeit = 0;
-        this.DrueckeTaste(taste.Ereignis);
+        if (taste.Halten1s == null || taste.Loslassen != null)
+        {
+            this.DrueckeTaste(taste.Ereignis);
+        }
         this.haltTimer.Start();
     }
 
@@ -118,6 +121,10 @@ internal sealed partial class ButtonPanel : MisaTor.IDisplay
         if (taste?.Loslassen != null)
         {
             this.DrueckeTaste(taste.Loslassen.Value);
+        }
+        else if (taste?.Halten1s != null && this.haltZeit < 1000)
+        {
+            this.DrueckeTaste(taste.Ereignis);
         }
     }
 

@@ -205,6 +205,7 @@ internal sealed partial class FunkContext
         this.blinkTimer.Enabled = false;
         this.display.StopTextBlinking();
         this.display.WriteData(new string[DisplayPage.LineCount].Select(z => string.Empty).ToArray());
+        this.Radio?.SetComponentLight(0);
         this.refreshActive = false;
     }
 
