@@ -71,6 +71,27 @@ namespace SrcTutor.Tests.M423
             }
         }
 
+        private static IEnumerable<Control> Alle(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Alle(k)));
+
+        /// <summary>Mono schickt das Mausrad (WM_MOUSEWHEEL) an das Steuerelement, das den Fokus hat, sobald der Zeiger den Drehknopf betreten hat</summary>
+        [Fact]
+        public void WheelOverTheKnobTurnsTheChannelAsMonoDeliversIt()
+        {
+            using (var m423 = Create())
+            {
+                m423.Show();
+                m423.SetIsPowerOn(true);
+                m423.ActualChannel = 16;
+                var knopf = m423.Controls.OfType<global::M423.TurnKnobPanel>().Single().IconButton;
+                typeof(Control).GetMethod("OnMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(knopf, new object[] { EventArgs.Empty });
+                var fokus = Alle(m423).Single(c => c.Focused);
+                var rad = Message.Create(fokus.Handle, 0x020A, (IntPtr)(120 << 16), (IntPtr)(24 << 16 | 24));
+                typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(fokus, new object[] { rad });
+                Assert.Equal(17, m423.ActualChannel);
+                m423.Close();
+            }
+        }
+
         /// <summary>eine Taste am Bedienfeld, wie sie das Fenster an die Logik weiterreicht</summary>
         private static void Taste(NewFunkM423 m423, ActionM423 action)
         {

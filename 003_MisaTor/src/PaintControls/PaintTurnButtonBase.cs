@@ -93,6 +93,13 @@ namespace MisaTor.PaintControls
             }
         }
 
+        // Mono gibt das Mausrad dem Steuerelement mit dem Fokus: der Knopf unter dem Mauszeiger holt ihn
+        public override void OnMouseEnter(MouseEventArgs e)
+        {
+            base.OnMouseEnter(e);
+            Stage?.Control?.Focus();
+        }
+
         public override void OnMouseWheal(MouseEventArgs e)
         {
             if (e.Delta == 0)

@@ -41,6 +41,7 @@ sealed class TurnKnobPanel : PaintUserControl
         IconButton.MouseDown += (s, e) => { IsPressed = true; gedrueckt = DateTime.Now; };
         IconButton.MouseUp += (s, e) => { IsPressed = false; ActionRaised?.Invoke((DateTime.Now - gedrueckt).TotalMilliseconds >= 1000 ? ActionM423.TurnEnter_1s : ActionM423.TurnEnter); };
         IconButton.MouseWheel += (s, e) => ActionRaised?.Invoke(e.Delta > 0 ? ActionM423.TurnRight : ActionM423.TurnLeft);
+        IconButton.MouseEnter += (s, e) => IconButton.Focus(); // Mono gibt das Mausrad dem Steuerelement mit dem Fokus
         FaceColorTop = System.Drawing.Color.FromArgb(70, 70, 70);
         FaceColorBottom = System.Drawing.Color.FromArgb(20, 20, 20);
     }
