@@ -53,8 +53,14 @@ namespace SrcTutor.Tests.M330
                 geraet.AufgabenAusführen(new AufgabenAusführenEventArgs(Aufgabenaktionen.FunkGeraetPowerOn));
                 Assert.True(geraet.IsPowerOn);
                 Assert.True(lcd.IsPowerOn);
-                Assert.IsType<MainRadioPage>(lcd.CurrentPage);
+                var seite = Assert.IsType<MainRadioPage>(lcd.CurrentPage);
                 Assert.Equal("Betrieb", geraet.AufgabenTest("Strom").Text);
+                for (var i = 0; i < 300 && seite.Channel == 0; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal(ChannelInfosFactory.CreateDefaultRENBELIXChannelList()[0].Nr, seite.Channel);
 
                 geraet.AufgabenAusführen(new AufgabenAusführenEventArgs(Aufgabenaktionen.FunkGeraetPowerOff));
                 Assert.False(geraet.IsPowerOn);

@@ -3,6 +3,7 @@ using FunkCommon;
 using FunkCommon.Sprechfunk;
 using Jalrotor.Framework.Devices;
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using M330.Properties;
 using Aufgaben;
@@ -211,7 +212,9 @@ namespace M330.Gui {
 
         public NewFunkM330() {
             InitializeComponent();
-            _backingObject = new RadioController(this, new M330.Logic.M330Einstellungen());
+            _backingObject = new RadioController(this, new M330.Logic.M330Einstellungen {
+                ChannelListe = Enum.GetValues(typeof(eKanalgruppe)).Cast<eKanalgruppe>().ToDictionary(gruppe => gruppe, gruppe => ChannelInfosFactory.CreateDefaultRENBELIXChannelList())
+            });
             guiM330Panel.ActionRequested += action => _backingObject.HandleKey((int)action, true);
         }
 
