@@ -15,6 +15,7 @@ using FunkCommon.Ais;
 using FunkCommon.Renbelix;
 using Src_Tutor.Aufgaben;
 using Xunit;
+using static SrcTutor.Tests.Main.MainUi;
 using InfoTyp = Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp;
 
 namespace SrcTutor.Tests.Aufgaben
@@ -86,12 +87,14 @@ namespace SrcTutor.Tests.Aufgaben
 		[Fact]
 		public void AufgabenDatei_JedeTeilaufgabenArtKommtZurueck()
 		{
-			var teilAufgaben = AufgabenCollection.KnownTypes().Select(t => (TeilAufgabe)Activator.CreateInstance(t)).ToArray();
+			var teilAufgaben = AufgabenCollection.KnownTypes().Where(t => typeof(TeilAufgabe).IsAssignableFrom(t)).Select(t => (TeilAufgabe)Activator.CreateInstance(t))
+				.Append(new TeilaufgabeSendeRenbelix { musterRuf = new CallIndividual(ePriority.Routine, 72) { MmsiEmpfaenger = new Mmsi("211000001") } }).ToArray();
 			var file = SchreibeDatei(".RadioQuestion", NeueAufgabe("ALLE", teilAufgaben));
 
 			var gelesen = new TaskExecutor().ReadCollectionsFrom(file).Single().m_liste.Single().m_teilAufgaben;
 
 			Assert.Equal(teilAufgaben.Select(t => t.GetType()), gelesen.Select(t => t.GetType()));
+			Assert.Equal("211000001", ((CallIndividual)((TeilaufgabeSendeRenbelix)gelesen.Last()).musterRuf).MmsiEmpfaenger.Nr); // Einzelruf
 		}
 
 		// Job 2: the manager finds an exercise by (localised) id, copies it, starts it on the radio, stops it on timeout
@@ -141,8 +144,9 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.True(timer.Enabled);
 			Assert.Equal(10 * 1000, timer.Interval);
 
-			// der Tick des Timers (ohne 10 s Nachrichtenschleife)
-			typeof(AufgabenVerwaltung).GetMethod("ChangeAufgabeTimerTag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(verwaltung, new object[] { timer, EventArgs.Empty });
+			// der Tick des Timers (ohne 10 s Nachrichtenschleife); das Ergebnis (nicht erfuellt) wird bestaetigt
+			WhileModal(() => typeof(AufgabenVerwaltung).GetMethod("ChangeAufgabeTimerTag", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(verwaltung, new object[] { timer, EventArgs.Empty }),
+				box => { box.Close(); return true; });
 
 			Assert.True(beendet);
 			Assert.False(verwaltung.IsRunning);
@@ -160,6 +164,28 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.Equal("Kanal 16 abhören", form.Nachricht);
 			Assert.Equal("Hinweis", form.Text);
 			form.Close();
+		}
+
+		// Issue 19: a started exercise that ends shows its result and each sub-task's in the program's message box
+		[Fact]
+		public void AufgabenVerwaltung_ZeigtErgebnisAmEnde()
+		{
+			var file = SchreibeDatei(".RadioQuestion", NeueAufgabe("UKW01", new TeilAufgabeSetPower { IsPower = true }, new TeilaufgabeMmsiCheck()));
+			var geraet = new TestGeraet();
+			var verwaltung = new AufgabenVerwaltung(null, new AufgabenForm { Geraet = geraet }, null, null, null, null);
+			verwaltung.ZeigeAufgabe(new AufgabenRequest(file, "UKW01")).Wait();
+			string ergebnis = null;
+
+			WhileModal(() => geraet.Melde(InfoTyp.UkwMMSIAnzeige, new Mmsi("211234560")), box =>
+			{
+				if (box.GetType().Name != "MessageDialog") return false;
+				ergebnis = box.Text + "|" + Field<Label>(box, "messageLabel").Text;
+				box.Close();
+				return true;
+			});
+
+			Assert.Equal("Aufgabe UKW01|" + string.Join(Environment.NewLine, "Aufgabe erfüllt", "TeilAufgabeSetPower: ErledigtAberOhneBewertung", "TeilaufgabeMmsiCheck: ErledigtAberOhneBewertung"), ergebnis);
+			Assert.False(verwaltung.IsRunning);
 		}
 
 		[Fact]

@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Aufgaben;
+using Aufgaben.Einstellungen;
 using Src_Tutor;
 using Src_Tutor.Aufgaben;
 using Xunit;
@@ -11,7 +12,8 @@ namespace SrcTutor.Tests.Main
 {
     public class ExerciseMenuTests
     {
-        /// <summary>"Aufgabe zeigen" offers the school pool's exercises; the chosen one starts on radio I.</summary>
+        /// <summary>"Aufgabe zeigen" offers the school pool's and the imported exercises; the chosen one starts on radio I
+        /// from the file it came from.</summary>
         [Fact]
         public void ExerciseMenuStartsTheChosenExercise()
         {
@@ -21,6 +23,11 @@ namespace SrcTutor.Tests.Main
             var collection = new AufgabenCollection { Titel = "UKW" };
             collection.m_liste.Add(new Aufgabe { m_aufgabenID = "UKW01", m_titel = "Aufgabe UKW01", m_teilAufgaben = { new TeilaufgabeMmsiCheck() } });
             new TaskExecutor().Write(file, collection);
+            string import = Path.Combine(Path.GetTempPath(), "Import" + AufgabenDefines.FileExtension);
+            var imported = new AufgabenCollection { Titel = "Import" };
+            imported.m_liste.Add(new Aufgabe { m_aufgabenID = "UKW01", m_titel = "Aufgabe Import", m_teilAufgaben = { new TeilaufgabeMmsiCheck() } });
+            new TaskExecutor().Write(import, imported);
+            AufgabenSettingsPage.ImportAufgabenDateien(import);
             FormMain main = FormMainTests.OpenMain();
             try
             {
@@ -31,20 +38,22 @@ namespace SrcTutor.Tests.Main
                     if (!(f is FormAufgabenAuswahl))
                         return false;
                     var tree = f.Controls.OfType<TreeView>().Single();
-                    offered = tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
-                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    offered = tree.Nodes.Cast<TreeNode>().SelectMany(c => c.Nodes.Cast<TreeNode>()).Select(n => n.Text).ToArray();
+                    tree.SelectedNode = tree.Nodes[1].Nodes[0];
                     ((Button)f.AcceptButton).PerformClick();
                     return true;
                 });
 
-                Assert.Equal(new[] { "Aufgabe UKW01" }, offered);
-                Assert.True(Field<AufgabenVerwaltung>(main, "_taskManager").IsRunning);
+                Assert.Equal(new[] { "Aufgabe UKW01", "Aufgabe Import" }, offered);
+                Assert.Equal("Aufgabe Import", Field<Aufgabe>(Field<AufgabenVerwaltung>(main, "_taskManager"), "_aufgabe").m_titel);
             }
             finally
             {
                 main.Close();
                 main.Dispose();
                 File.Delete(file);
+                File.Delete(import);
+                File.Delete(Path.Combine(AufgabenSettingsPage.AufgabenFolder, Path.GetFileName(import)));
             }
         }
     }

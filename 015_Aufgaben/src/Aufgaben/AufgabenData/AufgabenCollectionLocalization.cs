@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using Aufgaben;
+using FunkCommon.Renbelix;
 
 namespace Src_Tutor.Aufgaben
 {
@@ -26,7 +27,8 @@ namespace Src_Tutor.Aufgaben
 		public static IEnumerable<Type> KnownTypes()
 		{
 			return typeof(TeilAufgabe).Assembly.GetTypes()
-				.Where(t => !t.IsAbstract && !t.IsGenericTypeDefinition && typeof(TeilAufgabe).IsAssignableFrom(t) && t.IsDefined(typeof(DataContractAttribute), false));
+				.Where(t => !t.IsAbstract && !t.IsGenericTypeDefinition && typeof(TeilAufgabe).IsAssignableFrom(t) && t.IsDefined(typeof(DataContractAttribute), false))
+				.Concat(RenbelixCall.GetAllRenbelixCallTypes());
 		}
 
 		private LocalizationDictionaryWithTextModules Localization => _localizationDictionary ?? (_localizationDictionary = new LocalizationDictionaryWithTextModules());

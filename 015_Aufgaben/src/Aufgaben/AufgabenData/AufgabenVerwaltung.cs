@@ -9,8 +9,10 @@ using System.Xml.Serialization;
 
 using Aufgaben;
 using Aufgaben.Ausfueherung;
+using Aufgaben.Einstellungen;
 using Aufgaben.Interface;
 using CommonLib;
+using CommonLib.Generics;
 using CommonLib.Log;
 using CommonLib.Telegram;
 using CommonLib.Util;
@@ -117,14 +119,14 @@ namespace Src_Tutor.Aufgaben
 
         public void ZeigeAufgabe(object sender, EventArgs args)
         {
-            // Die Aufgaben des Schul-Pools zur Auswahl anbieten und die gewählte starten
-            var dateien = System.IO.Directory.Exists(DataBaseFolderSchulPool) ? System.IO.Directory.GetFiles(DataBaseFolderSchulPool, "*" + AufgabenDefines.FileExtension) : new string[0];
+            // Die Aufgaben des Schul-Pools und die importierten zur Auswahl anbieten und die gewählte aus ihrer Datei starten
+            var dateien = new[] { DataBaseFolderSchulPool, AufgabenSettingsPage.AufgabenFolder }.Where(System.IO.Directory.Exists).SelectMany(ordner => System.IO.Directory.GetFiles(ordner, "*" + AufgabenDefines.FileExtension));
             var collections = dateien.ToDictionary(datei => datei, datei => _aufgabenController.ReadCollectionsFrom(datei).ToList());
             using (var auswahl = new FormAufgabenAuswahl(_funkAusbildungBenutzerdaten, collections.Values.SelectMany(c => c)))
             {
                 if (auswahl.ShowDialog(_parentForm) != DialogResult.OK || auswahl.Selection == null)
                     return;
-                var aufgabenDatei = collections.First(c => c.Value.Any(collection => collection.m_liste.Any(x => x.ID == auswahl.Selection))).Key;
+                var aufgabenDatei = collections.First(c => c.Value.Any(collection => collection.m_liste.Contains(auswahl.Auswahl))).Key;
                 _ = ZeigeAufgabe(new AufgabenRequest(aufgabenDatei, new AufgabenId(auswahl.Selection)));
             }
         }
@@ -201,7 +203,7 @@ namespace Src_Tutor.Aufgaben
                         {
                             result = await _aufgabe.StarteAufgabeAsync(resetValueOnStart, showResultOnClose);
                             if (result == AppAusfuehrungAuthentifizierung.Erlaubt)
-                                AufgabeGestartet();
+                                AufgabeGestartet(showResultOnClose);
                             else
                                 _aufgabe = null;
                         }
@@ -237,9 +239,18 @@ namespace Src_Tutor.Aufgaben
         }
 
         /// <summary>
+        /// Zeigt dem Benutzer das Ergebnis der beendeten Aufgabe und ihrer Teilaufgaben
+        /// </summary>
+        private void ZeigeErgebnis(AusfuehrungArgs args)
+        {
+            var text = (args.IstErfuellt ? "Aufgabe erfüllt" : "Aufgabe nicht erfüllt") + Environment.NewLine + string.Join(Environment.NewLine, args.Resultate.Select(r => r + (r.Text != null ? " (" + r.Text + ")" : null)));
+            NewMessageBox.Show(text, args.Aufgabe?.ToString(), MessageBoxButtons.OK, args.IstErfuellt ? MessageBoxIcon.Information : MessageBoxIcon.Warning, null);
+        }
+
+        /// <summary>
         /// Die Aufgabe laeuft: melden und auf ihr Ende warten
         /// </summary>
-        private void AufgabeGestartet()
+        private void AufgabeGestartet(bool showResultOnClose)
         {
             var aufgabe = _aufgabe;
             aufgabe.Beendet += args =>
@@ -249,6 +260,8 @@ namespace Src_Tutor.Aufgaben
                 _aufgabe = null;
                 _aufgabeBeenden?.Invoke();
                 AufgabeBeendet?.Invoke();
+                if (showResultOnClose)
+                    ZeigeErgebnis(args);
             };
             _aufgabeStartet?.Invoke();
             AufgabeStarted?.Invoke();
