@@ -92,6 +92,40 @@ namespace SrcTutor.Tests.M423
             }
         }
 
+        /// <summary>Ein Klick auf den Knopf, der das M423 erst zum aktiven Funkgerät in FormMain macht: Mono aktiviert es über
+        /// WM_PARENTNOTIFY, gibt dabei den Fokus weiter und schickt danach WM_LBUTTONDOWN an den Knopf; das Rad dreht danach den Kanal</summary>
+        [Fact]
+        public void WheelTurnsTheChannelAfterTheClickThatActivatesTheM423()
+        {
+            Src_Tutor.FormMain main = Main.FormMainTests.OpenMain();
+            try
+            {
+                foreach (var (button, model) in new[] { ("splitButton1", "M505"), ("splitButton2", "M423") })
+                    Main.MainUi.Field<ToolStripSplitButton>(main, button).DropDownItems.Cast<ToolStripItem>()
+                        .Single(i => ((global::ModelInfo)i.Tag).Name == model).PerformClick();
+                var m423 = (NewFunkM423)main.Devices.Secondary.ActiveDevice;
+                main.Devices.Primary.ActiveDevice.Activate();
+                Assert.Same(main.Devices.Primary.ActiveDevice, main.ActiveMdiChild);
+                m423.SetIsPowerOn(true);
+                m423.ActualChannel = 16;
+                var knopf = m423.Controls.OfType<global::M423.TurnKnobPanel>().Single().IconButton;
+                var wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+                typeof(Control).GetMethod("OnMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(knopf, new object[] { EventArgs.Empty });
+                wndProc.Invoke(m423, new object[] { Message.Create(m423.Handle, 0x0210, (IntPtr)0x0201, IntPtr.Zero) });
+                Assert.Same(m423, main.ActiveMdiChild);
+                foreach (int msg in new[] { 0x0201, 0x0202 })
+                    wndProc.Invoke(knopf, new object[] { Message.Create(knopf.Handle, msg, IntPtr.Zero, (IntPtr)(5 << 16 | 5)) });
+                var fokus = Alle(m423).Single(c => c.Focused);
+                wndProc.Invoke(fokus, new object[] { Message.Create(fokus.Handle, 0x020A, (IntPtr)(120 << 16), (IntPtr)(24 << 16 | 24)) });
+                Assert.Equal(17, m423.ActualChannel);
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+            }
+        }
+
         /// <summary>eine Taste am Bedienfeld, wie sie das Fenster an die Logik weiterreicht</summary>
         private static void Taste(NewFunkM423 m423, ActionM423 action)
         {

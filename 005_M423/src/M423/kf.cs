@@ -38,7 +38,7 @@ sealed class TurnKnobPanel : PaintUserControl
         components = new Container();
         IconButton = new IconicButton { Name = "IconButton", Size = new System.Drawing.Size(48, 48), BackColor = System.Drawing.Color.DimGray };
         Controls.Add(IconButton);
-        IconButton.MouseDown += (s, e) => { IsPressed = true; gedrueckt = DateTime.Now; };
+        IconButton.MouseDown += (s, e) => { IsPressed = true; gedrueckt = DateTime.Now; IconButton.Focus(); };
         IconButton.MouseUp += (s, e) => { IsPressed = false; ActionRaised?.Invoke((DateTime.Now - gedrueckt).TotalMilliseconds >= 1000 ? ActionM423.TurnEnter_1s : ActionM423.TurnEnter); };
         IconButton.MouseWheel += (s, e) => ActionRaised?.Invoke(e.Delta > 0 ? ActionM423.TurnRight : ActionM423.TurnLeft);
         IconButton.MouseEnter += (s, e) => IconButton.Focus(); // Mono gibt das Mausrad dem Steuerelement mit dem Fokus
