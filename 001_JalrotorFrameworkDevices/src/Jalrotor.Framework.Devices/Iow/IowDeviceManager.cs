@@ -94,7 +94,7 @@ namespace Jalrotor.Framework.Devices.Iow
                 m.DeviceHandle = IowRawInterface.IowKitGetDeviceHandle(m.DeviceIdx);
                 m.DeviceFirmwareRevisionInt = IowRawInterface.IowKitGetRevision(m.DeviceHandle);
 
-                var myHex = string.Format("{0:X}", m.DeviceFirmwareRevisionInt);
+                var myHex = string.Format("{0:X4}", m.DeviceFirmwareRevisionInt);
                 m.DeviceFirmwareRevisionString =
                     string.Format("{0}.{1}.{2}.{3}", myHex[0], myHex[1], myHex[2], myHex[3]);
 
@@ -357,6 +357,8 @@ namespace Jalrotor.Framework.Devices.Iow
         {
             AsyncListenerStop();
             IowRawInterface.IowKitCloseDevice(this.DeviceHandle);
+            Array.Clear(m_staticManagers, 0, m_staticManagers.Length);
+            m_iowMasterManagerHandle = -1;
         }
 
         #endregion
