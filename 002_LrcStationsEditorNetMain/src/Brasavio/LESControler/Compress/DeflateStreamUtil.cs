@@ -384,7 +384,12 @@ internal sealed class DeflateStreamUtil
 
         internal void ReadRawBytes(byte[] buffer, int offset, int count)
         {
-            int read = this.stream.Read(buffer, offset, count);
+            int read = 0;
+            int chunk;
+            while (read < count && (chunk = this.stream.Read(buffer, offset + read, count - read)) > 0)
+            {
+                read += chunk;
+            }
             this.BitsRead += (long)(read << 3);
         }
     }
@@ -420,7 +425,7 @@ internal sealed class DeflateStreamUtil
             this.TotalWritten += (long)count;
             if (count >= this.WindowSize)
             {
-                Array.Copy(data, offset, this.buffer, 0, this.WindowSize);
+                Array.Copy(data, offset + count - this.WindowSize, this.buffer, 0, this.WindowSize);
                 this.position = 0;
                 return;
             }
