@@ -77,6 +77,7 @@ namespace MisaTor.PaintControls.Fachlich
             printQueue = new ConcurrentQueue<string>();
             bgwPrint = new AbortableBgWorker();
             bgwPrint.DoWork += (s, e) => druckeWarteschlange();
+            bgwPrint.RunWorkerCompleted += (s, e) => { if (isPower && select && !printQueue.IsEmpty && !bgwPrint.IsBusy) bgwPrint.RunWorkerAsync(); };
             isPower = true;
             select = true;
         }
