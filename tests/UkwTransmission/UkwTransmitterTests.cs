@@ -47,7 +47,7 @@ namespace SrcTutor.Tests.UkwTransmission
         {
             MediaItem downloads = new DownloadsFolderItem(), recorded = new RecordedFolderItem();
             Assert.Equal(new[] { false, true, false, false }, new[] { downloads.IsRecordingFolder, downloads.IsDownloadFolder, downloads.IsSystemFolder, downloads.IsDeletable });
-            Assert.Equal(new[] { true, true, true, true }, new[] { recorded.IsRecordingFolder, recorded.IsDownloadFolder, recorded.IsSystemFolder, recorded.IsDeletable });
+            Assert.Equal(new[] { true, false, true, true }, new[] { recorded.IsRecordingFolder, recorded.IsDownloadFolder, recorded.IsSystemFolder, recorded.IsDeletable });
 
             string file = Path.Combine(Path.GetTempPath(), "ukw-" + System.Guid.NewGuid() + ".mp3");
             File.WriteAllBytes(file, new byte[] { 0xFF, 0xFB, 0x90, 0x00 });
