@@ -73,7 +73,16 @@ internal sealed class Inflater
 		
 		internal void ReadBytes(byte[] buffer, int offset, int count)
 		{
-			int num = this.stream.Read(buffer, offset, count);
+			int num = 0;
+			while (num < count)
+			{
+				int read = this.stream.Read(buffer, offset + num, count - num);
+				if (read <= 0)
+				{
+					break;
+				}
+				num += read;
+			}
 			this.TotalBits += (long)(num << 3);
 		}
 	}
