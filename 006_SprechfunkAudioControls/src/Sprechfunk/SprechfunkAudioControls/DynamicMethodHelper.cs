@@ -454,7 +454,7 @@ internal sealed class DynamicDelegateFactory
         sb = new StringBuilder();
 
         //添加類型。
-        sb.Append(t.FullName);
+        if (t != null) sb.Append(t.FullName);
 
         //添加分隔符。
         sb.Append("@");
