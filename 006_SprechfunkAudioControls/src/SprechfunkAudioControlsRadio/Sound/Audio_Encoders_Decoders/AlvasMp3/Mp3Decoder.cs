@@ -489,8 +489,17 @@ internal sealed class Inflater
 
         internal void ReadStored(byte[] buffer, int index, int count)
         {
-            int countRead = m_Stream.Read(buffer, index, count);
-            BitPosition += countRead << 3;
+            while (count > 0)
+            {
+                int countRead = m_Stream.Read(buffer, index, count);
+                if (countRead <= 0)
+                {
+                    throw new EndOfStreamException();
+                }
+                BitPosition += countRead << 3;
+                index += countRead;
+                count -= countRead;
+            }
         }
     }
     /// <summary>
