@@ -20,7 +20,7 @@ internal static class LogSettings
 		get
 		{
 			string directoryFolder = Directories.CurrentDirectoryFolder;
-			string file = Path.ChangeExtension("Src.exe.config", "Exe");
+			string file = "Src.exe.config";
 			return Path.Combine(directoryFolder, file);
 		}
 	}
