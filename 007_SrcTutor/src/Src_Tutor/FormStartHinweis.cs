@@ -26,10 +26,13 @@ namespace Src_Tutor
         {
             if (this.checkBoxHinweis.Checked)
             {
-                Variable.SetValue("Hinweis1.1ok", false);
                 if (MessageBox.Show("Der Hinweis wird beim nächsten Start wieder einmalig angezeigt", CommonLib.Design.Config.GetAppTitle(), MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel)
                 {
                     this.checkBoxHinweis.Checked = false;
+                }
+                else
+                {
+                    Variable.SetValue("Hinweis1.1ok", false);
                 }
             }
         }
