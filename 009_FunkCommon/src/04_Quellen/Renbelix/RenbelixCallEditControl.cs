@@ -284,6 +284,11 @@ namespace FunkCommon.Renbelix
 
             s_ctrlVisibleDict.Add(eRenbelixCallTyp.PositionReportAckn, eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI
                                                             | eCtrlVisibile.Position);
+
+            s_ctrlVisibleDict.Add(eRenbelixCallTyp.PositionRequest, eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI);
+
+            s_ctrlVisibleDict.Add(eRenbelixCallTyp.PositionRequestAckn, eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI
+                                                            | eCtrlVisibile.Position);
         }
        
         #endregion
