@@ -26,7 +26,7 @@ namespace MisaTor
 
         void TimeEditControl_TypeValidationCompleted(object sender, TypeValidationEventArgs e)
         {
-            e.Cancel = !e.IsValidInput && MaskedTextProvider.AssignedEditPositionCount == 0;
+            e.Cancel = !e.IsValidInput && MaskedTextProvider.AssignedEditPositionCount != 0;
         }
 
         public DateTime? Time
