@@ -123,8 +123,8 @@ namespace FunkCommon
         {
             if (IsResizable)
             {
-                int lParamL = (int)(m.LParam.ToInt64() & 0xFFFFL);
-                int lParamH = (int)((m.LParam.ToInt64() & 0xFFFF0000L) >> 16);
+                int lParamL = (short)(m.LParam.ToInt64() & 0xFFFFL);
+                int lParamH = (short)((m.LParam.ToInt64() & 0xFFFF0000L) >> 16);
                 Point mp = PointToClient(new Point(lParamL, lParamH));
 
                 if (m.Msg == 0x84)
