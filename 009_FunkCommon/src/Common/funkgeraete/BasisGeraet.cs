@@ -288,8 +288,8 @@ namespace FunkCommon
                 insideWndProcMethod = true;
                 if (IsResizable && !IstFixiert)
                 {
-                    int lParamL = (int)(m.LParam.ToInt64() & 0xFFFFL);
-                    int lParamH = (int)((m.LParam.ToInt64() & 0xFFFF0000L) >> 16);
+                    int lParamL = unchecked((short)(m.LParam.ToInt64() & 0xFFFFL));
+                    int lParamH = unchecked((short)((m.LParam.ToInt64() & 0xFFFF0000L) >> 16));
                     Point mp = PointToClient(new Point(lParamL, lParamH));
                     if (m.Msg == 0x84)
                     {
