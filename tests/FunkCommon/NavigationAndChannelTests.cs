@@ -26,6 +26,7 @@ namespace SrcTutor.Tests.FunkCommonTests
 
             Assert.InRange(result.Distance, 385, 387);
             Assert.InRange(result.Course, 85, 90);
+            Assert.InRange(Grosskreis.Calc(new NPosition(50, 0, 10, 0), new NPosition(50, 0, 0, 0)).Course, 270, 275);
         }
 
         [Fact]

@@ -25,6 +25,7 @@ namespace ALRATO.Navigation
             double distance = PositionHelper.RadToGrad(a) * 60;
             double alpha = PositionHelper.RadToGrad(Math.Acos((Math.Cos(c) - Math.Cos(b) * Math.Cos(a)) / (Math.Sin(b) * Math.Sin(a))));
 
+            if (Math.Sin(PositionHelper.GradToRad(n2lambda - n1lambda)) < 0) alpha = 360 - alpha;
             return new DistanceResult(distance, alpha);
         }
 
