@@ -43,6 +43,10 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.InRange(result.Course, 30.5, 31.0);
             Assert.InRange(resultSouth.Distance, 59.9, 60.1);
             Assert.InRange(resultSouth.Course, 179.9, 180.1);
+
+            var westOfGreenwich = new RPosition { BreiteGrad = 53, LaengeMin = 30, LaengeRichtung = RPosition.eLaengeRichtung.W };
+            var eastOfGreenwich = new RPosition { BreiteGrad = 53, LaengeMin = 30 };
+            Assert.InRange(VergroesserteBreite.Calc(westOfGreenwich, eastOfGreenwich).Distance, 35.9, 36.2);
         }
 
         // Job 7: ATIS

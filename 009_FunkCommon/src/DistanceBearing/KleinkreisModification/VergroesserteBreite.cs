@@ -154,13 +154,13 @@ namespace ALRATO.Navigation
         {
             int breitegrad = positionRenbelix.BreiteRichtung == FunkCommon.Renbelix.Position.eBreiteRichtung.N ? 1 : -1;
             int phiG = positionRenbelix.BreiteGrad * breitegrad;
-            int phiM = positionRenbelix.BreiteMin;
-            decimal phiZ = positionRenbelix.BreiteDecimal;
+            int phiM = positionRenbelix.BreiteMin * (phiG == 0 ? breitegrad : 1);
+            decimal phiZ = positionRenbelix.BreiteDecimal * (phiG == 0 ? breitegrad : 1);
 
             int lambdagrad = positionRenbelix.LaengeRichtung == FunkCommon.Renbelix.Position.eLaengeRichtung.E ? 1 : -1;
             int lambdaG = positionRenbelix.LaengeGrad * lambdagrad;
-            int lambdaM = positionRenbelix.LaengeMin;
-            decimal lambdaZ = positionRenbelix.LaengeDecimal;
+            int lambdaM = positionRenbelix.LaengeMin * (lambdaG == 0 ? lambdagrad : 1);
+            decimal lambdaZ = positionRenbelix.LaengeDecimal * (lambdaG == 0 ? lambdagrad : 1);
 
             return new Position(phiG, phiM, phiZ, lambdaG, lambdaM, lambdaZ);
         }
