@@ -36,7 +36,7 @@ namespace FunkCommon.Brasavio
             if (station == null)
             {
                 OceanRegion ocean;
-                switch (brasavioDestination.Number.First())
+                switch (brasavioDestination.Number?.FirstOrDefault())
                 {
                     case '1':
                         ocean = OceanRegion.EastAtlantic;
