@@ -84,6 +84,7 @@ namespace MaskedPasswordText
             {
                 richtungsTyp = value;
                 Mask = value == Typ.breite ? "00°00.000'L" : "000°00.000'L";
+                ValidatingType = value == Typ.breite ? typeof(TeilPositionBreite) : typeof(TeilPositionLaenge);
             }
         }
 
@@ -128,7 +129,7 @@ namespace MaskedPasswordText
         {
             int gradStellen = RichtungsTyp == Typ.breite ? 2 : 3;
             int tausendstel = (int)Math.Round(tp.Zehntel * 1000m);
-            Text = tp.Grad.ToString().PadLeft(gradStellen, '0') + "°" + tp.Minute.ToString("00") + "." + tausendstel.ToString("000") + "'" + tp.Richtung;
+            Text = tp.Grad.ToString().PadLeft(gradStellen, '0') + "°" + tp.Minute.ToString("00") + Culture.NumberFormat.NumberDecimalSeparator + tausendstel.ToString("000") + "'" + tp.Richtung;
         }
     }
 }
