@@ -73,7 +73,14 @@ namespace SrcTutor.Tests.FunkCommonTests
             call.Priority = ePriority.Safety;
 
             GwKwRenbelixCall back = null;
-            InForm(editor, () => { editor.SetRenbelixCall(call); back = editor.GetRenbelixCall(); });
+            bool positionRequestToMmsi = false;
+            InForm(editor, () =>
+            {
+                editor.SetRenbelixCall(call);
+                back = editor.GetRenbelixCall();
+                editor.SetRenbelixCall(GwKwRenbelixCallCreator.GetPositionRequest(call.Destination));
+                positionRequestToMmsi = Feld<Control>(editor, "panelSendToMMSI").Visible;
+            });
 
             Assert.Equal(eRenbelixCallTyp.Individual, back.CallType);
             Assert.Equal(new Mmsi("211000020"), back.Sender);
@@ -81,6 +88,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Equal(ePriority.Safety, back.Priority);
             Assert.Equal(call.TxRenbelixFrequency, back.TxRenbelixFrequency);
             Assert.Equal(call.RxWorkFrequency, back.RxWorkFrequency);
+            Assert.True(positionRequestToMmsi);
         }
 
         // Job 5: position dialog

@@ -187,6 +187,8 @@ namespace FunkCommon.Renbelix
 			s_ctrlVisibleDict.Add(eRenbelixCallTyp.Test,					eCtrlVisibile.Channel | eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI | eCtrlVisibile.WorkFrequency);
 			s_ctrlVisibleDict.Add(eRenbelixCallTyp.TestAckn,				eCtrlVisibile.Channel | eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI | eCtrlVisibile.WorkFrequency);
 			s_ctrlVisibleDict.Add(eRenbelixCallTyp.PositionReportAckn,	eCtrlVisibile.Channel | eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI | eCtrlVisibile.Position | eCtrlVisibile.WorkFrequency);
+			s_ctrlVisibleDict.Add(eRenbelixCallTyp.PositionRequest,		eCtrlVisibile.Channel | eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI | eCtrlVisibile.WorkFrequency);
+			s_ctrlVisibleDict.Add(eRenbelixCallTyp.PositionRequestAckn,	eCtrlVisibile.Channel | eCtrlVisibile.SenderMMSI | eCtrlVisibile.SendToMMSI | eCtrlVisibile.Position | eCtrlVisibile.WorkFrequency);
 		} // CreateCtrlVisibleDict
 
 
