@@ -116,6 +116,16 @@ namespace SrcTutor.Tests.FunkCommonTests
         }
 
         [Fact]
+        public void GwKw_Creator_MakesRequestedTypeAndAnswer()
+        {
+            var mmsi = new Mmsi("211000010");
+            foreach (var typ in new[] { eRenbelixCallTyp.PollingRequest, eRenbelixCallTyp.PollingRequestAckn, eRenbelixCallTyp.PositionRequest, eRenbelixCallTyp.PositionRequestAckn })
+                Assert.Equal(typ, GwKwRenbelixCallCreator.GetRenbelixCall(typ, mmsi).CallType);
+            Assert.Equal(eRenbelixCallTyp.PositionRequestAckn, GwKwRenbelixCallCreator.CreateAnswerIfPossible(GwKwRenbelixCallCreator.GetPositionRequest(mmsi)).CallType);
+            Assert.NotEqual(ePriority.Distress, GwKwRenbelixCallCreator.GetIndividual(mmsi).Priority);
+        }
+
+        [Fact]
         public void GwKw_Distress_RelayAndDescription()
         {
             var distress = GwKwRenbelixCallCreator.GetDistressCall();

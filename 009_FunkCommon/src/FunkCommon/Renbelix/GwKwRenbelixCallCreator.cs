@@ -51,9 +51,9 @@ namespace FunkCommon.Renbelix
                 case eRenbelixCallTyp.IndividualACKN:
                     return GetIndividualAckn(defaultMmsi);
                 case eRenbelixCallTyp.PollingRequest:
-                    return GetPositionRequest(defaultMmsi);
+                    return GetPollingRequest(defaultMmsi);
                 case eRenbelixCallTyp.PollingRequestAckn:
-                    return GetPositionRequestAckn(defaultMmsi);
+                    return GetPollingRequestAckn(defaultMmsi);
                 case eRenbelixCallTyp.PositionReport:
                     return GetPositionReport(defaultMmsi);
                 case eRenbelixCallTyp.PositionReportAckn:
@@ -108,7 +108,7 @@ namespace FunkCommon.Renbelix
                     break;
 
                 case eRenbelixCallTyp.PositionRequest:
-                    rv.CallType = eRenbelixCallTyp.PollingRequestAckn;
+                    rv.CallType = eRenbelixCallTyp.PositionRequestAckn;
                     rv.Position = RenbelixCallCreator.GetZufallsPosition();
                     rv.Sender = renbelixCall.Destination.Clone();
                     rv.Destination = renbelixCall.Sender.Clone();
@@ -288,7 +288,6 @@ namespace FunkCommon.Renbelix
                 Sender = GetMmsiInd(),
                 Destination = empfaenger.Clone()
             };
-            rv.Priority = ePriority.Distress;
             SetFrequencies(rv);
             return rv;
         }
@@ -468,7 +467,7 @@ namespace FunkCommon.Renbelix
 
         public static GwKwRenbelixCall GetPositionRequestAckn(Renbelix.Mmsi empfaenger)
         {
-            var rv = new GwKwRenbelixCall(eRenbelixCallTyp.PollingRequestAckn)
+            var rv = new GwKwRenbelixCall(eRenbelixCallTyp.PositionRequestAckn)
             {
                 Mode = TeleCommandMode.Polling,
                 AdditionalInfo = AdditionalInfo.Position,
