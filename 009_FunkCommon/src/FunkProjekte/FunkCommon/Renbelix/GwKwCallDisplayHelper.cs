@@ -114,6 +114,30 @@ namespace FunkCommon.Renbelix
                 case eRenbelixCallTyp.Distress:
                     return "Distress";
 
+                case eRenbelixCallTyp.DistressACKN:
+                    return "Distress Ackn.";
+
+                case eRenbelixCallTyp.DistressRelay:
+                    return "Distress Relay";
+
+                case eRenbelixCallTyp.DistressRelayACKN:
+                    return "Distress Relay Ackn.";
+
+                case eRenbelixCallTyp.PollingRequest:
+                    return "Polling";
+
+                case eRenbelixCallTyp.PollingRequestAckn:
+                    return "Polling Ackn.";
+
+                case eRenbelixCallTyp.PositionRequest:
+                    return "Position Request";
+
+                case eRenbelixCallTyp.PositionRequestAckn:
+                    return "Position Request Ackn.";
+
+                case eRenbelixCallTyp.PositionReport:
+                    return "Position Report";
+
                 case eRenbelixCallTyp.AllShipsCall:
                     return "All Station";
 
@@ -193,7 +217,7 @@ namespace FunkCommon.Renbelix
                 case TeleCommandMode.Polling:
                     return "Polling";
                 case TeleCommandMode.UnableToComply:
-                    return "Comply";
+                    return "Unable to Comply";
                 case TeleCommandMode.DistressRelayAmTelephony:
                     return "Distress Relay AM Telephony";
                 case TeleCommandMode.DistressRelaySsbTelephony:
