@@ -100,7 +100,7 @@ internal sealed class DynamicDelegateFactory
 			return returnType.FullName + "@";
 		}
 		StringBuilder key = new StringBuilder();
-		key.Append(returnType.FullName);
+		key.Append(returnType == null ? null : returnType.FullName);
 		key.Append("@");
 		foreach (Type parameterType in parameterTypes)
 		{
