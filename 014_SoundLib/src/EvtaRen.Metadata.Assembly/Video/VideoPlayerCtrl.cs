@@ -34,6 +34,7 @@ namespace Video
     public VideoPlayerCtrl()
     {
       InitializeComponent();
+      axVideoPlayer.CreateControl();
       AutoStart = false;
       UiMode = UiMode.None;
     }
@@ -89,7 +90,7 @@ namespace Video
 
     private void _timer_Tick(object sender, System.EventArgs e)
     {
-      if (!IsPlaying)
+      if (!IsPlaying && State != WMPPlayState.wmppsTransitioning && State != WMPPlayState.wmppsBuffering && State != WMPPlayState.wmppsWaiting)
         _timer.Stop();
       else if (CurrentLimit > 0 && Position >= CurrentLimit)
         Pause();
