@@ -195,6 +195,7 @@ namespace Src_Tutor.Aufgaben
                     _aufgabe.ResetValuesOnAufgabenStart = resetValueOnStart;
                     _aufgabe.AuthentifizierungResult = result;
                     _aufgabe.Geraet = _aufgabenverwaltung.Geraet;
+                    _aufgabe.MeldungAngefordert -= ZeigeMeldung;
                     _aufgabe.MeldungAngefordert += ZeigeMeldung;
 
                     if (_aufgabe.AuthentifizierungResult == AppAusfuehrungAuthentifizierung.Erlaubt)
