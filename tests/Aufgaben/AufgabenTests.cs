@@ -308,7 +308,7 @@ namespace SrcTutor.Tests.Aufgaben
 			{
 				Start = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "ETA" }, Fehlerhinweis = "ETA zuerst" } },
 				Middle = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "Hamburg", "HH" }, Fehlerhinweis = "Zielhafen fehlt" } },
-				End = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "master" } } },
+				End = new[] { new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "UTC" } }, new TeilAufgabeBrasavioSendMessage.TextEntry { IgnoreCase = true, AlternativeContent = new[] { "master" } } },
 			};
 
 			var ende = Ausfuehren(NeueAufgabe("BR01", teilAufgabe), new TestGeraet(), g => g.Melde(InfoTyp.MeldungGesendet, text));

@@ -118,7 +118,11 @@ namespace Aufgaben
             var text = e.Daten as string;
             if (e.InfoTyp != AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.MeldungGesendet || text == null)
                 return null;
-            var fehler = Pruefe(Start, text, (t, a, c) => t.StartsWith(a, c)) ?? Pruefe(Middle, text, (t, a, c) => t.IndexOf(a, c) >= 0) ?? Pruefe(End, text, (t, a, c) => t.EndsWith(a, c));
+            var anfang = text.Trim();
+            var ende = text.Trim();
+            var fehler = Pruefe(Start, text, (t, a, c) => { if (!anfang.StartsWith(a, c)) return false; anfang = anfang.Substring(a.Length).TrimStart(); return true; })
+                ?? Pruefe(Middle, text, (t, a, c) => t.IndexOf(a, c) >= 0)
+                ?? Pruefe(End?.AsEnumerable().Reverse().ToArray(), text, (t, a, c) => { if (!ende.EndsWith(a, c)) return false; ende = ende.Substring(0, ende.Length - a.Length).TrimEnd(); return true; });
             return fehler == null ? Erfuellt() : NichtErfuellt(fehler);
         }
 
