@@ -132,7 +132,8 @@ internal sealed class DynamicDelegateFactory
         }
         StringBuilder sb = new StringBuilder();
         //Append the name of the return type and the character @ as a delimiter
-        sb.Append(returnType.FullName);
+        if (returnType != null)
+            sb.Append(returnType.FullName);
         sb.Append("@");
         //For each parameter of the parameters array
         foreach (Type type in parametersTypes)
