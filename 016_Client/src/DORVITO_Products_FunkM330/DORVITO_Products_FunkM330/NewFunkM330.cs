@@ -165,10 +165,10 @@ namespace M330.Gui {
         /// </summary>
         public event EventHandler<AufgabenEreignisEventArgs> AufgabenEreignis {
             add {
-                this._aufgabenEreignis = value;
+                this._aufgabenEreignis += value;
             }
             remove {
-                this._aufgabenEreignis = null;
+                this._aufgabenEreignis -= value;
             }
         }
 
@@ -177,10 +177,10 @@ namespace M330.Gui {
         /// </summary>
         public event EventHandler<AufgabenWarteEreignisEventArgs> AufgabenWarteEreignis {
             add {
-                this._aufgabenWarteEreignis = value;
+                this._aufgabenWarteEreignis += value;
             }
             remove {
-                this._aufgabenWarteEreignis = null;
+                this._aufgabenWarteEreignis -= value;
             }
         }
 
