@@ -359,7 +359,16 @@ internal sealed class Inflater
 
 		internal void CopyBytes(byte[] destination, int offset, int count)
 		{
-			int read = this.stream.Read(destination, offset, count);
+			int read = 0;
+			while (read < count)
+			{
+				int n = this.stream.Read(destination, offset + read, count - read);
+				if (n <= 0)
+				{
+					throw new EndOfStreamException();
+				}
+				read += n;
+			}
 			this.totalBits += read << 3;
 		}
 	}
