@@ -21,7 +21,7 @@ namespace M330.Display
                     return;
 
                 var i = 0;
-                while (value != Text.Length &&  Mask[value + i] != MaskChar)
+                while (value + i < Text.Length && value + i < Mask.Length && Mask[value + i] != MaskChar)
                     i++;
 
                 base.CursorPosition = value + i;
