@@ -136,6 +136,7 @@ namespace SrcTutor.Tests.M330
         [Theory]
         [InlineData("---------", "-")]
         [InlineData("2112-----", "2112-")]
+        [InlineData("2112", "2112-")]
         [InlineData("211234567", "211234567")]
         public void Mmsi_ZeigtEingegebeneZiffernUndNaechsteMaskenstelle(string eingabe, string angezeigt)
         {

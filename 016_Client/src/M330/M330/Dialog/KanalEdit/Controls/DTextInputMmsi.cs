@@ -19,7 +19,7 @@ namespace M330.Display
                 base.Text = value;
                 var text = Text.Replace("-", "");
 
-                var sb = new StringBuilder(base.Text);
+                var sb = new StringBuilder(base.Text.PadRight(_initMask.Length, '-'));
                 for (var i = 0; i < text.Length; i++)
                     sb[GetRealIndex(i)] = text[i];
 
