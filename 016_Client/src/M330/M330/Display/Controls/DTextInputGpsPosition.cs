@@ -27,7 +27,7 @@ namespace M330.Display
         {
             get
             {
-                return Text.Substring(0, 8) + Text.Substring(9, 7) + "D" + Text.Substring(17, 1)+Text.Substring(18, 7);
+                return Text.Substring(0, 11) + Text.Substring(13, 3) + "D" + Text.Substring(17, 1)+Text.Substring(18, 7);
             }
         }
 
