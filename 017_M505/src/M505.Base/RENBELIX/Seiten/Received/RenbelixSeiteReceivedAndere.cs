@@ -38,6 +38,10 @@ namespace M505.seiten.received
                     this.Context.PlaySound(StatusCode.Alle);
 
                     int liste = this.GetAktuelleAuswahl();
+                    if (liste < 0)
+                    {
+                        break;
+                    }
                     RufSpeicherEintrag aktEintrag = rufliste[liste];
                     this.Context.LastCall = aktEintrag.Ruf;
                     this.rufliste[liste].IsGelesen = true;
@@ -114,6 +118,9 @@ namespace M505.seiten.received
                                 break;
                             case eRenbelixCallTyp.PositionRequestAckn:
                                 eintrag = "Position Reply";
+                                break;
+                            default:
+                                eintrag = rufInfo.Ruf.Typ.ToString();
                                 break;
                         }
 
