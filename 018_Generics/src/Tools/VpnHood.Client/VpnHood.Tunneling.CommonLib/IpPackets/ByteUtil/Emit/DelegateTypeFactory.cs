@@ -87,7 +87,8 @@ internal sealed class DelegateTypeFactory
             return ReturnType.FullName + "@";
         }
         StringBuilder signature = new StringBuilder();
-        signature.Append(ReturnType.FullName);
+        if (ReturnType != null)
+            signature.Append(ReturnType.FullName);
         signature.Append("@");
         foreach (Type parameter in Parameters)
             signature.Append(parameter.FullName);
