@@ -368,7 +368,12 @@ internal sealed class DeflateDecompressor
 
         internal void ReadBytes(Byte[] buffer, Int32 offset, Int32 length)
         {
-            var read = _stream.Read(buffer, offset, length);
+            var read = 0;
+            int chunk;
+            while (read < length && (chunk = _stream.Read(buffer, offset + read, length - read)) > 0)
+            {
+                read += chunk;
+            }
             bitPosition += read << 3;
         }
     }

@@ -343,7 +343,12 @@ internal sealed class InflateHelper
 
 		internal void ReadBytes(byte[] buffer, int offset, int count)
 		{
-			int num = this.stream.Read(buffer, offset, count);
+			int num = 0;
+			int chunk;
+			while (num < count && (chunk = this.stream.Read(buffer, offset + num, count - num)) > 0)
+			{
+				num += chunk;
+			}
 			this.BitPosition += (long)(num << 3);
 		}
 
