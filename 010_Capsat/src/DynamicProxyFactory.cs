@@ -125,7 +125,8 @@ internal sealed class DynamicProxyFactory
 			return "@";
 		}
 		StringBuilder stringBuilder = new StringBuilder();
-		stringBuilder.Append(returnType.FullName);
+		if (returnType != null)
+			stringBuilder.Append(returnType.FullName);
 		stringBuilder.Append("@");
 		Type[] array = parameterTypes;
 		for (int i = 0; i < array.Length; i++)

@@ -92,7 +92,8 @@ internal sealed class DynamicDelegateFactory
             return (returnType.FullName + "@");
         }
         StringBuilder builder = new StringBuilder();
-        builder.Append(returnType.FullName);
+        if (returnType != null)
+            builder.Append(returnType.FullName);
         builder.Append("@");
         Type[] typeArray = parameterTypes;
         for (int i = 0; i < typeArray.Length; i++)
