@@ -62,7 +62,7 @@ namespace SrcTutor.Tests.Aufgaben
 			return ende;
 		}
 
-		// Job 1: an exercise file is read back with its exercises and sub-tasks
+		// An exercise file is read back with its exercises and sub-tasks
 		[Theory]
 		[InlineData(".RadioQuestion")]
 		[InlineData(".RadioExercise")]
@@ -97,7 +97,7 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.Equal("211000001", ((CallIndividual)((TeilaufgabeSendeRenbelix)gelesen.Last()).musterRuf).MmsiEmpfaenger.Nr); // Einzelruf
 		}
 
-		// Job 2: the manager finds an exercise by (localised) id, copies it, starts it on the radio, stops it on timeout
+		// The manager finds an exercise by (localised) id, copies it, starts it on the radio, stops it on timeout
 		[Theory]
 		[InlineData("UKW01", AppAusfuehrungAuthentifizierung.Erlaubt)]
 		[InlineData("UKW02_en", AppAusfuehrungAuthentifizierung.Erlaubt)]
@@ -166,7 +166,7 @@ namespace SrcTutor.Tests.Aufgaben
 			form.Close();
 		}
 
-		// Issue 19: a started exercise that ends shows its result and each sub-task's in the program's message box
+		// A started exercise that ends shows its result and each sub-task's in the program's message box
 		[Fact]
 		public void AufgabenVerwaltung_ZeigtErgebnisAmEnde()
 		{
@@ -206,7 +206,7 @@ namespace SrcTutor.Tests.Aufgaben
 			}
 		}
 
-		// Job 3: sub-tasks run in order, each gets the radio's events, the exercise ends with per-sub-task results
+		// Sub-tasks run in order, each gets the radio's events, the exercise ends with per-sub-task results
 		[Fact]
 		public void Aufgabe_LaeuftTeilaufgabenInReihenfolgeUndMeldetErgebnis()
 		{
@@ -243,7 +243,7 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.Equal(TelegramStatus.TimeOut, aufgabe.Status);
 		}
 
-		// Job 4: set-up sub-tasks set the radio
+		// Set-up sub-tasks set the radio
 		[Fact]
 		public void EinstellTeilaufgaben_StellenDasGeraetEin()
 		{
@@ -317,7 +317,7 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.Equal(fehler, ende.Resultate.Single().Text);
 		}
 
-		// Job 4: waiting sub-tasks are fulfilled by the matching event and not by another
+		// Waiting sub-tasks are fulfilled by the matching event and not by another
 		[Theory]
 		[MemberData(nameof(WarteFaelle))]
 		public void WarteTeilaufgaben_ErfuelltNurDurchPassendesEreignis(TeilAufgabe teilAufgabe, InfoTyp passend, object passendeDaten, InfoTyp anderes, object andereDaten)

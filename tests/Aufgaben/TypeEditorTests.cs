@@ -62,7 +62,7 @@ namespace SrcTutor.Tests.Aufgaben
 			return descriptor.GetValue(instance);
 		}
 
-		// Job 5: a type editor opens its dialog and writes the edited value back to the property
+		// A type editor opens its dialog and writes the edited value back to the property
 		[Fact]
 		public void TextTypeEditor_SchreibtBearbeitetenTextZurueck()
 		{
@@ -85,7 +85,7 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.Equal(10, wert.LaengeGrad);
 		}
 
-		// Job 6: the AIS model - static data created by the editor and carried through an exercise file
+		// The AIS model - static data created by the editor and carried through an exercise file
 		[Fact]
 		public void AisZiel_StatischeDatenAnlegenUndSpeichern()
 		{

@@ -18,7 +18,7 @@ namespace SrcTutor.Tests.FunkCommonTests
 {
     public class NavigationAndChannelTests
     {
-        // Job 6: distance and course
+        // Distance and course
         [Fact]
         public void Grosskreis_AlongParallel50N_About386Nm()
         {
@@ -49,7 +49,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.InRange(VergroesserteBreite.Calc(westOfGreenwich, eastOfGreenwich).Distance, 35.9, 36.2);
         }
 
-        // Job 7: ATIS
+        // ATIS
         [Theory]
         [InlineData("9211051234", true)]
         [InlineData("921105123", false)]
@@ -69,7 +69,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Throws<ArgumentException>(() => AtisToCallSignConverter.GetCallSign("8211051234"));
         }
 
-        // Job 8: VHF channels
+        // VHF channels
         [Theory]
         [InlineData(16, VhfChannelDirection.Tx, 156800000L)]
         [InlineData(1, VhfChannelDirection.ShipRx, 160650000L)]
@@ -90,7 +90,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.DoesNotContain(list, c => c.Nr > 28 && c.Nr < 60);
         }
 
-        // Job 10: call memory and address book
+        // Call memory and address book
         [Fact]
         public void RufSpeicher_KeepsNewest_ListsAndDeletes()
         {
@@ -118,7 +118,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.False(buch.HasAnyKuFuSt());
         }
 
-        // Job 12: user data
+        // User data
         [Fact]
         public void Benutzerdaten_SaveAndLoad_RoundTrip()
         {
@@ -149,7 +149,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             }
         }
 
-        // Job 13: Inmarsat-C ("Brasavio")
+        // Inmarsat-C ("Brasavio")
         [Theory]
         [InlineData("421112345", true)]
         [InlineData("021112345", false)]

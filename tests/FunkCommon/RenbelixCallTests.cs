@@ -9,7 +9,7 @@ namespace SrcTutor.Tests.FunkCommonTests
 {
     public class RenbelixCallTests
     {
-        // Job 1: display text of each VHF DSC call
+        // Display text of each VHF DSC call
         [Theory]
         [InlineData(eRenbelixCallTyp.Individual, "Individual Call", "To ID:        211000010")]
         [InlineData(eRenbelixCallTyp.GroupCall, "Group Call", "Channel:      72")]
@@ -66,7 +66,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Equal(nr.Length == 0, mmsi.IsEmpty());
         }
 
-        // Job 2: random exercise calls and automatic answers
+        // Random exercise calls and automatic answers
         [Theory]
         [InlineData(eRenbelixCallTyp.AllShipsCall)]
         [InlineData(eRenbelixCallTyp.Distress)]
@@ -98,7 +98,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Null(RenbelixCallCreator.CreateAnswerIfPossible(RenbelixCallCreator.GetAllShipsCall()));
         }
 
-        // Job 3: MF/HF DSC calls
+        // MF/HF DSC calls
         [Fact]
         public void GwKw_IndividualCall_UsesKhzChannelsAndIsAnswered()
         {
@@ -142,7 +142,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Null(GwKwRenbelixCallCreator.CreateDistressRelayOfDistress(GwKwRenbelixCallCreator.GetAllShipsCall()));
         }
 
-        // Job 15: licence mode
+        // Licence mode
         [Fact]
         public void LicenseRadioMode_IsAllowed_ByInitMode()
         {

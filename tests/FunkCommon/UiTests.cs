@@ -38,7 +38,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             }
         }
 
-        // Job 4: VHF call editor
+        // VHF call editor
         [Fact]
         public void RenbelixCallEditControl_SetAndGetCall()
         {
@@ -63,7 +63,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Equal(30, distress.Position.Zeit.Minute);
         }
 
-        // Job 4: MF/HF call editor
+        // MF/HF call editor
         [Fact]
         public void GwKwRenbelixCallEditControl_SetAndGetCall()
         {
@@ -91,7 +91,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.True(positionRequestToMmsi);
         }
 
-        // Job 5: position dialog
+        // Position dialog
         [Fact]
         public void FormPositionInput_ReturnsEnteredPosition_AndRejectsWrongFormat()
         {
@@ -126,7 +126,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Equal(RPosition.eLaengeRichtung.W, position.LaengeRichtung);
         }
 
-        // Job 8: channel up/down through the allowed channels
+        // Channel up/down through the allowed channels
         [Fact]
         public void ChannelUpDownControl_StepsThroughAllowedChannels()
         {
@@ -157,7 +157,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             public void SetSql(int sql, int sqlGrenze) { Sql = sql; }
         }
 
-        // Job 9: reception
+        // Reception
         [Fact]
         public void EmpfangsController_SquelchVolumeAndRouting()
         {
@@ -212,7 +212,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             public void SprechMuschelDeviceChannelDown() { }
         }
 
-        // Job 11: simulated GPS handed to a radio
+        // Simulated GPS handed to a radio
         [Fact]
         public void GpsStandard_HandedToRadio_DeliversPosition()
         {
@@ -229,7 +229,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             }
         }
 
-        // Job 14: window bases
+        // Window bases
         [Fact]
         public void BasisUkwFunkGeraet_OpensWithButtons_ReceivesCalls_RegistersHandset()
         {

@@ -63,7 +63,7 @@ namespace SrcTutor.Tests.HC4500
         };
 
         [Fact]
-        public void Job1_FensterOeffnetMitBedienteilUndDruckerUndSchaltetEinUndAus()
+        public void FensterOeffnetMitBedienteilUndDruckerUndSchaltetEinUndAus()
         {
             Assert.True(this.radio.Visible && this.Bedienteil.Visible && this.radio.UiPrinter.Visible);
             Assert.Equal("HC4500B Grenz-/Kurzwellenfunkanlage", typeof(FunkHC4500B).GetCustomAttribute<FunkModel>().FullModelName);
@@ -79,7 +79,7 @@ namespace SrcTutor.Tests.HC4500
         }
 
         [Fact]
-        public void Job1_NurErlaubteTastenWirken()
+        public void NurErlaubteTastenWirken()
         {
             this.radio.ErlaubteTasten = new[] { (int)ActionHC4500.MicTx_Down };
             this.EinAus();
@@ -94,7 +94,7 @@ namespace SrcTutor.Tests.HC4500
         [InlineData(0, true)]
         [InlineData(1, false)]
         [InlineData(-1, false)]
-        public void Job2_AusgewaehlteStationIstCurrentSelectedStation(int welche, bool gefunden)
+        public void AusgewaehlteStationIstCurrentSelectedStation(int welche, bool gefunden)
         {
             var settings = (Hc4500Settings)this.radio.Einstellungen;
             var station = new StationItem { Name = "Lyngby Radio" };
@@ -108,7 +108,7 @@ namespace SrcTutor.Tests.HC4500
         }
 
         [Fact]
-        public void Job2_KanaltabellenKommenAusIhrenCsvDateien()
+        public void KanaltabellenKommenAusIhrenCsvDateien()
         {
             var settings = (Hc4500Settings)this.radio.Einstellungen;
 
@@ -123,7 +123,7 @@ namespace SrcTutor.Tests.HC4500
         }
 
         [Fact]
-        public void Job3_DruckerDrucktDenEmpfangenenAnruf()
+        public void DruckerDrucktDenEmpfangenenAnruf()
         {
             this.EinAus();
             // der Druck-Worker meldet sein Ende dann nicht über die Nachrichtenschleife des Testfadens
@@ -147,7 +147,7 @@ namespace SrcTutor.Tests.HC4500
         [Theory]
         [InlineData(false, true)]
         [InlineData(true, false)]
-        public void Job3_OhneDruckeinstellungOderAusgeschaltetDrucktErNichts(bool ein, bool drucken)
+        public void OhneDruckeinstellungOderAusgeschaltetDrucktErNichts(bool ein, bool drucken)
         {
             ((Hc4500Settings)this.radio.Einstellungen).PrintRenbelix = drucken;
             if (ein)

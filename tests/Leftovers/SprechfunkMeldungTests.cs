@@ -25,7 +25,7 @@ namespace SrcTutor.Tests.Leftovers
 			return geraet;
 		}
 
-		// Job 4: sending a voice message waits for the message sent on one of its channels (null: still waiting)
+		// Sending a voice message waits for the message sent on one of its channels (null: still waiting)
 		[Theory]
 		[InlineData(InfoTyp.MeldungGesendet, 72, true)]
 		[InlineData(InfoTyp.MeldungGesendet, 16, false)]
@@ -54,7 +54,7 @@ namespace SrcTutor.Tests.Leftovers
 			Assert.Equal(erfuellt, _ende.IstErfuellt);
 		}
 
-		// Job 4: receiving an MF/HF voice message waits for the message received on its frequency
+		// Receiving an MF/HF voice message waits for the message received on its frequency
 		[Theory]
 		[InlineData(InfoTyp.MeldungEmpfangen, 2182000, true)]
 		[InlineData(InfoTyp.MeldungEmpfangen, 2187500, null)]
@@ -66,7 +66,7 @@ namespace SrcTutor.Tests.Leftovers
 			Assert.Equal(erfuellt, _ende?.IstErfuellt);
 		}
 
-		// Job 4: receiving a VHF voice message waits for the message received on its channel (or the exercise context's),
+		// Receiving a VHF voice message waits for the message received on its channel (or the exercise context's),
 		// then for the time it takes to be spoken
 		[Theory]
 		[InlineData(false, 16, true)]

@@ -32,7 +32,7 @@ namespace SrcTutor.Tests.M330
             return new RadioController(null, settings);
         }
 
-        // Job 1: the window, created as the device list creates radios (by its [FunkModel]), power on/off for an exercise.
+        // The window, created as the device list creates radios (by its [FunkModel]), power on/off for an exercise.
         [Fact]
         public void Fenster_MitFunkModelErzeugt_SchaltetFuerAufgabeEinUndAus()
         {
@@ -74,7 +74,7 @@ namespace SrcTutor.Tests.M330
             }
         }
 
-        // Job 2: RadioState switches the channel group and looks the channel number up in that group's list.
+        // RadioState switches the channel group and looks the channel number up in that group's list.
         [Theory]
         [InlineData(eKanalgruppe.INT, 0, 16, true)]
         [InlineData(eKanalgruppe.INT, 1, 70, false)]
@@ -94,7 +94,7 @@ namespace SrcTutor.Tests.M330
             Assert.Equal(gruppe == eKanalgruppe.INT ? 0 : 1, meldungen.Count(n => n == "Kanalgruppe"));
         }
 
-        // Job 3: the main screen shows channel and cypher / lock-out status and refreshes from the radio state.
+        // The main screen shows channel and cypher / lock-out status and refreshes from the radio state.
         [Fact]
         public void MainRadioPage_ZeigtKanalUndStatusUndFrischtAuf()
         {
@@ -132,7 +132,7 @@ namespace SrcTutor.Tests.M330
             return n;
         }
 
-        // Job 4: MMSI entry with its mask.
+        // MMSI entry with its mask.
         [Theory]
         [InlineData("---------", "-")]
         [InlineData("2112-----", "2112-")]
@@ -145,7 +145,7 @@ namespace SrcTutor.Tests.M330
             Assert.Equal(angezeigt, feld.Text);
         }
 
-        // Job 4: the GPS position check.
+        // The GPS position check.
         [Theory]
         [InlineData("53°32.1234N  009°59.5678E", true)]
         [InlineData("53°61.1234N  009°59.5678E", false)]
@@ -157,7 +157,7 @@ namespace SrcTutor.Tests.M330
             Assert.Equal(gueltig, feld.IsInputValid);
         }
 
-        // Job 4: time entry refuses anything past 23:59.
+        // Time entry refuses anything past 23:59.
         [Theory]
         [InlineData("23:59", true)]
         [InlineData("00:00", true)]
@@ -182,7 +182,7 @@ namespace SrcTutor.Tests.M330
             }
         }
 
-        // Job 5: a key handled by RadioController reaches the active page; Navigate switches pages with their context.
+        // A key handled by RadioController reaches the active page; Navigate switches pages with their context.
         [Fact]
         public void Navigation_TasteErreichtAktiveSeite_NavigateMitKontext()
         {

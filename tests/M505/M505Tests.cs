@@ -98,7 +98,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job1_FensterOeffnetUndSchaltetEinUndAus()
+        public void FensterOeffnetUndSchaltetEinUndAus()
         {
             Assert.True(this.radio.Visible);
             FunkModel modell = (FunkModel)Attribute.GetCustomAttribute(this.radio.GetType(), typeof(FunkModel));
@@ -124,7 +124,7 @@ namespace SrcTutor.Tests.M505
         [Theory]
         [InlineData(false, false)]
         [InlineData(true, true)]
-        public void Job2_HauptmenuNachNotrufUndGespeichertenRufen(bool notruf, bool gespeicherterRuf)
+        public void HauptmenuNachNotrufUndGespeichertenRufen(bool notruf, bool gespeicherterRuf)
         {
             this.Einschalten();
             if (gespeicherterRuf)
@@ -150,7 +150,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job3_EinzelrufMitAdresseKategorieKanalUndSenden()
+        public void EinzelrufMitAdresseKategorieKanalUndSenden()
         {
             this.Einschalten();
             this.Context.Setup.AdressenIndividual.Add(new AdressbuchEintrag("LOTSE", Anderer));
@@ -178,7 +178,7 @@ namespace SrcTutor.Tests.M505
         [InlineData("211999999", true)]
         [InlineData("021100000", false)]
         [InlineData("000000000", false)]
-        public void Job3_ManuelleMmsiNurEinzelstation(string mmsi, bool angenommen)
+        public void ManuelleMmsiNurEinzelstation(string mmsi, bool angenommen)
         {
             this.Einschalten();
             this.Hauptmenu("Individual Call");
@@ -193,7 +193,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job3_AlleSchiffeAufArbeitskanal()
+        public void AlleSchiffeAufArbeitskanal()
         {
             this.Einschalten();
             this.Hauptmenu("All Ships Call");
@@ -211,7 +211,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job3_GruppenrufAusDemAdressbuch()
+        public void GruppenrufAusDemAdressbuch()
         {
             this.Einschalten();
             Mmsi gruppe = new Mmsi("021100000");
@@ -229,7 +229,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job4_PositionsanfrageSendenUndBeantworten()
+        public void PositionsanfrageSendenUndBeantworten()
         {
             this.Einschalten();
             this.Context.Setup.AdressenIndividual.Add(new AdressbuchEintrag("LOTSE", Anderer));
@@ -253,7 +253,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job4_PollingAnfrageUndAntwortAusDemMenue()
+        public void PollingAnfrageUndAntwortAusDemMenue()
         {
             this.Einschalten();
             this.Empfange(new CallPollingRequest());
@@ -270,7 +270,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job5_NotrufFuenfSekundenHaltenDannWartenAufAck()
+        public void NotrufFuenfSekundenHaltenDannWartenAufAck()
         {
             this.Einschalten();
             this.Taste(eM505Ereignis.Distress_ButtonDown);
@@ -299,7 +299,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job6_EmpfangErstBeepDannAntworten()
+        public void EmpfangErstBeepDannAntworten()
         {
             this.Einschalten();
             this.Empfange(new CallIndividual { Channel = 72 });
@@ -329,7 +329,7 @@ namespace SrcTutor.Tests.M505
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void Job6_AutoAckBeantwortetPollingUndPositionsanfrage(bool autoAck)
+        public void AutoAckBeantwortetPollingUndPositionsanfrage(bool autoAck)
         {
             this.Einschalten();
             this.Context.Setup.IsAutoACKN = autoAck;
@@ -356,7 +356,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job7_SetupAdressbuchAutoAckNmeaOffset()
+        public void SetupAdressbuchAutoAckNmeaOffset()
         {
             this.Einschalten();
             this.Hauptmenu("Set up");
@@ -395,7 +395,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job8_SetModeUndGpsInfo()
+        public void SetModeUndGpsInfo()
         {
             this.Einschalten();
             this.Halten(105, 35, "     --Set Mode--");                   // SCAN mit der Maus 1 s gehalten
@@ -448,7 +448,7 @@ namespace SrcTutor.Tests.M505
         [InlineData("Foghorn", 123)]
         [InlineData("NMEA", 3)]
         [InlineData("Contrast", 9)]
-        public void Job9_FehlgeschlagenerSetterSetztZurueck(string eigenschaft, int wert)
+        public void FehlgeschlagenerSetterSetztZurueck(string eigenschaft, int wert)
         {
             EinstellungenSetup setup = new EinstellungenSetup();
             var property = typeof(EinstellungenSetup).GetProperty(eigenschaft);
@@ -460,7 +460,7 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
-        public void Job9_GruppenMmsiAlsEigeneWirdZurueckgesetzt()
+        public void GruppenMmsiAlsEigeneWirdZurueckgesetzt()
         {
             EinstellungenSetup setup = new EinstellungenSetup();
             Assert.Throws<ArgumentOutOfRangeException>(() => setup.Mmsi = new Mmsi("021100000"));

@@ -25,7 +25,7 @@ namespace SrcTutor.Tests.Main
             return main;
         }
 
-        /// <summary>Job 2: FormMain opens with menu and tool bar; each menu entry opens its part.</summary>
+        /// <summary>FormMain opens with menu and tool bar; each menu entry opens its part.</summary>
         [Fact]
         public void MenusOpenTheirParts()
         {
@@ -97,7 +97,7 @@ namespace SrcTutor.Tests.Main
             });
         }
 
-        /// <summary>Job 6: the about box shows product, version and copyright from the assembly.</summary>
+        /// <summary>The about box shows product, version and copyright from the assembly.</summary>
         [Fact]
         public void AboutShowsProductVersionCopyright()
         {
@@ -114,7 +114,7 @@ namespace SrcTutor.Tests.Main
             }
         }
 
-        /// <summary>Job 5: the start hint comes once (the flag is set as it shows); its checkbox asks for it again
+        /// <summary>The start hint comes once (the flag is set as it shows); its checkbox asks for it again
         /// and OK stores "Hinweis1.1ok".</summary>
         [Fact]
         public void StartHintShowsOnceAndCheckboxStoresFlag()

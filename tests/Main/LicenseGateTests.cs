@@ -7,7 +7,7 @@ namespace SrcTutor.Tests.Main
 {
     public class LicenseGateTests
     {
-        /// <summary>Job 1: without a licence the gate shows LicenseWindow; an empty or refused key gets the window's
+        /// <summary>Without a licence the gate shows LicenseWindow; an empty or refused key gets the window's
         /// message; closing the window leaves no licence (Run then ends the program).</summary>
         [Theory]
         [InlineData("")]

@@ -26,7 +26,7 @@ namespace SrcTutor.Tests.Main
             public bool Speichern() => ++Saves != FailingSave;
         }
 
-        /// <summary>Job 3: the device list holds each [FunkModel] radio once (a subclass doesn't inherit the entry); choosing one on the devices page of the
+        /// <summary>The device list holds each [FunkModel] radio once (a subclass doesn't inherit the entry); choosing one on the devices page of the
         /// settings dialog creates it and shows it as radio I (or II).</summary>
         [Theory]
         [InlineData("primarySettingsControl", false)]
@@ -68,7 +68,7 @@ namespace SrcTutor.Tests.Main
             }
         }
 
-        /// <summary>Job 4: a changed page enables Save; Save saves every page and stops at the first that fails,
+        /// <summary>A changed page enables Save; Save saves every page and stops at the first that fails,
         /// showing it.</summary>
         [Theory]
         [InlineData(0, "tsbCommonSettings", true)]

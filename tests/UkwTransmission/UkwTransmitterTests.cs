@@ -11,7 +11,7 @@ namespace SrcTutor.Tests.UkwTransmission
 {
     public class UkwTransmitterTests
     {
-        /// <summary>Job 1: the transmitter opens from FormMain with its designer's controls; IsPowerOn follows the
+        /// <summary>The transmitter opens from FormMain with its designer's controls; IsPowerOn follows the
         /// power picture.</summary>
         [Fact]
         public void OpensFromMainAndPowerFollowsPicture()
@@ -41,7 +41,7 @@ namespace SrcTutor.Tests.UkwTransmission
             }
         }
 
-        /// <summary>Job 2: the folder items and messages answer as their code says.</summary>
+        /// <summary>The folder items and messages answer as their code says.</summary>
         [Fact]
         public void FolderItemsAndMessagesAnswer()
         {

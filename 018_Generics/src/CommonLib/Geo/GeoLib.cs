@@ -4,7 +4,7 @@ using System.Text.RegularExpressions;
 namespace CommonLib
 {
     /// <summary>
-    /// Umrechnung von Positionsangaben (added by the m330 helper for 016's DTextInputGps; only the member it calls).
+    /// Umrechnung von Positionsangaben.
     /// </summary>
     public static class GeoLib
     {
@@ -21,7 +21,7 @@ namespace CommonLib
         private static readonly Regex Format = new Regex(@"^(\d{2})\D(\d{2}\.\d+)([NS])\s*(\d{3})\D(\d{2}\.\d+)([EW])$");
 
         /// <summary>
-        /// Liest eine Position "GG°MM.mmmN GGGDMM.mmmmW" (Grad, Minuten mit Dezimalstellen, Halbkugel).
+        /// Liest eine Position "GG°MM.mmmmN GGGDMM.mmmmW" (Grad, Minuten mit Dezimalstellen, Halbkugel).
         /// </summary>
         public static GeoPosition FromNMEA50(string text)
         {
