@@ -21,7 +21,7 @@ namespace MisaTor.PaintControls
         private int tremsen;
         private int turnAnlauf;
 
-        private int getTremsen { get { return cW(50); } }
+        private int getTremsen { get { return Skaliert(50); } }
 
         public PaintTurnButtonSimple(Image turnImage, Image glanz, Point location)
         {

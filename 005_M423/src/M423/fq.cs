@@ -3,32 +3,32 @@ namespace M423;
 
 sealed class AckRecord
 {
-    private FunkCommon.RufSpeicher.RufSpeicherEintrag ruin;
-    private int voic;
-    private eIndAckn acnr;
-    private bool winf;
+    private FunkCommon.RufSpeicher.RufSpeicherEintrag memoryEntry;
+    private int ackIndex;
+    private eIndAckn ackKind;
+    private bool isPending;
 
     public FunkCommon.RufSpeicher.RufSpeicherEintrag MemoryEntry
     {
-        get { return ruin; }
-        set { ruin = value; }
+        get { return memoryEntry; }
+        set { memoryEntry = value; }
     }
 
     public int AckIndex
     {
-        get { return voic; }
-        set { voic = value; }
+        get { return ackIndex; }
+        set { ackIndex = value; }
     }
 
     public eIndAckn AckKind
     {
-        get { return acnr; }
-        set { acnr = value; }
+        get { return ackKind; }
+        set { ackKind = value; }
     }
 
     public bool IsPending
     {
-        get { return winf; }
-        set { winf = value; }
+        get { return isPending; }
+        set { isPending = value; }
     }
 }

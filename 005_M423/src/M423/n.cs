@@ -1,13 +1,13 @@
 namespace M423;
 sealed class CallMemoryState
 {
-    private FunkCommon.RufSpeicher.RufSpeicherEintrag ruin;
+    private FunkCommon.RufSpeicher.RufSpeicherEintrag callMemoryEntry;
     private FunkCommon.RufSpeicher.RufSpeicher speicher;
 
     public FunkCommon.RufSpeicher.RufSpeicherEintrag CallMemoryEntry
     {
-        get { return ruin; }
-        set { ruin = value; }
+        get { return callMemoryEntry; }
+        set { callMemoryEntry = value; }
     }
 
     public FunkCommon.RufSpeicher.RufSpeicher CallMemory

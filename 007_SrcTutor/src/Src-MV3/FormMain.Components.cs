@@ -99,7 +99,7 @@ namespace Src_Tutor
             menuItem17.CheckOnClick = true;
             menuItem17.Checked = true;
             separator4 = new ToolStripSeparator { Name = "separator4" };
-            menuItem18 = Item("menuItem18", "Funkgeräte &zeigen", null, (s, e) => _deviceManager.asu());
+            menuItem18 = Item("menuItem18", "Funkgeräte &zeigen", null, (s, e) => _deviceManager.ShowDevices());
             menuItem19 = Item("menuItem19", "Funkgeräte &verbergen", null, (s, e) => { _deviceManager.Primary.Hide(); _deviceManager.Secondary.Hide(); });
             menuItem4 = Menu("menuItem4", "&Ansicht", menuItem16, menuItem17, separator4, menuItem18, menuItem19);
 
@@ -210,7 +210,7 @@ namespace Src_Tutor
             if (model != session.Device)
             {
                 session.TypeHandler(model.ModelType);
-                _deviceManager.asx();
+                _deviceManager.SaveModels();
             }
             session.Show();
             _aufgabenForm.Geraet = _deviceManager.Primary.IsShown ? _deviceManager.Primary.ActiveDevice as IFunkGeraetAufgaben : null;

@@ -77,7 +77,7 @@ namespace Src_Tutor
         }
 
         /// <summary>Speichert die Modelle von Funkgerät I und II in den Benutzerdaten.</summary>
-        public void asx()
+        public void SaveModels()
         {
             _userData.SaveDaten(KeyFunkgeraetI, Primary.Device?.Name ?? string.Empty);
             _userData.SaveDaten(KeyFunkgeraetII, Secondary.Device?.Name ?? string.Empty);
@@ -85,7 +85,7 @@ namespace Src_Tutor
         }
 
         /// <summary>Zeigt die eingestellten Funkgeräte.</summary>
-        public void asu()
+        public void ShowDevices()
         {
             if (Primary.Device != null)
                 Primary.Show();

@@ -21,10 +21,10 @@ namespace Src_Tutor
         }
 
         /// <summary>Funkgerät I der Einstellungen.</summary>
-        public static DeviceSession aps(SettingsContext context) => context.Settings.Primary;
+        public static DeviceSession GetPrimary(SettingsContext context) => context.Settings.Primary;
 
         /// <summary>Funkgerät II der Einstellungen.</summary>
-        public static DeviceSession apt(SettingsContext context) => context.Settings.Secondary;
+        public static DeviceSession GetSecondary(SettingsContext context) => context.Settings.Secondary;
 
         public DeviceManager Manager { get; }
 
@@ -41,7 +41,7 @@ namespace Src_Tutor
             {
                 if (_activeDevice == null && Device != null)
                 {
-                    _activeDevice = Device.avx();
+                    _activeDevice = Device.CreateDevice();
                     _activeDevice.IsSecondary = IsInitialized;
                 }
                 return _activeDevice;
@@ -57,7 +57,7 @@ namespace Src_Tutor
             ModelInfo model = Manager.DeviceList.First(m => m.ModelType == modelType);
             BasisFunkGeraet previous = _activeDevice;
             bool wasVisible = previous != null && previous.Visible;
-            _activeDevice = model.avx();
+            _activeDevice = model.CreateDevice();
             _activeDevice.IsSecondary = IsInitialized;
             Device = model;
             if (previous != null)

@@ -12,13 +12,13 @@ using UkwTransmission;
 
 internal sealed class ModelInfo
 {
-	private readonly FunkModel _tmode;
+	private readonly FunkModel _model;
 
-	private readonly Type _tresxtype;
+	private readonly Type _modelType;
 
-	public FunkModel Model => _tmode;
+	public FunkModel Model => _model;
 
-	public Type ModelType => _tresxtype;
+	public Type ModelType => _modelType;
 
 	public string Name { get; }
 
@@ -29,17 +29,17 @@ internal sealed class ModelInfo
 	/// <summary>Ein Funkgerätemodell: die Klasse mit ihrem <see cref="FunkModel"/>-Attribut.</summary>
 	public ModelInfo(FunkModel model, Type modelType)
 	{
-		_tmode = model;
-		_tresxtype = modelType;
+		_model = model;
+		_modelType = modelType;
 		Name = model.ModelName;
 		Description = model.FullModelName;
 	}
 
 	/// <summary>Erzeugt ein neues Gerät dieses Modells.</summary>
-	public BasisFunkGeraet avx()
+	public BasisFunkGeraet CreateDevice()
 	{
-		var geraet = (BasisFunkGeraet)Activator.CreateInstance(_tresxtype);
-		geraet.ModelInfo = _tmode;
+		var geraet = (BasisFunkGeraet)Activator.CreateInstance(_modelType);
+		geraet.ModelInfo = _model;
 		return geraet;
 	}
 

@@ -11,10 +11,10 @@ internal sealed class WindowNative
 	private const int SwpShowwindow = 64;
 
 	[DllImport("user32.dll")]
-	public static extern int GetSystemMetrics(int p);
+	public static extern int GetSystemMetrics(int nIndex);
 
 	[DllImport("user32.dll")]
-	public static extern void SetWindowPos(nint p0, nint p1, int p2, int p3, int p4, int p5, uint p6);
+	public static extern void SetWindowPos(nint hWnd, nint hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
 
 	public static int ScreenWidth => GetSystemMetrics(0);
 

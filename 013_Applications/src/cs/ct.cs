@@ -1,4 +1,4 @@
-internal sealed class PrimaryCodeTable : hb
+internal sealed class PrimaryCodeTable : CodeTableBase
 {
 	internal static int Lookup(int code)
 	{

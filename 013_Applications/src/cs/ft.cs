@@ -1,4 +1,4 @@
-internal sealed class SecondaryCodeTable : hb
+internal sealed class SecondaryCodeTable : CodeTableBase
 {
 	internal static int Lookup(int code)
 	{

@@ -2,6 +2,6 @@
 /// Basis der Codetabellen <see cref="PrimaryCodeTable"/> und <see cref="SecondaryCodeTable"/> (keine Datei hielt sie;
 /// die Tabellen verlangen von ihr nichts).
 /// </summary>
-internal abstract class hb
+internal abstract class CodeTableBase
 {
 }

@@ -12,7 +12,7 @@ internal sealed class AppInfo {
         get {
             if (ProductCodes.IsFeatureEnabled(ProductCodes.Capability.EinstellungenFenster)) {
                 switch (GlobalSchalter.GeraeteTypSimulierteFunkstelle) {
-                    case EasyFunkInterface.b.realerAblaufHessenFunk:
+                    case EasyFunkInterface.GeraeteTyp.realerAblaufHessenFunk:
                         return true;
                 }
             }

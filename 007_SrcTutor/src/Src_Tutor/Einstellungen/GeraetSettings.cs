@@ -31,7 +31,7 @@ namespace Src_Tutor.Einstellungen {
                     return Context.ActiveDevice; // am Anfang den Context Wert verwenden
                 }
                 else {
-                    BasisFunkGeraet _ret = SelectedModel.avx();
+                    BasisFunkGeraet _ret = SelectedModel.CreateDevice();
                     _ret.IsSecondary = Context.IsInitialized;
                     return _ret;
                 }

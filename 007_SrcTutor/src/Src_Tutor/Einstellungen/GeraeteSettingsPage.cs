@@ -5,7 +5,7 @@ using Src_Tutor.Properties;
 
 namespace Src_Tutor.Einstellungen {
     internal partial class GeraeteSettingsPage : SettingsPageBase {
-        private readonly SettingsContext C;
+        private readonly SettingsContext _context;
 
         #region Init
         public GeraeteSettingsPage() {
@@ -14,10 +14,10 @@ namespace Src_Tutor.Einstellungen {
 
         public GeraeteSettingsPage(SettingsContext context)
             : this() {
-            C = context;
+            _context = context;
             Benutzer = context.UserData;
-            primarySettingsControl.InitControl(context.UserData, DeviceSession.aps(context));
-            secondarySettingsControl.InitControl(context.UserData, DeviceSession.apt(context));
+            primarySettingsControl.InitControl(context.UserData, DeviceSession.GetPrimary(context));
+            secondarySettingsControl.InitControl(context.UserData, DeviceSession.GetSecondary(context));
             try {
                 if (ProductCodes.IsLoggingEnabled) {
                     tcGeraete.TabPages.Remove(tpFunkII);
@@ -38,13 +38,13 @@ namespace Src_Tutor.Einstellungen {
                     tcGeraete.SelectedTab = tpFunkI;
                     return false;
                 }
-                primarySettingsControl.InitControl(Benutzer, DeviceSession.aps(C));
+                primarySettingsControl.InitControl(Benutzer, DeviceSession.GetPrimary(_context));
                 if (!secondarySettingsControl.Save()) {
                     tcGeraete.SelectedTab = tpFunkII;
                     return false;
                 }
-                secondarySettingsControl.InitControl(Benutzer, DeviceSession.apt(C));
-                C.Settings.asx();
+                secondarySettingsControl.InitControl(Benutzer, DeviceSession.GetSecondary(_context));
+                _context.Settings.SaveModels();
                 IsDirty = false;
             }
             return true;

@@ -4,7 +4,7 @@
 internal static class GlobalSchalter
 {
     /// <summary>Der Gerätetyp der simulierten Funkstelle.</summary>
-    public static EasyFunkInterface.b GeraeteTypSimulierteFunkstelle { get; set; }
+    public static EasyFunkInterface.GeraeteTyp GeraeteTypSimulierteFunkstelle { get; set; }
 }
 
 /// <summary>
@@ -13,7 +13,7 @@ internal static class GlobalSchalter
 internal static class EasyFunkInterface
 {
     /// <summary>Gerätetypen der simulierten Funkstelle.</summary>
-    internal enum b
+    internal enum GeraeteTyp
     {
         keiner = 0,
         realerAblaufHessenFunk = 1

@@ -33,7 +33,7 @@ namespace Src_Tutor.Einstellungen
 
             OneSettingButtonClicked(tsbCommonSettings, null);
             btnSave.Enabled = false;
-            context.Settings.asx();
+            context.Settings.SaveModels();
             if (DeviceDpi > 96)
             {
                 tsBtnLeiste.ImageScalingSize = new Size(48, 48);
@@ -210,7 +210,7 @@ namespace Src_Tutor.Einstellungen
         {
             if (SaveButtonKlicked)
             {
-                if (Context.PageAccessLevel == AppMode.RealerAblauf) Context.Settings.asu();
+                if (Context.PageAccessLevel == AppMode.RealerAblauf) Context.Settings.ShowDevices();
                 DialogResult = DialogResult.OK;
             }
         }

@@ -51,7 +51,7 @@ namespace MisaTor.PaintControls
     /// <summary>
     /// Länge in Bildpunkten, mit dem Skalierungsfaktor umgerechnet
     /// </summary>
-    protected int cW(int wert) => (int)(wert * ScaleFactor);
+    protected int Skaliert(int wert) => (int)(wert * ScaleFactor);
 
     #region properties
 

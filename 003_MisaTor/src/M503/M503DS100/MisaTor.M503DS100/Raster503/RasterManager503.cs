@@ -14,7 +14,7 @@ sealed class RasterCache
 
     /// <summary>Singleton instance.
     /// </summary>
-    private static readonly RasterCache Slm = new RasterCache();
+    private static readonly RasterCache instance = new RasterCache();
 
     private readonly Dictionary<string, Raster> rasters;
 
@@ -162,7 +162,7 @@ sealed class RasterCache
     {
         get
         {
-            return Slm;
+            return instance;
         }
     }
 }

@@ -229,7 +229,7 @@ namespace M503
         }
 
         /// <summary>Zeilen + Schalter loeschen</summary>
-        protected void axt()
+        protected void ZeilenLoeschen()
         {
             for (int i = 0; i < lastRow && pageSize + i < Zeilen; i++)
             {
@@ -238,7 +238,7 @@ namespace M503
         }
 
         /// <summary>Schalterbeschriftung setzen: die sichtbaren Eintraege in ihre Zeilen</summary>
-        protected void axs()
+        protected void SchalterbeschriftungSetzen()
         {
             Auswahl(savedSelection);
             for (int i = 0; i < lastRow && pageSize + i < Zeilen; i++)
@@ -275,7 +275,7 @@ namespace M503
 
         public override void Draw()
         {
-            axs();
+            SchalterbeschriftungSetzen();
             base.Draw();
         }
 
@@ -350,7 +350,7 @@ namespace M503
         }
 
         /// <summary>Variablen loeschen: alle Felder leer, Cursor auf die erste Eingabestelle</summary>
-        protected void awb()
+        protected void VariablenLoeschen()
         {
             for (int i = 0; i < Zeilen; i++)
             {
@@ -362,7 +362,7 @@ namespace M503
         public override void Activate()
         {
             base.Activate();
-            awb();
+            VariablenLoeschen();
             stellen.Clear();
             for (int z = 0; z < Zeilen; z++)
             {

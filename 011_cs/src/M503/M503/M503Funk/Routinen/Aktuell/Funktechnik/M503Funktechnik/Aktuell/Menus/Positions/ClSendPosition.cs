@@ -169,8 +169,8 @@ namespace M503
             }
             fundsc = null;
             lastMin = savedSelection;
-            axt(); // Zeilen + Schalter löschen
-            axs(); // Schalterbeschriftung setzen
+            ZeilenLoeschen(); // Zeilen + Schalter löschen
+            SchalterbeschriftungSetzen(); // Schalterbeschriftung setzen
             savedSelection = lastMin;
         }
 
@@ -324,8 +324,8 @@ namespace M503
                 AddItem(fundsc.get_Name(i), i + 1000);
             }
             fundsc = null;
-            axt(); // Zeilen + Schalter löschen
-            axs(); // Schalterbeschriftung setzen
+            ZeilenLoeschen(); // Zeilen + Schalter löschen
+            SchalterbeschriftungSetzen(); // Schalterbeschriftung setzen
         }
 
         #endregion
@@ -463,7 +463,7 @@ namespace M503
             masks[5] =     "     _______________ ";
             Labels[7] = " <CLRäExit / ENTäOK>";
             #endregion
-            awb(); // Variablen löschen
+            VariablenLoeschen(); // Variablen löschen
         }
 
         public override void Activate()
