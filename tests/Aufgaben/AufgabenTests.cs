@@ -164,6 +164,7 @@ namespace SrcTutor.Tests.Aufgaben
 			Assert.Equal("Kanal 16 abhören", form.Nachricht);
 			Assert.Equal("Hinweis", form.Text);
 			form.Close();
+			new FormTeilAufgabeMeldung(new AufgabeMessage("Hinweis", "Text", default(MessageIcon)) { Color = "Hellblau" }).Dispose();   // an unknown colour name is no crash
 		}
 
 		// A started exercise that ends shows its result and each sub-task's in the program's message box

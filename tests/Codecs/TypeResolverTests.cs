@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using Xunit;
 
 namespace SrcTutor.Tests.Codecs
@@ -22,6 +23,31 @@ namespace SrcTutor.Tests.Codecs
             var types = (Type[])SrcTutorTypes.Call(SrcTutorTypes.Get("M330.TypeResolver"), null, "ResolveTypes", specs, null);
 
             Assert.Equal(new[] { typeof(int[,]), typeof(List<string>) }, types);
+        }
+
+        private sealed class Probe
+        {
+            public int Zahl;
+            public string Text;
+            public string Name { get; set; }
+            public static T Gib<T>(T wert) => wert;
+            public static string Verbinde(string text, int zahl) => text + zahl;
+        }
+
+        [Fact]
+        public void ReflectionBinder_BindsByDeclaredTypes_ClosesGenericMethods_TakesNullArguments()
+        {
+            const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
+            var binder = (Binder)SrcTutorTypes.New("M330.ReflectionBinder");
+            var generic = (Binder)SrcTutorTypes.New("M330.ReflectionBinder", typeof(int), new[] { typeof(int) });
+
+            Assert.Equal("Text", binder.BindToField(flags, typeof(Probe).GetFields(), "wert", null).Name);
+            Assert.Equal("Name", binder.SelectProperty(flags, typeof(Probe).GetProperties(), typeof(string), Type.EmptyTypes, null).Name);
+            object[] args = { 5 };
+            MethodBase gib = generic.BindToMethod(flags, new MethodBase[] { typeof(Probe).GetMethod("Gib") }, ref args, null, null, null, out _);
+            Assert.Equal(5, gib.Invoke(null, args));
+            args = new object[] { null, 1 };
+            Assert.Equal("Verbinde", binder.BindToMethod(flags, new MethodBase[] { typeof(Probe).GetMethod("Verbinde") }, ref args, null, null, null, out _).Name);
         }
     }
 }

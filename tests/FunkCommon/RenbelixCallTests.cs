@@ -135,6 +135,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Contains(distress.TxRenbelixFrequency, new[] { 2187500, 4207500, 6312000, 8414500, 12577000, 16804500 });
             Assert.Contains(distress.TxWorkFrequency, new[] { 2182000, 4125000, 6215000, 8291000, 12290000, 16420000 });
             Assert.Equal(eRenbelixCallTyp.DistressRelay, relay.CallType);
+            Assert.Equal(eRenbelixCallTyp.DistressRelayACKN, GwKwRenbelixCallCreator.CreateAnswerIfPossible(relay).CallType);
             Assert.True(relay.Sender.IsKuFuSt());
             Assert.Equal(distress.DistressMmsi, relay.DistressMmsi);
             Assert.Contains("Distress Mmsi: " + distress.DistressMmsi.Nr, text);

@@ -52,7 +52,14 @@ namespace SrcTutor.Tests.FunkCommonTests
             };
 
             RenbelixCall back = null;
-            InForm(editor, () => { editor.SetRenbelixCall(call); back = editor.GetRenbelixCall(); });
+            Exception ohneZeit = null;
+            InForm(editor, () =>
+            {
+                editor.SetRenbelixCall(call);
+                back = editor.GetRenbelixCall();
+                Feld<Control>(editor, "timePosition").Text = "";
+                ohneZeit = Xunit.Record.Exception(() => editor.GetRenbelixCall());
+            });
 
             var distress = Assert.IsType<CallDistress>(back);
             Assert.Equal(new Mmsi("211000020"), distress.MmsiSender);
@@ -61,6 +68,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Equal(0.25m, distress.Position.BreiteDecimal);
             Assert.Equal(RPosition.eLaengeRichtung.W, distress.Position.LaengeRichtung);
             Assert.Equal(30, distress.Position.Zeit.Minute);
+            Assert.NotNull(ohneZeit);                              // no all-ships call in place of the distress call
         }
 
         // MF/HF call editor
@@ -74,12 +82,16 @@ namespace SrcTutor.Tests.FunkCommonTests
 
             GwKwRenbelixCall back = null;
             bool positionRequestToMmsi = false;
+            Exception ohneZeit = null;
             InForm(editor, () =>
             {
                 editor.SetRenbelixCall(call);
                 back = editor.GetRenbelixCall();
                 editor.SetRenbelixCall(GwKwRenbelixCallCreator.GetPositionRequest(call.Destination));
                 positionRequestToMmsi = Feld<Control>(editor, "panelSendToMMSI").Visible;
+                editor.SetRenbelixCall(GwKwRenbelixCallCreator.GetDistressCall());
+                Feld<Control>(editor, "timePosition").Text = "";
+                ohneZeit = Xunit.Record.Exception(() => editor.GetRenbelixCall());
             });
 
             Assert.Equal(eRenbelixCallTyp.Individual, back.CallType);
@@ -89,6 +101,7 @@ namespace SrcTutor.Tests.FunkCommonTests
             Assert.Equal(call.TxRenbelixFrequency, back.TxRenbelixFrequency);
             Assert.Equal(call.RxWorkFrequency, back.RxWorkFrequency);
             Assert.True(positionRequestToMmsi);
+            Assert.NotNull(ohneZeit);
         }
 
         // Position dialog

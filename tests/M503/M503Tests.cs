@@ -248,6 +248,7 @@ namespace SrcTutor.Tests.M503
                 Assert.Equal("MNL: UTC    12:30", DS100[5]);
                 Assert.Equal("     Lat    52°30'N", DS100[6]);
                 Assert.Equal("     Lon   013°20'E", DS100[7]);
+                Assert.Equal(52, Assert.IsType<Position>(ereignisse.Last(e => e.InfoTyp == global::Aufgaben.AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.Position_von_Funkgeraet).Daten).BreiteGrad);
             }
             else
             {
@@ -307,6 +308,7 @@ namespace SrcTutor.Tests.M503
                 Tasten("DOWN");
             }
             Tasten("CALL", stufe, "ENT");
+            Tasten("CALL", "1", "CLR");                                 // preview, then exit: the level stays
             var setup = (ClRenbelixSetup)geraet.Einstellungen;
             Assert.Equal(erwartet, eintrag == 2 ? setup.Brightness : setup.Contrast);
             if (eintrag == 2)

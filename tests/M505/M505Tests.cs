@@ -270,6 +270,32 @@ namespace SrcTutor.Tests.M505
         }
 
         [Fact]
+        public void AntwortAusDemMenueClrZurueckUndBereit()
+        {
+            this.Einschalten();
+            this.Empfange(new CallIndividual { Channel = 72 });
+            this.Taste(eM505Ereignis.Clr, eM505Ereignis.Clr);              // Beep aus, Exit
+            this.Hauptmenu("Individual ACK");
+            this.Taste(eM505Ereignis.Enter);
+            Assert.Contains(">Able to Comply", this.Lcd);
+            this.Taste(eM505Ereignis.Clr);
+            Assert.Same(this.Context.IndCallAcknSelection, this.Context.CurrentPage);
+
+            this.Empfange(new CallPositionRequest());
+            this.Taste(eM505Ereignis.Clr, eM505Ereignis.Clr);
+            this.Hauptmenu("Position Reply");
+            this.Taste(eM505Ereignis.Enter, eM505Ereignis.Up);             // Position geändert, Zeit unverändert
+            foreach (object seite in new object[] { this.Context.ReplyMenuPosRequestPositionInput, this.Context.ReplyMenuPosRequestInputTime })
+            {
+                for (int i = 0; i < 30 && this.Context.CurrentPage == seite; i++)
+                {
+                    this.Taste(eM505Ereignis.Enter);
+                }
+            }
+            Assert.Same(this.Context.ReplyMenuBeforeSend, this.Context.CurrentPage);
+        }
+
+        [Fact]
         public void NotrufFuenfSekundenHaltenDannWartenAufAck()
         {
             this.Einschalten();

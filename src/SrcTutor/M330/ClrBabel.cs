@@ -34,7 +34,7 @@ internal sealed class ReflectionBinder : Binder
         for (int index = 0; index < i.Length; index++)
         {
             FieldInfo field = i[index];
-            if (field.GetType().Equals(value.GetType()))
+            if (field.FieldType.Equals(value.GetType()))
             {
                 return field;
             }
@@ -49,9 +49,14 @@ internal sealed class ReflectionBinder : Binder
         for (int index = 0; index < i.Length; index++)
         {
             MethodBase method = i[index];
-            if (isGeneric != method.IsGenericMethodDefinition)
+            if (isGeneric != method.IsGenericMethodDefinition || isGeneric && !MatchesGenericArity(method))
             {
                 continue;
+            }
+
+            if (isGeneric)
+            {
+                method = ((MethodInfo)method).MakeGenericMethod(genericArgs);
             }
 
             ParameterInfo[] parameters = method.GetParameters();
@@ -130,7 +135,7 @@ internal sealed class ReflectionBinder : Binder
         for (int index = 0; index < i.Length; index++)
         {
             PropertyInfo property = i[index];
-            if (property.GetType().Equals(propertyType) && ParametersMatchTypes(property.GetIndexParameters(), indexes))
+            if (property.PropertyType.Equals(propertyType) && ParametersMatchTypes(property.GetIndexParameters(), indexes))
             {
                 return property;
             }
@@ -158,7 +163,7 @@ internal sealed class ReflectionBinder : Binder
 
         for (int index = 0; index < e.Length; index++)
         {
-            if (!e[index].ParameterType.Equals(i[index].GetType()))
+            if (i[index] != null && !e[index].ParameterType.Equals(i[index].GetType()))
             {
                 return false;
             }

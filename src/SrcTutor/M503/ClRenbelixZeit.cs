@@ -56,7 +56,7 @@ namespace M503
 			ScreenBase screen = Host.MainMenu;
 			Host.ShowScreen(ref screen);
 			Host.MainMenu = (ClHauptmenu)screen;
-			var obj = new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.UkwChannelChanged, RenbelixCallConverter.PositionOld2New(Host.SetupContainer.RenbelixSetup.Position));
+			var obj = new AufgabenEreignisEventArgs(AufgabenEreignisEventArgs.AufgabenEreignisInfoTyp.Position_von_Funkgeraet, RenbelixCallConverter.PositionOld2New(Host.SetupContainer.RenbelixSetup.Position));
 			Host.FormM503.WerfeAufgabenEreignis(obj);
 		}
 	}

@@ -104,6 +104,7 @@ namespace M503
                 case eUkwRenbelixButtons.Clear:  // CLR-Taste
                     {
                         Host.SoundFunction.Play(eM503Sound.BeepOk);
+                        Host.DisplayProxy.Contrast = MyBackupWert;
                         ScreenBase screen = Host.SetupMenu;     // Kehrt zum Setmenu zurück.
                         Host.ShowScreen(ref screen);
                         Host.SetupMenu = (ClSetupMenu)screen;

@@ -86,7 +86,7 @@ namespace FunkCommon.Renbelix
                     break;
 
                 case eRenbelixCallTyp.DistressRelay:
-                    rv.CallType = eRenbelixCallTyp.DistressACKN;
+                    rv.CallType = eRenbelixCallTyp.DistressRelayACKN;
                     rv.Mode = TeleCommandMode.DistressAckn;
                     rv.Destination = new Renbelix.Mmsi("");
                     rv.Sender = GetMmsi(MmsiTypen.CoastStation);

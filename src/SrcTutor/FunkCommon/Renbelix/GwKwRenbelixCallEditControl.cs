@@ -373,9 +373,8 @@ namespace FunkCommon.Renbelix
 			catch (Exception ex)
 			{
 				Log.InfoFormat("GwKwRenbelixCallEditControl.GetRenbelixCall: {0}", ex);
+				throw;
 			}
-
-			return GwKwRenbelixCallCreator.GetAllShipsCall();
 		} // GetRenbelixCall
 		#region Events
 		private void cmbRenbelixCallType_SelectedIndexChanged(object sender, EventArgs e)

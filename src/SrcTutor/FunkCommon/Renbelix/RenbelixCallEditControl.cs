@@ -409,8 +409,8 @@ namespace FunkCommon.Renbelix
             catch (Exception l_ex)
             {
                 Log.InfoFormat("RenbelixCallEditControl.GetRenbelixCall: {0}", l_ex);
+                throw;
             }
-            return new CallAllShips();
         }
 
         #endregion

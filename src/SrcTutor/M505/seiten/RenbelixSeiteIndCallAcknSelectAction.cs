@@ -25,7 +25,7 @@ namespace M505.seiten
 
         protected virtual void ButtonEingabeClr()
         {
-            Context.ShowPage(Context.IndCallAcknSelectAction);
+            Context.ShowPage(Context.IndCallAcknSelection);
         }
 
         protected virtual void ButtonEingabeEnter()

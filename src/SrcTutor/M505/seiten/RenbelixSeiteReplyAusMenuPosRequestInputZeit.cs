@@ -10,12 +10,12 @@ namespace M505.seiten
 
         protected override void WeiterMitEingabe()
         {
-            Context.ShowPage(Context.ReplyBeforeSend);
+            Context.ShowPage(Context.ReplyMenuBeforeSend);
         }
 
         protected override void WeiterOhneEingabe()
         {
-            Context.ShowPage(Context.ReplyBeforeSend);
+            Context.ShowPage(Context.ReplyMenuBeforeSend);
         }
 
         protected override void ButtonClr()
